@@ -1,0 +1,10 @@
+using onexcui.Log;
+
+namespace VELNOLIA.Core
+{
+    public class AVCLogger : Logger<etAVCLogCat>
+    {
+        public static readonly AVCLogger LoggerInstance = new AVCLogger(etAVCLogCat.GENERAL_CORE);
+        public AVCLogger(etAVCLogCat eDefaultLogCategory) : base(eDefaultLogCategory) { }
+    }
+}

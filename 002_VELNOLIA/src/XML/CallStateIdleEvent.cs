@@ -1,0 +1,58 @@
+using System;
+using System.Xml;
+
+namespace VELNOLIA.XML
+{
+    public class CallStateIdleEvent : BaseMessage
+    {
+        public int clientId;
+
+        #region operators
+        public static bool operator ==(CallStateIdleEvent lhs, CallStateIdleEvent rhs)
+        {
+            if ((object)lhs == null && (object)rhs == null)
+                return true;
+            else if ((object)lhs == null || (object)rhs == null)
+                return false;
+
+            return lhs.Equals(rhs);
+        }
+
+        public static bool operator !=(CallStateIdleEvent lhs, CallStateIdleEvent rhs)
+        {
+            return !(lhs == rhs);
+        }
+
+        public override bool Equals(object obj)
+        {
+            if ((obj as CallStateIdleEvent) == null)
+                return false;
+
+            if (!base.Equals(obj))
+                return false;
+
+            CallStateIdleEvent rhs = (CallStateIdleEvent)obj;
+
+            if (clientId != rhs.clientId)
+                return false;
+
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+        #endregion
+
+        public override void SerializeProperties(XmlTextWriter xmlWriter)
+        {
+            xmlWriter.WriteElementString("clientId", Convert.ToString(clientId));
+        }
+
+        public override void DeserializeProperties(string sXML)
+        {
+            clientId = GetElementAsInt(sXML, "clientId");
+        }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace VELNOLIA.XML
+{
+    public class FeatureChangedEventArgs : EventArgs
+    {
+        public FeatureChangedEventArgs()
+        {
+        }
+    }
+}

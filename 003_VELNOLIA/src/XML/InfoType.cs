@@ -1,0 +1,34 @@
+using System;
+
+namespace VELNOLIA.XML
+{
+	public class InfoType
+	{
+		public enum TYPE {
+			UNDEFINED,
+			UNKNOWN,
+			MEDIA_CONTROL,
+			SPARK_XML,
+			IPTML,
+		};
+		public static string GetNameFromType( TYPE eType )
+		{
+			switch( eType )
+			{
+			case TYPE.UNKNOWN:			return "unknown";
+			case TYPE.MEDIA_CONTROL:	return "media_control";
+			case TYPE.SPARK_XML:		return "spark_xml";
+			case TYPE.IPTML:			return "iptml";
+			}
+			return "";
+		}
+		public static TYPE GetTypeFromName( string sName )
+		{
+			if( sName.CompareTo( "unknown" ) == 0 )			{return TYPE.UNKNOWN;}
+			if( sName.CompareTo( "media_control" ) == 0 )	{return TYPE.MEDIA_CONTROL;}
+			if( sName.CompareTo( "spark_xml" ) == 0 )		{return TYPE.SPARK_XML;}
+			if( sName.CompareTo( "iptml" ) == 0 )			{return TYPE.IPTML;}
+			return TYPE.UNDEFINED;
+		}
+	} // End of class InfoType
+}

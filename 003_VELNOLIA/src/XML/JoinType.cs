@@ -1,0 +1,28 @@
+using System;
+
+namespace VELNOLIA.XML
+{
+	public class JoinType
+	{
+		public enum TYPE {
+			UNDEFINED,
+			BRIDGE,
+			SINGLESTEPCONFERENCE,
+		};
+		public static string GetNameFromType( TYPE eType )
+		{
+			switch( eType )
+			{
+			case TYPE.BRIDGE:				return "bridge";
+			case TYPE.SINGLESTEPCONFERENCE:	return "single-step-conference";
+			}
+			return "";
+		}
+		public static TYPE GetTypeFromName( string sName )
+		{
+			if( sName.CompareTo( "bridge" ) == 0 )						{return TYPE.BRIDGE;}
+			if( sName.CompareTo( "single-step-conference" ) == 0 )		{return TYPE.SINGLESTEPCONFERENCE;}
+			return TYPE.UNDEFINED;
+		}
+	} // End of class JoinType
+}

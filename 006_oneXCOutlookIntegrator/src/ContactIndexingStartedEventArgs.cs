@@ -1,0 +1,12 @@
+using System;
+
+namespace oneXCOutlookIntegrator
+{
+	public class ContactIndexingStartedEventArgs : EventArgs 
+	{
+		public ContactIndexingStartedEventArgs()
+		{
+
+		}
+	}
+}

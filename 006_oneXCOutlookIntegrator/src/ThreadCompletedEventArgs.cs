@@ -1,0 +1,11 @@
+using System;
+
+namespace oneXCOutlookIntegrator
+{
+	public class ThreadCompletedEventArgs : EventArgs
+	{
+		public ThreadCompletedEventArgs()
+		{
+		}
+	}
+}

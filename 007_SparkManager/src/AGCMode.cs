@@ -1,0 +1,9 @@
+namespace SparkManager
+{
+    public enum AGCMode
+    {
+        None = 0,
+        PowerBased = 1,
+        AmplitudeBased = 2
+    }
+}

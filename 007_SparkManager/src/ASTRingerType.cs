@@ -1,0 +1,62 @@
+namespace SparkManager
+{
+using System;
+
+ 
+		public class ASTRingerType
+		{ 
+			public enum TYPE
+			{
+				UNDEFINED,
+				NORMAL,
+				ABBREVIATED,
+				DELAYED,
+				NORING
+			}
+
+			public static string GetNameFromType(TYPE eType)
+			{
+				switch (eType)
+				{
+					case TYPE.NORMAL:
+						return "normal";
+					
+					case TYPE.ABBREVIATED:
+						return "abbreviated";
+					
+					case TYPE.DELAYED:
+						return "delayed";
+					
+					case TYPE.NORING:
+						return "noring";
+					
+					default:
+						return "";
+				}
+			}
+
+			public static TYPE GetTypeFromName(string sName)
+			{
+				if (sName.CompareTo("normal") == 0)
+				{
+					return TYPE.NORMAL;
+				}
+				else if (sName.CompareTo("abbreviated") == 0)
+				{
+					return TYPE.ABBREVIATED;
+				}
+				else if (sName.CompareTo("delayed") == 0)
+				{
+					return TYPE.DELAYED;
+				}
+				else if (sName.CompareTo("noring") == 0)
+				{
+					return TYPE.NORING;
+				}
+				else return TYPE.UNDEFINED;
+			}
+			
+		} 
+
+
+}

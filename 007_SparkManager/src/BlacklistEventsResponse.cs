@@ -1,0 +1,43 @@
+using System;
+
+namespace SparkManager
+{
+	public class BlacklistEventsResponse : SparkManager.BaseResponse
+	{
+		public static bool operator == (BlacklistEventsResponse lhs, BlacklistEventsResponse rhs)
+		{
+			if ((Object) lhs == null && (Object) rhs == null)
+			{
+				return true;
+			}
+
+			if ((Object) lhs == null || (Object) rhs == null)
+			{
+				return false;
+			}
+
+			return (lhs.Equals (rhs));
+		}
+
+		public static bool operator != (BlacklistEventsResponse lhs, BlacklistEventsResponse rhs)
+		{
+			return (!(lhs == rhs));
+		}
+
+		public override bool Equals( object obj )
+		{
+			if(!(obj is BlacklistEventsResponse))
+				return false;
+
+			if(!base.Equals( obj ))
+				return false;
+
+			return true;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode();
+		}
+	}
+}

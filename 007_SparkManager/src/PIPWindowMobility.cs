@@ -1,0 +1,9 @@
+namespace SparkManager
+{
+	public enum PIPWindowMobility
+	{
+	    Undefined = 0,
+        SnapToCorners = 1,
+        DragDrop = 2
+	}
+}

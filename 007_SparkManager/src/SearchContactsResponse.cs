@@ -1,0 +1,106 @@
+#pragma warning disable  1591
+
+using System;
+using System.Xml;
+using System.Collections;
+
+namespace SparkManager
+{
+    public class SearchContactsResponse : BaseResponse
+    {
+        public int searchRequestId;
+
+        public Contact[] results;
+
+        static public bool operator == (SearchContactsResponse lhs, SearchContactsResponse rhs)
+        {
+            if (((object)lhs == null) && ((object)rhs == null))
+                return true;
+            else if ((object)lhs == null)
+                return false;
+            else if ((object)rhs == null)
+                return false;
+            return lhs.Equals(obj: rhs);
+        }
+
+        static public bool operator != (SearchContactsResponse lhs, SearchContactsResponse rhs)
+        {
+            return !(lhs == rhs);
+        }
+
+        public override bool Equals (Object obj)
+        {
+            if (obj as SearchContactsResponse == null)
+                return false;
+
+            if (!base.Equals (obj))
+                return false;
+
+            var objectToCompare = (SearchContactsResponse)obj;
+
+            // Compare values;
+            if (this.searchRequestId != objectToCompare.searchRequestId)
+                return false;
+
+            if (this.results != null && objectToCompare.results == null || this.results == null && objectToCompare.results != null)
+                return false;
+
+            if (this.results != null && objectToCompare.results != null) {
+                if (this.results.Length != objectToCompare.results.Length)
+                    return false;
+
+                for (int loop=0; loop<this.results.Length; loop++) {
+                    if (this.results[loop] != objectToCompare.results[loop])
+                        return false;
+                }
+            }
+
+            return true;
+        }
+
+        public override int GetHashCode()
+        {
+            return base.GetHashCode();
+        }
+
+        public override void SerializeProperties (XmlTextWriter xmlWriter)
+        {
+            xmlWriter.WriteElementString (localName: "searchRequestId", value: Convert.ToString (searchRequestId));
+            if (results != null) {
+                xmlWriter.WriteStartElement (prefix: null, localName: "results", ns: null);
+                foreach (var item in results) {
+                    if (item != null) {
+                        xmlWriter.WriteStartElement (prefix: null, localName: "contact", ns: null);
+                        item.SerializeProperties (xmlWriter);
+                        xmlWriter.WriteEndElement ();
+                    }
+                }
+                xmlWriter.WriteEndElement ();
+            }
+        }
+
+        public override void DeserializeProperties (string sXML)
+        {
+            var pos2 = 0;
+            var sValue = "";
+            var items = new ArrayList ();
+            searchRequestId = (int)GetElementAsInt (sXML, element:"searchRequestId");
+            pos2 = 0;
+            items.Clear ();
+            var content = (string)GetElement (sXML: sXML, element:"results");
+            sValue = (string)GetElement (sXML: content, element:"contact", item:ref pos2);
+            while (sValue != "") {
+                var item = new Contact ();
+                item.DeserializeProperties (sValue);
+                items.Add (item);
+                sValue = (string)GetElement (sXML: content, element:"contact", item:ref pos2);
+            }
+            if (items.Count > 0) {
+                results = new Contact[items.Count];
+                for (var loop = 0; loop < items.Count; loop++) {
+                    results[loop] = (Contact)items[loop];
+                }
+            }
+        }
+    }
+}

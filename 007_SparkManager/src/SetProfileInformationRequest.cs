@@ -1,0 +1,73 @@
+using System;
+
+namespace SparkManager
+{
+	public class SetProfileInformationRequest : BaseRequest
+	{
+		public UserProfile data ;
+	
+	     public static bool operator==(SetProfileInformationRequest lhs,SetProfileInformationRequest rhs)
+		{
+		  if( (Object) lhs == null && (Object) rhs == null )
+		  {
+				return true;
+		  }
+
+				if( (Object) lhs == null || (Object) rhs == null )
+		  {
+				return false;
+		  }
+		
+		  //fall back to standard comparison check
+				return lhs.Equals(rhs);
+		}
+	
+		public static bool operator!=(SetProfileInformationRequest lhs,SetProfileInformationRequest rhs)
+		{
+				return !(lhs == rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+		  if( (obj as SetProfileInformationRequest) == (SetProfileInformationRequest) null )
+		  {
+				return false;
+		  }
+
+				if ( !base.Equals(obj)) return false;
+				SetProfileInformationRequest e = (SetProfileInformationRequest) obj;
+	
+				if (data != e.data) return false;
+	
+				return true;
+		}
+
+		public override int GetHashCode()
+		{
+				return base.GetHashCode();
+		}
+
+		public override void SerializeProperties(System.Xml.XmlTextWriter xmlWriter)
+		{
+				// Add data
+				if (data != null)
+				{
+					xmlWriter.WriteStartElement(null, "data", null);
+					data.SerializeProperties(xmlWriter);
+					xmlWriter.WriteEndElement();
+				}
+		}
+	
+		public override void DeserializeProperties( string sXML )
+		{
+				// For data... 
+				string sxyzdata = GetElement( sXML, "data" );
+				
+				if (sxyzdata != "")
+				{
+					data = new UserProfile();
+					data.DeserializeProperties(sxyzdata);
+				}
+		}
+	}
+}

@@ -1,0 +1,10 @@
+using System.Web;
+
+using Logger;
+
+public partial class SparkConfig
+{
+    public SparkConfig()
+    {
+    }
+}

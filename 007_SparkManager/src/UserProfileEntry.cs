@@ -1,0 +1,112 @@
+using System;
+using System.Xml;
+
+namespace SparkManager
+{
+	// Summary description for UserProfileEntry.
+	public class UserProfileEntry : XMLObject 
+	{
+		// Members
+		public int id;
+		public string name;
+		public bool applyQoS;
+		public QOSParameters qosParameters;
+
+		/// <summary>
+		/// Object comparison operator.
+		/// </summary>
+		/// <param name="lhs">Left hand operand.</param>
+		/// <param name="rhs">Right hand operand.</param>
+		/// <returns></returns>
+		public static bool operator==(UserProfileEntry lhs, UserProfileEntry rhs)
+		{
+			if((object)lhs == null && (object)rhs == null)
+				return true;
+			if((object)lhs == null || (object)rhs == null)
+				return false;
+			return lhs.Equals(rhs);
+		}
+
+		/// <summary>
+		/// Object not equal comparison operator.
+		/// </summary>
+		/// <param name="lhs">Left hand operand.</param>
+		/// <param name="rhs">Right hand operand.</param>
+		/// <returns></returns>
+		public static bool operator!=(UserProfileEntry lhs, UserProfileEntry rhs)
+		{
+			return !(lhs == rhs);
+		}
+
+		/// <summary>
+		/// Compares object with another, returns True if they are equal.
+		/// </summary>
+		/// <param name="obj">Object to compare with this instance.</param>
+		/// <returns>Returns  True if objects are equal, False otherwise.</returns>
+		public override bool Equals(object obj)
+		{
+			if(!(obj is UserProfileEntry))
+				return false;
+			if(!base.Equals(obj))
+				return false;
+			UserProfileEntry userProfile = (UserProfileEntry)obj;
+			if(this.id != userProfile.id)
+				return false;
+			if(this.name != userProfile.name)
+				return false;
+			if(this.applyQoS != userProfile.applyQoS)
+				return false;
+			if(this.qosParameters != userProfile.qosParameters)
+				return false;
+			return true;
+		}
+
+		/// <summary>
+		/// Used to identify the object.
+		/// </summary>
+		/// <returns>Returns unique identifier of the object.</returns>
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+
+		#region XMLObject Methods
+
+		/// <summary>
+		/// Serializes XML properites of the object.
+		/// </summary>
+		/// <param name="xmlWriter">XML stream to write object's XML to.</param>
+		public override void SerializeProperties(XmlTextWriter xmlWriter)
+		{
+			// Write properties.
+			xmlWriter.WriteElementString("id", Convert.ToString(id));
+			xmlWriter.WriteElementString("name", name);
+			WriteBoolElement(xmlWriter, "applyQoS", applyQoS);
+			if(qosParameters != null)
+			{
+				xmlWriter.WriteStartElement(null, "qosParameters", null);
+				qosParameters.SerializeProperties(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
+		}
+
+		/// <summary>
+		/// Deserializes XML properties and sets object's members.
+		/// </summary>
+		/// <param name="sXML">XML properties.</param>
+		public override void DeserializeProperties(string sXML)
+		{
+			// Parse properties.
+			id = GetElementAsInt(sXML, "id");
+			name = GetElement(sXML, "name");
+			applyQoS = GetElementAsBool(sXML, "applyQoS");
+			string tempXML = GetElement(sXML, "qosParameters");
+			if(tempXML != "")
+			{
+				qosParameters = new QOSParameters();
+				qosParameters.DeserializeProperties(tempXML);
+			}
+		}
+		#endregion
+	}
+}

@@ -1,0 +1,9 @@
+namespace SparkManager
+{
+    public enum VideoPowerFreq
+    {
+        Undefined = 0,
+        Freg50Hz = 1,
+        Freq60Hz = 2
+    }
+}

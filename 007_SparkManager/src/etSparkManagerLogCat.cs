@@ -1,0 +1,8 @@
+namespace SparkManager
+{
+    public enum etSparkManagerLogCat
+    {
+        MESSAGE,
+        GENERAL
+    }
+}
