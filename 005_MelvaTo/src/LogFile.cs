@@ -26,7 +26,8 @@ namespace MelvaTo
     {
         AppendToFile,
         OverwritePreviousFile,
-        BackupOldStartNewFile
+        BackupOldStartNewFile,
+        ASYNCHRONOUS
     }
 
     public class LogFile : ILogFile
@@ -243,6 +244,7 @@ namespace MelvaTo
                     switch (WriteStyle)
                     {
                         case etLogWriteStyle.AppendToFile:
+                        case etLogWriteStyle.ASYNCHRONOUS:
                             bOpened = StartAppendToFile();
                             break;
                         case etLogWriteStyle.OverwritePreviousFile:

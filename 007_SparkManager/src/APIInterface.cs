@@ -127,7 +127,7 @@ namespace SparkManager
             {
                 RegisterApplicationResponse msg = (RegisterApplicationResponse) e.msg;
                 ReturnCode code = (ReturnCode)msg.statusCode;
-                if(code == ReturnCode.SUCCESS)
+                if(code == ReturnCode.RC_SUCCESS)
                 {
                     connected = true;
 

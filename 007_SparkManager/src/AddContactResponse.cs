@@ -54,7 +54,7 @@ namespace SparkManager
 
         public override void DeserializeProperties (string sXML)
         {
-            id = (int)GetElementAsInt (sXML, element:"id");
+            id = (int)GetElementAsInt (sXML, "id");
         }
     }
 }

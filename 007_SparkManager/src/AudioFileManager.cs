@@ -754,7 +754,7 @@ namespace SparkManager
 			this.name = GetElement(sXML, "name");
 			this.state = GetElementAsBool(sXML, "state");
 			this.preferred = GetElementAsBool(sXML, "preferred");
-			this.volume = GetElementAsInt(sXML, "volume", out specified);
+			this.volume = GetElementAsInt(sXML, "volume", ref specified);
 			this.volumeSpecified = specified;
 		}
 	}

@@ -58,7 +58,7 @@ namespace SparkManager
 
         public override void DeserializeProperties (string sXML)
         {
-            var sValue = (string)GetElement (sXML, element:"contact");
+            var sValue = (string)GetElement (sXML, "contact");
             if (sValue != "") {
                 contact = new Contact ();
                 contact.DeserializeProperties (sValue);

@@ -92,13 +92,13 @@ namespace SparkManager
             var items = new ArrayList ();
             pos2 = 0;
             items.Clear ();
-            var content = (string)GetElement (sXML: sXML, element:"results");
-            sValue = (string)GetElement (sXML: content, element:"contact", item:ref pos2);
+            var content = (string)GetElement (sXML, "results");
+            sValue = (string)GetElement (content, "contact", ref pos2);
             while (sValue != "") {
                 var item = new Contact ();
                 item.DeserializeProperties (sValue);
                 items.Add (item);
-                sValue = (string)GetElement (sXML: content, element:"contact", item:ref pos2);
+                sValue = (string)GetElement (content, "contact", ref pos2);
             }
             if (items.Count > 0) {
                 results = new Contact[items.Count];
@@ -106,8 +106,8 @@ namespace SparkManager
                     results[loop] = (Contact)items[loop];
                 }
             }
-            searchRequestId = (int)GetElementAsInt (sXML, element:"searchRequestId");
-            resultCount = (int)GetElementAsInt (sXML, element:"resultCount");
+            searchRequestId = (int)GetElementAsInt (sXML, "searchRequestId");
+            resultCount = (int)GetElementAsInt (sXML, "resultCount");
         }
     }
 }

@@ -54,7 +54,7 @@ namespace SparkManager
 
         public override void DeserializeProperties (string sXML)
         {
-            handle = (string)GetElement (sXML, element:"handle");
+            handle = (string)GetElement (sXML, "handle");
         }
     }
 }

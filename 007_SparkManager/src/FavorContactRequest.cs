@@ -66,16 +66,16 @@ namespace SparkManager
         {
             xmlWriter.WriteElementString (localName: "id", value: Convert.ToString (id));
             xmlWriter.WriteElementString (localName: "stringId", stringId);
-            WriteBoolElement (xmlWriter, name: "favor", favor);
-            WriteBoolElement (xmlWriter, name: "isPersonal", isPersonal);
+            WriteBoolElement (xmlWriter, "favor", favor);
+            WriteBoolElement (xmlWriter, "isPersonal", isPersonal);
         }
 
         public override void DeserializeProperties (string sXML)
         {
-            id = (int)GetElementAsInt (sXML, element:"id");
-            stringId = (string)GetElement (sXML, element:"stringId");
-            favor = (bool)GetElementAsBool (sXML, element:"favor");
-            isPersonal = (bool)GetElementAsBool (sXML, element:"isPersonal");
+            id = (int)GetElementAsInt (sXML, "id");
+            stringId = (string)GetElement (sXML, "stringId");
+            favor = (bool)GetElementAsBool (sXML, "favor");
+            isPersonal = (bool)GetElementAsBool (sXML, "isPersonal");
         }
     }
 }

@@ -74,11 +74,11 @@ namespace SparkManager
             var items = new ArrayList ();
             pos1 = 0;
             items.Clear ();
-            sValue = (string)GetElement (sXML, element:"ids", item:ref pos1);
+            sValue = (string)GetElement (sXML, "ids", ref pos1);
             while (sValue != "") {
                 var item = (string)sValue;
                 items.Add (item);
-                sValue = (string)GetElement (sXML, element:"ids", item:ref pos1);
+                sValue = (string)GetElement (sXML, "ids", ref pos1);
             }
             if (items.Count > 0) {
                 ids = new string[items.Count];

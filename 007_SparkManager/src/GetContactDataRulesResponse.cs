@@ -58,7 +58,7 @@ namespace SparkManager
 
         public override void DeserializeProperties (string sXML)
         {
-            var sValue = (string)GetElement (sXML, element:"rules");
+            var sValue = (string)GetElement (sXML, "rules");
             if (sValue != "") {
                 rules = new ContactDataRules ();
                 rules.DeserializeProperties (sValue);

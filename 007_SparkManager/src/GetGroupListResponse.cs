@@ -76,12 +76,12 @@ namespace SparkManager
             var items = new ArrayList ();
             pos1 = 0;
             items.Clear ();
-            var content = (string)GetElement (sXML: sXML, element:"list");
-            sValue = (string)GetElement (sXML: content, element:"group", item:ref pos1);
+            var content = (string)GetElement (sXML, "list");
+            sValue = (string)GetElement (content, "group", ref pos1);
             while (sValue != "") {
                 var item = (string)sValue;
                 items.Add (item);
-                sValue = (string)GetElement (sXML: content, element:"group", item:ref pos1);
+                sValue = (string)GetElement (content, "group", ref pos1);
             }
             if (items.Count > 0) {
                 list = new string[items.Count];

@@ -111,15 +111,15 @@ namespace SparkManager
         public override void DeserializeProperties (string sXML)
         {
             var ok = false;
-            searchRequestId = (int)GetElementAsInt (sXML, element:"searchRequestId");
-            directoryType = (string)GetElement (sXML, element:"directoryType");
-            name = (string)GetElement (sXML, element:"name");
-            lastName = (string)GetElement (sXML, element:"lastName");
-            firstName = (string)GetElement (sXML, element:"firstName");
-            number = (string)GetElement (sXML, element:"number");
-            count = (int)GetElementAsInt (sXML, element:"count", optional:ref ok);
+            searchRequestId = (int)GetElementAsInt (sXML, "searchRequestId");
+            directoryType = (string)GetElement (sXML, "directoryType");
+            name = (string)GetElement (sXML, "name");
+            lastName = (string)GetElement (sXML, "lastName");
+            firstName = (string)GetElement (sXML, "firstName");
+            number = (string)GetElement (sXML, "number");
+            count = (int)GetElementAsInt (sXML, "count", ref ok);
             countSpecified = ok;
-            startIndex = (int)GetElementAsInt (sXML, element:"startIndex", optional:ref ok);
+            startIndex = (int)GetElementAsInt (sXML, "startIndex", ref ok);
             startIndexSpecified = ok;
         }
     }

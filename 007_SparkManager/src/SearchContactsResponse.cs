@@ -84,16 +84,16 @@ namespace SparkManager
             var pos2 = 0;
             var sValue = "";
             var items = new ArrayList ();
-            searchRequestId = (int)GetElementAsInt (sXML, element:"searchRequestId");
+            searchRequestId = (int)GetElementAsInt (sXML, "searchRequestId");
             pos2 = 0;
             items.Clear ();
-            var content = (string)GetElement (sXML: sXML, element:"results");
-            sValue = (string)GetElement (sXML: content, element:"contact", item:ref pos2);
+            var content = (string)GetElement (sXML, "results");
+            sValue = (string)GetElement (content, "contact", ref pos2);
             while (sValue != "") {
                 var item = new Contact ();
                 item.DeserializeProperties (sValue);
                 items.Add (item);
-                sValue = (string)GetElement (sXML: content, element:"contact", item:ref pos2);
+                sValue = (string)GetElement (content, "contact", ref pos2);
             }
             if (items.Count > 0) {
                 results = new Contact[items.Count];

@@ -1,5 +1,6 @@
 using System;
 using System.Timers;
+namespace SparkManager {
 
 public partial class SparkConfig
 {
@@ -1611,4 +1612,5 @@ public partial class SparkConfig
         }
     }
 
+}
 }

@@ -8,6 +8,7 @@
  * argument alone and calls need no particular order.
  */
 using System;
+namespace SparkManager {
 
 /// <summary>
 /// Supported configuration parameters
@@ -2460,4 +2461,5 @@ public partial class SparkConfig
         // branch above this return, since code placed after it would never run.
         return etConfigParameter.eCONFIG_UNDEFINED;
     }
+}
 }

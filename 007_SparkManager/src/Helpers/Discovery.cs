@@ -432,7 +432,7 @@ namespace SparkManager.Helpers
                 throw new System.ArgumentNullException("directory");
             }
 
-            if (category == DiscoverCategory.All || category == DiscoverCategory.SIPSettings)
+            if (category == DiscoverCategory.All || category == DiscoverCategory.Phone)
             {
                 foreach (Parameter parameter in parameters)
                 {
@@ -452,7 +452,7 @@ namespace SparkManager.Helpers
                         }
                         case "SIP_CONTROLLER_LIST":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             config.SipControllerList = parameter.value.stringValue;
@@ -461,7 +461,7 @@ namespace SparkManager.Helpers
                         }
                         case "SIPDOMAIN":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             config.SipDomain = parameter.value.stringValue;
@@ -470,7 +470,7 @@ namespace SparkManager.Helpers
                         }
                         case "SIP_MODE":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             bool? value = null;
@@ -488,7 +488,7 @@ namespace SparkManager.Helpers
                         }
                         case "DISCOVER_GALDEVIA_ENVIRONMENT":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             bool? value = null;
@@ -506,7 +506,7 @@ namespace SparkManager.Helpers
                         }
                         case "PHNEMERGNUM":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             config.EmergencyNumber = parameter.value.stringValue;
@@ -515,7 +515,7 @@ namespace SparkManager.Helpers
                         }
                         case "FAILBACK_POLICY":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             config.FailbackPolicy = parameter.value.stringValue;
@@ -524,7 +524,7 @@ namespace SparkManager.Helpers
                         }
                         case "SIPREGPROXYPOLICY":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             config.SipRegProxyPolicy = parameter.value.stringValue;
@@ -738,7 +738,7 @@ namespace SparkManager.Helpers
                     {
                         case "PRESENCE_SERVER":
                         {
-                            if (signalProtocol != etSignalProtocol.eUnknown)
+                            if (signalProtocol != etSignalProtocol.eSIP)
                                 continue;
 
                             config.PresenceServerList = parameter.value.stringValue;

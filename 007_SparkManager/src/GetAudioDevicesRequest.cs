@@ -1,0 +1,33 @@
+using System;
+using System.Xml;
+
+namespace SparkManager
+{
+	public class GetAudioDevicesRequest : BaseRequest
+	{
+		public static bool operator == (GetAudioDevicesRequest lhs, GetAudioDevicesRequest rhs)
+		{
+			if((object)lhs == null && (object)rhs == null)	return true;
+			if((object)lhs == null || (object)rhs == null)	return false;
+			return lhs.Equals(rhs);
+		}
+
+		public static bool operator != (GetAudioDevicesRequest lhs, GetAudioDevicesRequest rhs)
+		{
+			return !(lhs == rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if(obj as GetAudioDevicesRequest == null)	return false;
+			if(!base.Equals(obj))	return false;
+
+			return true;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode();
+		}
+	}
+}

@@ -1,0 +1,33 @@
+using System;
+using System.Xml;
+
+namespace SparkManager
+{
+	public class StartReceiveClarityTestRequest : BaseRequest
+	{
+		public static bool operator == (StartReceiveClarityTestRequest lhs, StartReceiveClarityTestRequest rhs)
+		{
+			if((object)lhs == null && (object)rhs == null)	return true;
+			if((object)lhs == null || (object)rhs == null)	return false;
+			return lhs.Equals(rhs);
+		}
+
+		public static bool operator != (StartReceiveClarityTestRequest lhs, StartReceiveClarityTestRequest rhs)
+		{
+			return !(lhs == rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if(obj as StartReceiveClarityTestRequest == null)	return false;
+			if(!base.Equals(obj))	return false;
+
+			return true;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode();
+		}
+	}
+}
