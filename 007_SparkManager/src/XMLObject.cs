@@ -303,10 +303,10 @@ namespace SparkManager
 		protected string UnescapeString( string sInput )
 		{
 			string sRet = sInput;
-			sRet = sRet.Replace( "&amp;", "&" );
 			sRet = sRet.Replace( "&lt;", "<" );
 			sRet = sRet.Replace( "&gt;", ">" );
 			sRet = sRet.Replace( "&quot;", "\"" );
+			sRet = sRet.Replace( "&amp;", "&" );
 			return sRet;
 		}
 		#endregion

@@ -1,0 +1,35 @@
+using System.IO;
+using System.Text;
+using System.Xml;
+using SparkManager;
+using Xunit;
+
+namespace SparkManager.Tests
+{
+    public class XmlMessageTests
+    {
+        [Fact]
+        public void MessageWithArrayAndEscapedTextComesBackAsItsClassByName()
+        {
+            var sent = new GetVideoCameraInfoResponse
+            {
+                clientId = 3, requestId = 7, statusCode = 0, reason = "ok",
+                selectedCamera = "Cam <1> & \"HD\" &lt;é",
+                cameraList = new[] { "Cam <1> & \"HD\" &lt;é", "USB camera" }
+            };
+
+            // As APIManager.SendXML writes a message and APIManager.OnMsgReceivedEvent reads one.
+            var stream = new MemoryStream();
+            var writer = new XmlTextWriter(stream, new UTF8Encoding()) { Formatting = Formatting.Indented };
+            sent.Serialize(writer);
+            writer.Flush();
+            object received = new APIManager().GetObjectFromXML(new UTF8Encoding().GetString(stream.ToArray()));
+
+            var message = Assert.IsType<GetVideoCameraInfoResponse>(received);
+            Assert.Equal(sent.selectedCamera, message.selectedCamera);
+            Assert.Equal(sent.cameraList, message.cameraList);
+            Assert.Equal(7, message.requestId);
+            Assert.Equal("ok", message.reason);
+        }
+    }
+}
