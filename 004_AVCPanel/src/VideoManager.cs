@@ -39,7 +39,7 @@ namespace AVCPanel
                 MelvaTo.Logger<etAVCLogCat>.LogFileInstance.WriteStyle = MelvaTo.etLogWriteStyle.LOG_FILE_STYLE_MULTIPLE_FILE;
                 MelvaTo.Logger<etAVCLogCat>.LogFileInstance.UseLogRolling = true;
                 MelvaTo.Logger<etAVCLogCat>.LogFileInstance.LogRollMaximumFiles = 3;
-                MelvaTo.Logger<etSparkManagerLogCat>.LogFileInstance.FileSizeLimit = 2048;
+                MelvaTo.Logger<etAVCLogCat>.LogFileInstance.FileSizeLimit = 2048;
                 MelvaTo.Logger<etAVCLogCat>.LogFileInstance.BackupPath = backupPath;
                 MelvaTo.Logger<etAVCLogCat>.LogFileInstance.IsHeaderLogged = false;
 
@@ -435,6 +435,7 @@ namespace AVCPanel
 
             request.connectionId = nConnectionId;
             request.conferenceId = nConferenceId;
+            request.conferenceIdSpecified = true;
 
             request.action = action;
             request.mediaType = new MediaType.TYPE[] { MediaType.TYPE.VIDEO };

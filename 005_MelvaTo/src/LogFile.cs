@@ -27,7 +27,8 @@ namespace MelvaTo
         AppendToFile,
         OverwritePreviousFile,
         BackupOldStartNewFile,
-        ASYNCHRONOUS
+        ASYNCHRONOUS,
+        LOG_FILE_STYLE_MULTIPLE_FILE
     }
 
     public class LogFile : ILogFile
@@ -245,6 +246,7 @@ namespace MelvaTo
                     {
                         case etLogWriteStyle.AppendToFile:
                         case etLogWriteStyle.ASYNCHRONOUS:
+                        case etLogWriteStyle.LOG_FILE_STYLE_MULTIPLE_FILE:
                             bOpened = StartAppendToFile();
                             break;
                         case etLogWriteStyle.OverwritePreviousFile:

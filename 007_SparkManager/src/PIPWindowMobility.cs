@@ -4,6 +4,7 @@ namespace SparkManager
 	{
 	    Undefined = 0,
         SnapToCorners = 1,
-        DragDrop = 2
+        DragDrop = 2,
+        PIP_MOBILITY_IMMOBILITY = SnapToCorners
 	}
 }

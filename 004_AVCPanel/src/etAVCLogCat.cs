@@ -1,0 +1,11 @@
+namespace AVCPanel
+{
+    /// <summary>
+    /// Log categories of the AVC panel.
+    /// </summary>
+    public enum etAVCLogCat
+    {
+        MESSAGING,
+        UI
+    }
+}
