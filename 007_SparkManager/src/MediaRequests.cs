@@ -1374,5 +1374,234 @@ namespace SparkManager
             sessionId = this.GetElementAsInt(sXML, "sessionId");
         }
     }
+
+    /// <summary>
+    /// Answers a TerminateMediaSessionRequest.
+    /// </summary>
+    public class TerminateMediaSessionResponse : BaseResponse
+    {
+		public static bool operator ==(TerminateMediaSessionResponse lhs, TerminateMediaSessionResponse rhs)
+		{
+			object objLhs = lhs;
+			object objRhs = rhs;
+
+			if (objLhs==null   && objRhs==null) return true;
+			if (objLhs==null   || objRhs==null) return false;
+
+			return (lhs.Equals(rhs));
+		}
+
+		public static bool operator !=(TerminateMediaSessionResponse lhs, TerminateMediaSessionResponse rhs)
+		{
+			return !(lhs==rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if ((obj as TerminateMediaSessionResponse)==null) return false;
+
+			return base.Equals(obj);
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+    }
+    #endregion
+
+    #region VideoFastUpdate Messages
+
+    /// <summary>
+    /// Asks the media client to send a new video key frame on the session's transmit stream.
+    /// </summary>
+    public class PerformVideoFastUpdateRequest : BaseRequest
+    {
+        /// <summary>
+        /// Gets or sets the unique Connection identifier for the Mobile Station.
+        /// </summary>
+        public int connectionId;
+
+        /// <summary>
+        /// Gets or sets the unique identifier for the media session
+        /// </summary>
+        public int sessionId;
+
+		public static bool operator ==(PerformVideoFastUpdateRequest lhs, PerformVideoFastUpdateRequest rhs)
+		{
+			object objLhs = lhs;
+			object objRhs = rhs;
+
+			if (objLhs==null   && objRhs==null) return true;
+			if (objLhs==null   || objRhs==null) return false;
+
+			return (lhs.Equals(rhs));
+		}
+
+		public static bool operator !=(PerformVideoFastUpdateRequest lhs, PerformVideoFastUpdateRequest rhs)
+		{
+			return !(lhs==rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if ((obj as PerformVideoFastUpdateRequest)==null) return false;
+			
+			if (!base.Equals(obj)) return false;
+			PerformVideoFastUpdateRequest obj1 = (PerformVideoFastUpdateRequest)obj;
+
+			if (connectionId!=obj1.connectionId) return false;
+			if (sessionId!=obj1.sessionId) return false;
+
+			return true;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+
+        public override void SerializeProperties(XmlTextWriter xmlWriter) 
+    	{
+            xmlWriter.WriteElementString("connectionId", Convert.ToString(connectionId));
+            xmlWriter.WriteElementString("sessionId", Convert.ToString(sessionId));
+        }
+
+        public override void DeserializeProperties(string sXML)
+        {
+            connectionId = this.GetElementAsInt(sXML, "connectionId");
+            sessionId = this.GetElementAsInt(sXML, "sessionId");
+        }
+    }
+
+    /// <summary>
+    /// Answers a PerformVideoFastUpdateRequest.
+    /// </summary>
+    public class PerformVideoFastUpdateResponse : BaseResponse
+    {
+		public static bool operator ==(PerformVideoFastUpdateResponse lhs, PerformVideoFastUpdateResponse rhs)
+		{
+			object objLhs = lhs;
+			object objRhs = rhs;
+
+			if (objLhs==null   && objRhs==null) return true;
+			if (objLhs==null   || objRhs==null) return false;
+
+			return (lhs.Equals(rhs));
+		}
+
+		public static bool operator !=(PerformVideoFastUpdateResponse lhs, PerformVideoFastUpdateResponse rhs)
+		{
+			return !(lhs==rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if ((obj as PerformVideoFastUpdateResponse)==null) return false;
+
+			return base.Equals(obj);
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+    }
+
+    /// <summary>
+    /// Asks the far end of the session to send a new video key frame.
+    /// </summary>
+    public class SendVideoFastUpdateRequest : BaseRequest
+    {
+        /// <summary>
+        /// Gets or sets the unique Connection identifier for the Mobile Station.
+        /// </summary>
+        public int connectionId;
+
+        /// <summary>
+        /// Gets or sets the unique identifier for the media session
+        /// </summary>
+        public int sessionId;
+
+		public static bool operator ==(SendVideoFastUpdateRequest lhs, SendVideoFastUpdateRequest rhs)
+		{
+			object objLhs = lhs;
+			object objRhs = rhs;
+
+			if (objLhs==null   && objRhs==null) return true;
+			if (objLhs==null   || objRhs==null) return false;
+
+			return (lhs.Equals(rhs));
+		}
+
+		public static bool operator !=(SendVideoFastUpdateRequest lhs, SendVideoFastUpdateRequest rhs)
+		{
+			return !(lhs==rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if ((obj as SendVideoFastUpdateRequest)==null) return false;
+			
+			if (!base.Equals(obj)) return false;
+			SendVideoFastUpdateRequest obj1 = (SendVideoFastUpdateRequest)obj;
+
+			if (connectionId!=obj1.connectionId) return false;
+			if (sessionId!=obj1.sessionId) return false;
+
+			return true;
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+
+        public override void SerializeProperties(XmlTextWriter xmlWriter) 
+    	{
+            xmlWriter.WriteElementString("connectionId", Convert.ToString(connectionId));
+            xmlWriter.WriteElementString("sessionId", Convert.ToString(sessionId));
+        }
+
+        public override void DeserializeProperties(string sXML)
+        {
+            connectionId = this.GetElementAsInt(sXML, "connectionId");
+            sessionId = this.GetElementAsInt(sXML, "sessionId");
+        }
+    }
+
+    /// <summary>
+    /// Answers a SendVideoFastUpdateRequest.
+    /// </summary>
+    public class SendVideoFastUpdateResponse : BaseResponse
+    {
+		public static bool operator ==(SendVideoFastUpdateResponse lhs, SendVideoFastUpdateResponse rhs)
+		{
+			object objLhs = lhs;
+			object objRhs = rhs;
+
+			if (objLhs==null   && objRhs==null) return true;
+			if (objLhs==null   || objRhs==null) return false;
+
+			return (lhs.Equals(rhs));
+		}
+
+		public static bool operator !=(SendVideoFastUpdateResponse lhs, SendVideoFastUpdateResponse rhs)
+		{
+			return !(lhs==rhs);
+		}
+
+		public override bool Equals(object obj)
+		{
+			if ((obj as SendVideoFastUpdateResponse)==null) return false;
+
+			return base.Equals(obj);
+		}
+
+		public override int GetHashCode()
+		{
+			return base.GetHashCode ();
+		}
+    }
     #endregion
 }

@@ -542,6 +542,35 @@ public class ShutdownRequest : BaseRequest
   }
 }
 /// <summary>
+/// Answers a ShutdownRequest.
+/// </summary>
+public class ShutdownResponse : BaseResponse
+{
+  public static bool operator== (ShutdownResponse lhs, ShutdownResponse rhs) {
+    if ((object)lhs == null && (object)rhs == null) {
+      return true ;
+    }
+    if ((object)lhs == null || (object)rhs == null) {
+      return false ; 
+    }
+    return lhs.Equals(rhs);
+  }
+  public static bool operator!= (ShutdownResponse lhs, ShutdownResponse rhs) {
+    return !(lhs == rhs);
+  }
+  public override bool Equals(object obj)
+  {
+    if (obj as ShutdownResponse == null) {
+      return false ;
+    }
+    return base.Equals(obj);
+  }
+  public override int GetHashCode()
+  {
+    return base.GetHashCode();
+  }
+}
+/// <summary>
 /// Sets the priority level of requested shutdowns that should be allowed
 /// during the next session. Any shutdowns with a priority lower than the
 /// threshold will be ignored. This allows Spark Correct Manager to send

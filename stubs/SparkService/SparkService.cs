@@ -1,8 +1,9 @@
 // Stand-in for the signalling/API service ("Spark" in the code), a C++ host program that is not in this tree.
 // It is no product: it only lets the clients (SparkManager, the video component, the Outlook add-in) run their
-// jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name
-// and keeps settings starting from settings.txt beside it. Messages are SparkManager's own classes, each one
-// UTF-8 XML document ended by one NUL byte.
+// jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name,
+// keeps settings starting from settings.txt beside it and drives each call's media through the client that
+// registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
+// RTP port. Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -43,18 +44,32 @@ namespace SparkService
             public int clientId = -1;
         }
 
+        class Session
+        {
+            public int connectionId;
+            public int sessionId;
+        }
+
         public bool licenceExpired;
 
         readonly APIManager parser = new APIManager();
         readonly XMLMessageFactory factory = new XMLMessageFactory();
         readonly Dictionary<string, Dictionary<string, Value>> sections = new Dictionary<string, Dictionary<string, Value>>();
         readonly List<Client> clients = new List<Client>();
+        // The answers awaited from the media client, by the requestId they copy.
+        readonly Dictionary<int, Action<BaseResponse>> pending = new Dictionary<int, Action<BaseResponse>>();
+        readonly List<Session> sessions = new List<Session>();
         TcpListener listener;
+        Client mediaClient;
+        MediaFormat[] mediaFormats;
+        SearchDirectory directory;
         int nextClientId;
+        int nextRequestId;
+        int nextConnectionId;
 
         public Service(string settingsFile)
         {
-            string section = "settings";
+            string section = "All";
             foreach (string raw in File.ReadAllLines(settingsFile))
             {
                 string line = raw.Trim();
@@ -82,6 +97,16 @@ namespace SparkService
                 else
                     value.stringValue = text;
                 Section(section)[part[0]] = value;
+            }
+
+            if (sections.ContainsKey("SearchDirectory"))
+            {
+                StringBuilder xml = new StringBuilder();
+                foreach (KeyValuePair<string, Value> field in sections["SearchDirectory"])
+                    xml.AppendFormat("<{0}>{1}</{0}>", field.Key, field.Value.intValueSpecified ? field.Value.intValue.ToString() : field.Value.stringValue);
+                directory = new SearchDirectory();
+                directory.DeserializeProperties(xml.ToString());
+                sections.Remove("SearchDirectory");
             }
         }
 
@@ -156,7 +181,11 @@ namespace SparkService
             {
             }
             lock (clients)
+            {
                 clients.Remove(client);
+                if (mediaClient == client)
+                    mediaClient = null;
+            }
             client.socket.Close();
             Console.WriteLine("client {0} closed", client.clientId);
         }
@@ -171,18 +200,42 @@ namespace SparkService
             }
             Console.WriteLine("<- {0} from client {1}", msg.GetType().Name, client.clientId);
 
-            if (msg is RegisterApplicationRequest)
+            Action<BaseResponse> next = null;
+            if (msg is BaseResponse)
+                lock (pending)
+                    if (pending.TryGetValue(((BaseResponse)msg).requestId, out next))
+                        pending.Remove(((BaseResponse)msg).requestId);
+            if (next != null)
+                next((BaseResponse)msg);
+            else if (msg is RegisterApplicationRequest)
                 Register(client, (RegisterApplicationRequest)msg);
             else if (msg is GetSettingsRequest)
                 GetSettings(client, (GetSettingsRequest)msg);
             else if (msg is SetSettingsRequest)
                 SetSettings(client, (SetSettingsRequest)msg);
+            else if (msg is RegisterMediaCapabilitiesRequest || msg is SetMediaCapabilitiesRequest)
+                MediaCapabilities(client, (BaseRequest)msg);
+            else if (msg is CreateSessionRequest)
+                CreateSession(client, (CreateSessionRequest)msg);
+            else if (msg is EndSessionRequest)
+                EndSession(client, (EndSessionRequest)msg);
+            else if (msg is SessionMediaActionRequest)
+                Mute(client, (SessionMediaActionRequest)msg);
+            else if (msg is SendVideoFastUpdateRequest || msg is RequestSendVideoKeyFrameRequest || msg is SendVideoKeyFrameRequest)
+                Relay(client, (BaseRequest)msg, new PerformVideoFastUpdateRequest());
+            else if (msg is GetCurrentSessionMediaMetricsRequest)
+                Relay(client, (BaseRequest)msg, new GetRemoteAdaptorMetricsRequest());
+            else if (msg is DhcpDiscoveryRequest)
+                Discover(client, (DhcpDiscoveryRequest)msg);
+            else if (msg is GetSearchDirectoryRequest || msg is GetSearchDirectoryListRequest || msg is ChangeSearchDirectoryRequest)
+                Directory(client, (BaseRequest)msg);
             else if (msg is BaseRequest)
                 Send(client, Answer((BaseRequest)msg));
         }
 
-        // XxxRequest -> XxxResponse with the request's ids, statusCode 0 and the fields both classes share.
-        BaseResponse Answer(BaseRequest request)
+        // XxxRequest -> XxxResponse with the request's ids, statusCode 0 and the fields both classes share; with an
+        // answer of the media client, also the fields (status included) that answer shares with the response.
+        BaseResponse Answer(BaseRequest request, BaseResponse answer = null)
         {
             string name = request.GetType().Name;
             if (!name.EndsWith("Request"))
@@ -191,16 +244,24 @@ namespace SparkService
             if (response == null)
                 return null;
 
-            foreach (FieldInfo field in response.GetType().GetFields())
-            {
-                FieldInfo same = request.GetType().GetField(field.Name);
-                if (same != null && same.FieldType == field.FieldType)
-                    field.SetValue(response, same.GetValue(request));
-            }
+            Copy(request, response);
+            if (answer != null)
+                Copy(answer, response);
+            else
+                response.statusCode = (int)ReturnCode.RC_SUCCESS;
             response.clientId = request.clientId;
             response.requestId = request.requestId;
-            response.statusCode = (int)ReturnCode.RC_SUCCESS;
             return response;
+        }
+
+        static void Copy(object from, object to)
+        {
+            foreach (FieldInfo field in to.GetType().GetFields())
+            {
+                FieldInfo same = from.GetType().GetField(field.Name);
+                if (same != null && same.FieldType == field.FieldType)
+                    field.SetValue(to, same.GetValue(from));
+            }
         }
 
         void Register(Client client, RegisterApplicationRequest request)
@@ -213,51 +274,258 @@ namespace SparkService
                 if (client.clientId == -1)
                     client.clientId = Interlocked.Increment(ref nextClientId);
                 response.clientId = client.clientId;
+                if (request.supportsMediaReflectionSpecified && request.supportsMediaReflection)
+                    mediaClient = client;
             }
             Send(client, response);
+        }
+
+        // Keeps the media client's formats for its calls; answers with the media types they cover.
+        void MediaCapabilities(Client client, BaseRequest request)
+        {
+            MediaFormat[] formats = request is SetMediaCapabilitiesRequest ? ((SetMediaCapabilitiesRequest)request).mediaFormats : ((RegisterMediaCapabilitiesRequest)request).mediaFormats;
+            if (client == mediaClient)
+                mediaFormats = formats;
+            BaseResponse response = Answer(request);
+            if (response is RegisterMediaCapabilitiesResponse)
+            {
+                List<MediaType.TYPE> types = new List<MediaType.TYPE>();
+                foreach (MediaFormat format in formats ?? new MediaFormat[0])
+                {
+                    MediaType.TYPE type = format.videoFormat != null ? MediaType.TYPE.VIDEO : MediaType.TYPE.AUDIO;
+                    if (!types.Contains(type))
+                        types.Add(type);
+                }
+                ((RegisterMediaCapabilitiesResponse)response).mediaType = types.ToArray();
+            }
+            Send(client, response);
+        }
+
+        // Dialling opens a session; its media is created on the media client and then started, receiving and
+        // sending on the local RTP port that came back.
+        void CreateSession(Client client, CreateSessionRequest request)
+        {
+            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId) };
+            session.sessionId = session.connectionId;
+            lock (sessions)
+                sessions.Add(session);
+            CreateSessionResponse response = (CreateSessionResponse)Answer(request);
+            response.connectionId = session.connectionId;
+            Send(client, response);
+
+            ToMedia(new CreateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, answer =>
+            {
+                CreateMediaSessionResponse created = (CreateMediaSessionResponse)answer;
+                if (created.statusCode != (int)ReturnCode.RC_SUCCESS || created.mediaInfoIn == null)
+                    return;
+                ToMedia(new StartMediaSessionRequest
+                {
+                    connectionId = session.connectionId,
+                    sessionId = session.sessionId,
+                    mediaInfoRx = new MediaInformation[] { LoopBack(created.mediaInfoIn[0], MediaStates.TYPE.ACTIVE) },
+                    mediaInfoTx = new MediaInformation[] { LoopBack(created.mediaInfoIn[0], created.mediaInfoIn[0].mediaState) }
+                }, null);
+            });
+        }
+
+        MediaInformation LoopBack(MediaInformation local, MediaStates.TYPE state)
+        {
+            return new MediaInformation
+            {
+                mediaType = local.mediaType,
+                localIPAddress = local.localIPAddress,
+                localRtpPort = local.localRtpPort,
+                remoteIPAddress = local.localIPAddress,
+                remoteRtpPort = local.localRtpPort,
+                remoteRTCPAddress = local.localIPAddress,
+                remoteRTCPPort = local.localRtpPort + 1,
+                mediaState = state,
+                protocol = local.protocol,
+                mediaMaxBitRate = Setting("MediaMaxBitRateVideo").intValue,
+                mediaFormats = mediaFormats
+            };
+        }
+
+        void EndSession(Client client, EndSessionRequest request)
+        {
+            Session session = Find(request);
+            BaseResponse response = Answer(request);
+            if (session == null)
+                response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
+            Send(client, response);
+            if (session == null)
+                return;
+            lock (sessions)
+                sessions.Remove(session);
+            ToMedia(new StopMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId, mediaType = MediaType.TYPE.VIDEO, mediaDirection = MediaDirection.TYPE.BOTH }, null);
+            ToMedia(new TerminateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, null);
+        }
+
+        void Mute(Client client, SessionMediaActionRequest request)
+        {
+            bool video = request.mediaType != null && Array.IndexOf(request.mediaType, MediaType.TYPE.VIDEO) >= 0;
+            if (video && request.action == MediaAction.TYPE.MUTE)
+                Relay(client, request, new MuteMediaRequest { video = true, videoSpecified = true });
+            else if (video && request.action == MediaAction.TYPE.UNMUTE)
+                Relay(client, request, new UnMuteMediaRequest { video = true, videoSpecified = true });
+            else
+                Send(client, Answer(request));
+        }
+
+        // The session a request names by its connectionId, or else the last one opened.
+        Session Find(BaseRequest request)
+        {
+            FieldInfo field = request.GetType().GetField("connectionId");
+            lock (sessions)
+            {
+                Session named = field == null ? null : sessions.Find(s => s.connectionId == (int)field.GetValue(request));
+                return named ?? (sessions.Count > 0 ? sessions[sessions.Count - 1] : null);
+            }
+        }
+
+        // Hands a client's request on to the media client for the session and its answer back to the client.
+        void Relay(Client client, BaseRequest request, BaseRequest media)
+        {
+            Session session = Find(request);
+            if (session == null || mediaClient == null)
+            {
+                BaseResponse response = Answer(request);
+                if (response != null)
+                    response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
+                Send(client, response);
+                return;
+            }
+            Copy(session, media);
+            ToMedia(media, answer => Send(client, Answer(request, answer)));
+        }
+
+        void ToMedia(BaseRequest request, Action<BaseResponse> next)
+        {
+            Client client = mediaClient;
+            if (client == null)
+                return;
+            request.clientId = client.clientId;
+            request.requestId = Interlocked.Increment(ref nextRequestId);
+            if (next != null)
+                lock (pending)
+                    pending[request.requestId] = next;
+            Send(client, request);
+        }
+
+        void Directory(Client client, BaseRequest request)
+        {
+            BaseResponse response = Answer(request);
+            lock (sections)
+            {
+                if (request is ChangeSearchDirectoryRequest)
+                    directory = ((ChangeSearchDirectoryRequest)request).searchDir;
+                else if (directory == null)
+                    response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
+                else if (response is GetSearchDirectoryResponse)
+                    ((GetSearchDirectoryResponse)response).searchDir = directory;
+                else
+                    ((GetSearchDirectoryListResponse)response).searchDirList = new SearchDirectorySettings { searchDirectories = new SearchDirectory[] { directory } };
+            }
+            Send(client, response);
+        }
+
+        // The settings stand in groups ([NetworkInfo], [Media], [Video], ...), named as the clients name them in
+        // GetSettings and ConfigurationUpdatedEvent; Dhcp holds what DhcpDiscoveryRequest answers.
+        Dictionary<string, Value> Group(string name)
+        {
+            foreach (KeyValuePair<string, Dictionary<string, Value>> section in sections)
+                if (section.Key != "Dhcp" && section.Value.ContainsKey(name))
+                    return section.Value;
+            return null;
+        }
+
+        Value Setting(string name)
+        {
+            lock (sections)
+                return Group(name) == null ? new Value() : Group(name)[name];
+        }
+
+        Parameter[] Parameters(string[] names, List<FailureInformation> failures)
+        {
+            List<Parameter> data = new List<Parameter>();
+            lock (sections)
+                foreach (string name in names ?? new string[0])
+                {
+                    Dictionary<string, Value> group = Group(name);
+                    if (group != null)
+                        data.Add(new Parameter { name = name, value = group[name] });
+                    else
+                        failures.Add(new FailureInformation { name = name, error = (int)ReturnCode.RC_NOT_FOUND });
+                }
+            return data.ToArray();
         }
 
         void GetSettings(Client client, GetSettingsRequest request)
         {
             GetSettingsResponse response = (GetSettingsResponse)Answer(request);
-            List<Parameter> data = new List<Parameter>();
             List<FailureInformation> failures = new List<FailureInformation>();
-            lock (sections)
-            {
-                Dictionary<string, Value> settings = Section("settings");
-                foreach (string name in request.data ?? new List<string>(settings.Keys).ToArray())
-                {
-                    if (settings.ContainsKey(name))
-                        data.Add(new Parameter { name = name, value = settings[name] });
-                    else
-                        failures.Add(new FailureInformation { name = name, error = (int)ReturnCode.RC_NOT_FOUND });
-                }
-            }
-            response.data = data.ToArray();
+            response.data = Parameters(request.data, failures);
             if (failures.Count > 0)
                 response.failureInfo = failures.ToArray();
+            // Without one setting found there is no data element to carry: the answer says so in its status.
+            if (response.data.Length == 0 && failures.Count > 0)
+                response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
+            Send(client, response);
+        }
+
+        void Discover(Client client, DhcpDiscoveryRequest request)
+        {
+            DhcpDiscoveryResponse response = (DhcpDiscoveryResponse)Answer(request);
+            List<Parameter> data = new List<Parameter>();
+            lock (sections)
+                foreach (KeyValuePair<string, Value> found in Section("Dhcp"))
+                    data.Add(new Parameter { name = found.Key, value = found.Value });
+            response.data = data.ToArray();
             Send(client, response);
         }
 
         void SetSettings(Client client, SetSettingsRequest request)
         {
-            bool changed = false;
+            List<string> changed = new List<string>();
+            List<FailureInformation> failures = new List<FailureInformation>();
             lock (sections)
             {
-                Dictionary<string, Value> settings = Section("settings");
                 foreach (Parameter parameter in request.data ?? new Parameter[0])
                 {
                     Value value = Typed(parameter.value);
-                    if (value != null && (!settings.ContainsKey(parameter.name) || settings[parameter.name] != value))
+                    Dictionary<string, Value> group = Group(parameter.name);
+                    if (value == null || group == null)
+                        failures.Add(new FailureInformation { name = parameter.name, error = (int)ReturnCode.RC_NOT_FOUND });
+                    else if (group[parameter.name] != value)
                     {
-                        settings[parameter.name] = value;
-                        changed = true;
+                        group[parameter.name] = value;
+                        foreach (KeyValuePair<string, Dictionary<string, Value>> section in sections)
+                            if (section.Value == group && !changed.Contains(section.Key))
+                                changed.Add(section.Key);
+                        if (parameter.name == "MediaMaxBitRateVideo")
+                            UpdateBitRate(value.intValue);
                     }
                 }
             }
-            Send(client, Answer(request));
-            if (changed)
-                SendToAll(new ConfigurationUpdatedEvent { type = "All" });
+            SetSettingsResponse response = (SetSettingsResponse)Answer(request);
+            if (failures.Count > 0)
+                response.failureInfo = failures.ToArray();
+            Send(client, response);
+            foreach (string type in changed)
+                SendToAll(new ConfigurationUpdatedEvent { type = type });
+        }
+
+        // A new video bit rate reaches the calls' transmit streams.
+        void UpdateBitRate(int bitRate)
+        {
+            lock (sessions)
+                foreach (Session session in sessions)
+                    ToMedia(new UpdateMediaSessionRequest
+                    {
+                        connectionId = session.connectionId,
+                        sessionId = session.sessionId,
+                        txMediaInfo = new MediaInformation[] { new MediaInformation { mediaType = MediaType.TYPE.VIDEO, mediaMaxBitRate = bitRate } }
+                    }, null);
         }
 
         // Keeps only the field that carries the value's type.
