@@ -3,7 +3,8 @@
 // jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name,
 // keeps settings starting from settings.txt beside it and drives each call's media through the client that
 // registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
-// RTP port. Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
+// RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, and registered
+// loggers are kept. Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -48,6 +49,7 @@ namespace SparkService
         {
             public int connectionId;
             public int sessionId;
+            public bool videoMuted;
         }
 
         public bool licenceExpired;
@@ -59,6 +61,7 @@ namespace SparkService
         // The answers awaited from the media client, by the requestId they copy.
         readonly Dictionary<int, Action<BaseResponse>> pending = new Dictionary<int, Action<BaseResponse>>();
         readonly List<Session> sessions = new List<Session>();
+        readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
         TcpListener listener;
         Client mediaClient;
         MediaFormat[] mediaFormats;
@@ -221,6 +224,10 @@ namespace SparkService
                 EndSession(client, (EndSessionRequest)msg);
             else if (msg is SessionMediaActionRequest)
                 Mute(client, (SessionMediaActionRequest)msg);
+            else if (msg is SetCameraAcquireModeRequest)
+                CameraAcquireMode(client, (SetCameraAcquireModeRequest)msg);
+            else if (msg is RegisterLoggerRequest || msg is GetLoggerSettingsRequest)
+                Loggers(client, (BaseRequest)msg);
             else if (msg is SendVideoFastUpdateRequest || msg is RequestSendVideoKeyFrameRequest || msg is SendVideoKeyFrameRequest)
                 Relay(client, (BaseRequest)msg, new PerformVideoFastUpdateRequest());
             else if (msg is GetCurrentSessionMediaMetricsRequest)
@@ -361,15 +368,76 @@ namespace SparkService
             ToMedia(new TerminateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, null);
         }
 
+        // Video mute and unmute go to the media client; start and stop are the service's own. Each change reaches
+        // the clients as the call's video events (the media loops back, so the far end's video is this end's).
         void Mute(Client client, SessionMediaActionRequest request)
         {
             bool video = request.mediaType != null && Array.IndexOf(request.mediaType, MediaType.TYPE.VIDEO) >= 0;
+            Session session = Find(request);
             if (video && request.action == MediaAction.TYPE.MUTE)
-                Relay(client, request, new MuteMediaRequest { video = true, videoSpecified = true });
+                Relay(client, request, new MuteMediaRequest { video = true, videoSpecified = true }, s => VideoMuted(s, true));
             else if (video && request.action == MediaAction.TYPE.UNMUTE)
-                Relay(client, request, new UnMuteMediaRequest { video = true, videoSpecified = true });
+                Relay(client, request, new UnMuteMediaRequest { video = true, videoSpecified = true }, s => VideoMuted(s, false));
             else
+            {
                 Send(client, Answer(request));
+                if (video && session != null && (request.action == MediaAction.TYPE.START || request.action == MediaAction.TYPE.STOP))
+                    VideoActivity(session, request.action == MediaAction.TYPE.START);
+            }
+        }
+
+        void VideoMuted(Session session, bool muted)
+        {
+            session.videoMuted = muted;
+            SendToAll(new MuteStateEvent { connectionId = session.connectionId, sessionId = session.sessionId, videoMuted = muted, videoMutedSpecified = true });
+            SendToAll(new SessionRemoteMuteEvent { connectionId = session.connectionId, sessionId = session.sessionId, videoMuted = muted, videoMutedSpecified = true });
+        }
+
+        void VideoActivity(Session session, bool active)
+        {
+            SendToAll(new SessionMediaVideoActivityEvent
+            {
+                connectionId = session.connectionId, sessionId = session.sessionId, videoActive = active,
+                videoLocalMuted = session.videoMuted, videoLocalMutedSpecified = true, videoRemoteMuted = session.videoMuted, videoRemoteMutedSpecified = true
+            });
+            if (!active)
+            {
+                SendToAll(new VideoSignalingIdleEvent { connectionId = session.connectionId, videoidleReason = VideoIdleReason.TYPE.LOCALSTOP });
+                return;
+            }
+            // The picture runs at the largest H.263 size the settings allow (an MPI of 0 leaves a size out).
+            string[] names = { "VideoH263CIF4MPI", "VideoH263CIFMPI", "VideoH263QCIFMPI", "VideoH263SQCIFMPI" };
+            int[,] sizes = { { 704, 576 }, { 352, 288 }, { 176, 144 }, { 128, 96 } };
+            int i = 0;
+            while (i < names.Length - 1 && Setting(names[i]).intValue <= 0)
+                i++;
+            SendToAll(new VideoResolutionChangeEvent { width = sizes[i, 0], height = sizes[i, 1], isRemote = false });
+            SendToAll(new VideoResolutionChangeEvent { width = sizes[i, 0], height = sizes[i, 1], isRemote = true });
+        }
+
+        // The camera the settings prefer is the one selected, in the acquire mode the client asks for.
+        void CameraAcquireMode(Client client, SetCameraAcquireModeRequest request)
+        {
+            Send(client, Answer(request));
+            SendToAll(new CameraSelectionChangeEvent { acquireCameraMode = request.acquireCamera, selectedCamera = Setting("VideoPreferredCamera").stringValue });
+        }
+
+        // Keeps each component's logger as it registers; GetLoggerSettingsRequest answers with them all.
+        void Loggers(Client client, BaseRequest request)
+        {
+            BaseResponse response = Answer(request);
+            lock (loggers)
+            {
+                if (request is RegisterLoggerRequest)
+                {
+                    LoggerSettings settings = ((RegisterLoggerRequest)request).loggerSettings;
+                    loggers.RemoveAll(l => l.componentName == settings.componentName);
+                    loggers.Add(settings);
+                }
+                else
+                    ((GetLoggerSettingsResponse)response).loggerSettings = loggers.ToArray();
+            }
+            Send(client, response);
         }
 
         // The session a request names by its connectionId, or else the last one opened.
@@ -383,8 +451,9 @@ namespace SparkService
             }
         }
 
-        // Hands a client's request on to the media client for the session and its answer back to the client.
-        void Relay(Client client, BaseRequest request, BaseRequest media)
+        // Hands a client's request on to the media client for the session and its answer back to the client;
+        // on a successful answer, done follows for the session.
+        void Relay(Client client, BaseRequest request, BaseRequest media, Action<Session> done = null)
         {
             Session session = Find(request);
             if (session == null || mediaClient == null)
@@ -396,7 +465,12 @@ namespace SparkService
                 return;
             }
             Copy(session, media);
-            ToMedia(media, answer => Send(client, Answer(request, answer)));
+            ToMedia(media, answer =>
+            {
+                Send(client, Answer(request, answer));
+                if (done != null && answer.statusCode == (int)ReturnCode.RC_SUCCESS)
+                    done(session);
+            });
         }
 
         void ToMedia(BaseRequest request, Action<BaseResponse> next)
