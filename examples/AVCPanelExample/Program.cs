@@ -25,6 +25,15 @@ namespace AVCPanelExample
             video.SessionMediaVideoActivityChanged += (c, s, active, local, remote) => Console.WriteLine("SessionMediaVideoActivityChanged connection {0} session {1} active {2} local muted {3} remote muted {4}", c, s, active, local, remote);
             video.VideoSignalingIdleChanged += (c, reason) => Console.WriteLine("VideoSignalingIdleChanged connection {0} reason {1}", c, reason);
 
+            int connectionId = -1;
+            APIInterface.MessageReceived += message =>
+            {
+                if (message is CreateSessionResponse)
+                    connectionId = ((CreateSessionResponse)message).connectionId;
+                else if (message is SessionMediaActionResponse)
+                    Console.WriteLine("SessionMediaActionResponse status {0}", ((SessionMediaActionResponse)message).statusCode);
+            };
+
             APIInterface.Start(new RegisterApplicationRequest { applicationName = "AVCPanelExample" });
             for (int i = 0; i < 50 && !APIInterface.Connected; i++) Thread.Sleep(100);
             if (!APIInterface.Connected)
@@ -37,8 +46,19 @@ namespace AVCPanelExample
 
             video.InitializeLogging("AVC::ClientPanel", "AVCPanelExample", logPath, logPath, MelvaTo.LEVEL.DEBUG, new[] { "MESSAGING", "UI" });
             APIInterface.RequestSetCameraAcquireMode(true);
-            video.StartVideoRequest(1, 7);
-            Thread.Sleep(1000);
+            video.DialString("1234");
+            for (int i = 0; i < 50 && connectionId < 0; i++) Thread.Sleep(100);
+            Console.WriteLine("Call on connection {0}", connectionId);
+
+            // Mute and unmute go through the media client (the video component): without one they answer status 7.
+            video.StartVideoRequest(connectionId, 0);
+            Thread.Sleep(500);
+            video.MuteVideoRequest(connectionId, 0);
+            Thread.Sleep(500);
+            video.UnMuteVideoRequest(connectionId, 0);
+            Thread.Sleep(500);
+            video.StopVideoRequest(connectionId, 0);
+            Thread.Sleep(500);
             APIInterface.Stop();
             return 0;
         }
