@@ -13,7 +13,7 @@ using VELNOLIA.XML;
 
 namespace VELNOLIA.Core
 {
-    public class RxVideoStream : VideoStream
+    public partial class RxVideoStream : VideoStream
     {
         private MCSYSLib.McReceiveVideoStream m_VideoStream;
 

@@ -12,7 +12,7 @@ using System.Collections;
 
 namespace VELNOLIA.Core
 {
-    public class TxVideoStream : VideoStream
+    public partial class TxVideoStream : VideoStream
     {
         private MCSYSLib.McTransmitVideoStream m_VideoStream;
 

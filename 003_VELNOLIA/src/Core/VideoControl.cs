@@ -1405,7 +1405,7 @@ namespace VELNOLIA.Core
                 {
                     eRxState = session.StartReceive(rxInfo, false);
                     if (eRxState != VideoSession.RxVideoStreamState.VIDEO_RECEIVE_IDLE &&
-                        eRxState != VideoSession.RxVideoStreamState.VIDEO_RECEIVE_STOPPED)
+                        eRxState != VideoSession.RxVideoStreamState.VIDEO_RECEIVE_ERROR)
                     {
                         bRxSucceeded = true;
                     }
@@ -1428,7 +1428,7 @@ namespace VELNOLIA.Core
                     {
                         VideoSession.TxVideoStreamState eTxState = session.StartTransmit(txInfo);
 
-                        if (eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_STOPPED &&
+                        if (eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_ERROR &&
                             eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_IDLE &&
                             eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_STARTED_RO)
                         {
@@ -1516,7 +1516,7 @@ namespace VELNOLIA.Core
                     {
                         eRxState = session.StartReceive(rxInfo, false);
                         if (eRxState != VideoSession.RxVideoStreamState.VIDEO_RECEIVE_IDLE &&
-                            eRxState != VideoSession.RxVideoStreamState.VIDEO_RECEIVE_STOPPED)
+                            eRxState != VideoSession.RxVideoStreamState.VIDEO_RECEIVE_ERROR)
                         {
                             bSucceeded = true;
                         }
@@ -1543,7 +1543,7 @@ namespace VELNOLIA.Core
                         {
                             VideoSession.TxVideoStreamState eTxState = session.StartTransmit(txInfo);
 
-                            if (eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_STOPPED &&
+                            if (eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_ERROR &&
                                 eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_IDLE &&
                                 eTxState != VideoSession.TxVideoStreamState.VIDEO_TRANSMIT_STARTED_RO)
                             {

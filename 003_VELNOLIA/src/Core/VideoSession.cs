@@ -2,7 +2,6 @@ using System;
 using System.Threading;
 using System.Net;
 using System.Timers;
-using NetMeeting;
 using VELNOLIA.Config;
 using VELNOLIA.Dratavia;
 using AVC.Utils;

@@ -195,7 +195,7 @@ namespace VELNOLIA.Spark
 		#region Private/Protected Methods
 		public void OnMsgReceivedEvent(Object sender, CommunicationsManager.MsgReceivedEventArgs e)
 		{
-			if (Logger<etVELNOLIALogCat>.LogFileInstance.LogLevel >= etLogLevel.DEBUG)
+			if (Logger<etVELNOLIALogCat>.LogFileInstance.LogLevel >= LEVEL.DEBUG)
 			{
 				LogDebugH("Received: {0}", e.msg);
 			}
@@ -377,7 +377,7 @@ namespace VELNOLIA.Spark
 					baseMsg.Serialize(textWriter);
 					textWriter.Flush();
 				}
-				if (Logger<etVELNOLIALogCat>.LogFileInstance.LogLevel >= etLogLevel.DEBUG)
+				if (Logger<etVELNOLIALogCat>.LogFileInstance.LogLevel >= LEVEL.DEBUG)
 				{
 					LogDebugH("Sending: " + encoding.GetString( tmpStream.GetBuffer() ));
 				}

@@ -13,7 +13,6 @@
 using System;
 using System.Xml;
 using System.Collections;
-using SysLib;
 
 namespace VELNOLIA.XML {
     #region BaseMessage Base Class...
