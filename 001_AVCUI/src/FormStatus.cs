@@ -104,20 +104,20 @@ namespace AVCUI
 
             switch (eventType)
             {
-                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_INIT_OK:
+                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_SUCCESS:
                     sState = "Started Successfully";
                     break;
-                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_INIT_NOT_INITIALIZED:
+                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_STARTING:
                     sState = "Starting...";
                     break;
-                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_INIT_SHUTDOWN:
+                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_SHUTDOWN:
                     sState = "Shutdown";
                     break;
-                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_INIT_SHUTDOWN_FAILURE_NO_RETRY:
+                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_SHUTDOWN_FAILURE:
                     sState = "Shutdown Failure No Retry";
                     break;
-                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_INIT_FAILED:
-                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_INIT_NOTPRESENT:
+                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_FAILURE:
+                case DrataviaVideo.MC_INIT_RETURN_CODES.MC_FAIL_NO_RETRY:
                     sState = "Failure";
                     break;
             }
@@ -516,7 +516,7 @@ namespace AVCUI
             }
             catch (Exception ex)
             {
-                AVCLogger.LoggerInstance.LogException(etAVCLogCat.Application, ex);
+                AVCLogger.LoggerInstance.LogException(etAVCLogCat.GENERAL_CORE, ex);
             }
 		}
 

@@ -155,7 +155,7 @@ namespace VELNOLIA.UI
             int nClientId = request.clientId;
             lock (receivedRequests)
             {
-                ReceivedMessage received = receivedRequests.Find(r => r.recvMessage == request);
+                ReceivedMessage received = receivedRequests.Find(r => r.recvMessage == (object)request);
                 if (received != null)
                 {
                     nClientId = ((ClientConnection)received.recvFrom).ClientID;

@@ -2,7 +2,6 @@
 using System.Xml;
 using System.Collections;
 using System;
-using System.Xml; 
 using System.Runtime.Remoting.Messaging;
 
 namespace VELNOLIA.XML
