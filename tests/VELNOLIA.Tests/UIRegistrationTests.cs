@@ -7,6 +7,7 @@ using System.Threading;
 using System.Xml;
 using Microsoft.Win32;
 using VELNOLIA.Core;
+using VELNOLIA.UI;
 using VELNOLIA.XML;
 using Xunit;
 
@@ -87,6 +88,41 @@ namespace VELNOLIA.Tests
             finally
             {
                 control.Destroy();
+            }
+        }
+
+        [Fact]
+        public void ClientThatResetsIsRemovedAndTheNextClientIsHeard()
+        {
+            int port = FreePort();
+            UIEventManager manager = new UIEventManager(new IPEndPoint(IPAddress.Loopback, port));
+            ManualResetEvent closed = new ManualResetEvent(false);
+            ManualResetEvent heard = new ManualResetEvent(false);
+            manager.OnClientConnectionClosed += client => closed.Set();
+            manager.ActionMessage += (sender, e) => { if (((RegisterUIApplicationRequest)e.data).applicationName == "B") heard.Set(); };
+            manager.StartListening();
+            try
+            {
+                TcpClient a = Connect(port);
+                RegisterUIApplicationRequest request = new RegisterUIApplicationRequest();
+                request.applicationName = "A";
+                Send(a.GetStream(), request);
+                Thread.Sleep(300);
+                a.Client.LingerState = new LingerOption(true, 0);
+                a.Close();  // connection reset
+                Assert.True(closed.WaitOne(5000));
+                Assert.Empty(manager.GetClientList());
+
+                using (TcpClient b = Connect(port))
+                {
+                    request.applicationName = "B";
+                    Send(b.GetStream(), request);
+                    Assert.True(heard.WaitOne(5000));
+                }
+            }
+            finally
+            {
+                manager.Shutdown();
             }
         }
     }

@@ -540,12 +540,12 @@ namespace VELNOLIA.UI
                 // This doesn't really need to be a terrible error - a race condition causes ths
                 // to get thrown if a client 'forgets' to send the End-Of-Comms release
                 LogException(exc);
-                DisconnectClient(peer);
+                DisconnectClient(((CSocketPacket)ar.AsyncState).thisSocket);
             }
 			catch (SocketException e)
 			{
 				LogException(e);
-                DisconnectClient(peer);
+                DisconnectClient(((CSocketPacket)ar.AsyncState).thisSocket);
 			}
 		}
 
