@@ -177,7 +177,7 @@ namespace onexcui.Log
         {
             if (this.IsSelectedCategory(eLogCategory) || (int)eLevel <= 3)
             {
-                LogFileInstance.Write(eLevel, eLogCategory.ToString(), m_sClassName, string.Format(format, values));
+                LogFileInstance.Write(eLevel, eLogCategory.ToString(), m_sClassName, values == null ? format : string.Format(format, values));
             }
         }
     }
