@@ -189,25 +189,25 @@ namespace VELNOLIA.Core {
 
                 // h.264
                 consolProf = FindHighestCodec(ref consolRxCaps, CodecType.TYPE.H264) as DrataviaMediaProfile;
-                if (m_Restrictions.ContainsKey(CodecType.TYPE.H264)) {
+                if (consolProf != null && m_Restrictions.ContainsKey(CodecType.TYPE.H264)) {
                     m_ProfileMgr.ApplyH264Restriction(ref consolProf, (H264VideoResolutions) m_Restrictions[CodecType.TYPE.H264]);
                 }
 
                 // h.263-1998
                 consolProf = FindHighestCodec(ref consolRxCaps, CodecType.TYPE.H263_1998) as DrataviaMediaProfile;
-                if (m_Restrictions.ContainsKey(CodecType.TYPE.H263_1998)) {
+                if (consolProf != null && m_Restrictions.ContainsKey(CodecType.TYPE.H263_1998)) {
                     m_ProfileMgr.ApplyH2631998Restriction(ref consolProf, (H2631998VideoResolutions) m_Restrictions[CodecType.TYPE.H263_1998]);
                 }
 
                 // h.263
                 consolProf = FindHighestCodec(ref consolRxCaps, CodecType.TYPE.H263) as DrataviaMediaProfile;
-                if (m_Restrictions.ContainsKey(CodecType.TYPE.H263)) {
+                if (consolProf != null && m_Restrictions.ContainsKey(CodecType.TYPE.H263)) {
                     m_ProfileMgr.ApplyH263Restriction(ref consolProf, (H263VideoResolutions)m_Restrictions[CodecType.TYPE.H263]);
                 }
 
                 // h.261
                 consolProf = FindHighestCodec(ref consolRxCaps, CodecType.TYPE.H261) as DrataviaMediaProfile;
-                if (m_Restrictions.ContainsKey(CodecType.TYPE.H261)) {
+                if (consolProf != null && m_Restrictions.ContainsKey(CodecType.TYPE.H261)) {
                     m_ProfileMgr.ApplyH261Restriction(ref consolProf, (H261VideoResolutions)m_Restrictions[CodecType.TYPE.H261]);
                 }
             }

@@ -30,7 +30,7 @@ namespace VELNOLIA.Core
         private static VideoControl     m_Instance          = null;
         private static object           m_lock              = new object();
 
-        public uint m_nTxProfileMask,m_nRxProfileMask;
+        public uint m_nTxProfileMask = uint.MaxValue, m_nRxProfileMask = uint.MaxValue;
 
         #endregion
 
@@ -260,7 +260,7 @@ namespace VELNOLIA.Core
             map.Add(CodecType.TYPE.H263_1998, Options.EnableH2631998Format);
             map.Add(CodecType.TYPE.H263, Options.EnableH263Format);
             map.Add(CodecType.TYPE.H261, Options.EnableH261Format);
-            m_Video.ApplyVideoProfiles(map);
+            m_Video.ApplyVideoProfiles(map, RxProfileMask(), TxProfileMask());
         }
         #endregion
             
@@ -1014,14 +1014,14 @@ namespace VELNOLIA.Core
         #region TxProfileMask()
         public uint TxProfileMask()
         {
-            return m_Video.TxStream.GetProfiles();
+            return m_Video.TxStream.GetProfiles() & m_nTxProfileMask;
         } 
         #endregion
 
         #region RxProfileMask()
         public uint RxProfileMask()
         {
-            return m_Video.RxStream.GetProfiles();
+            return m_Video.RxStream.GetProfiles() & m_nRxProfileMask;
         } 
         #endregion
 

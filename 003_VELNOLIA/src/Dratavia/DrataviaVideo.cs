@@ -614,10 +614,10 @@ namespace VELNOLIA.Dratavia
         /// Configures both the Rx and Tx encode / decode capabilities
         /// </summary>
         /// <param name="restrictions"></param>
-        public void ApplyVideoProfiles(Dictionary<CodecType.TYPE, SupportedVideoResolutions> restrictions)
+        public void ApplyVideoProfiles(Dictionary<CodecType.TYPE, SupportedVideoResolutions> restrictions, uint nRxProfiles, uint nTxProfiles)
         {
             m_CapabilityManager.SetCapabilityRestrictions(restrictions);
-            m_CapabilityManager.SetSupportedProfiles(RxStream.GetProfiles(), TxStream.GetProfiles());
+            m_CapabilityManager.SetSupportedProfiles(nRxProfiles, nTxProfiles);
         }
 
         // There is a bit of trickiness that we use for getting the local preview window configured:

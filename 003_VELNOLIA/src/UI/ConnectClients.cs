@@ -177,7 +177,7 @@ namespace VELNOLIA.UI {
                         LogError("Contains() has stale Clients\n " + DumpClients());
                         bCleanupNecessary = true;
                     }
-                    if (client.SocketHandler.RemoteEndPoint.Equals(connectedClient.SocketHandler.RemoteEndPoint)) {
+                    else if (client.SocketHandler.RemoteEndPoint.Equals(connectedClient.SocketHandler.RemoteEndPoint)) {
                         bFound = true;
                         break;
                     }

@@ -264,7 +264,7 @@ namespace VELNOLIA.UI
                     ConnectedClients clients = m_eventMgr.GetClientConnections();
 
                     // verify this is client that has connected and set the name
-                    ClientConnection client = clients.GetClient(sender.ClientID);
+                    ClientConnection client = clients.GetClientRef(sender.ClientID);
                     if (client != null)
                     {
                         client.Name = request.applicationName;
@@ -335,6 +335,8 @@ namespace VELNOLIA.UI
                         response.statusCode = 1;
                         response.reason = "Unable to Initialize Video as not primary client";
                     }
+
+                    m_eventMgr.SendResponse(response, request);
 
                 }
                 else if (e.data is ConnectSignalingEntityRequest)
@@ -410,6 +412,15 @@ namespace VELNOLIA.UI
                 {
                     ShutdownRequest request = (ShutdownRequest)e.data;
                     ConnectedClients clients = m_eventMgr.GetClientConnections();
+
+                    // answer before the exit closes the connections
+                    ShutdownResponse response = new ShutdownResponse();
+                    if (clients.ClientList().Count > 1 && sender.ClientID != nPrimaryClientId)
+                    {
+                        response.statusCode = 1;
+                        response.reason = "Unable to Shutdown as not primary client";
+                    }
+                    m_eventMgr.SendResponse(response, request);
 
                     if (clients.ClientList().Count > 1)
                     {
@@ -544,7 +555,7 @@ namespace VELNOLIA.UI
                 else if (e.data is PerformVideoLibraryActionRequest)
                 {
                     PerformVideoLibraryActionRequest request = (PerformVideoLibraryActionRequest)e.data;
-                    PerformVideoFastUpdateResponse response = new PerformVideoFastUpdateResponse();
+                    PerformVideoLibraryActionResponse response = new PerformVideoLibraryActionResponse();
 
                     if (PerformLibraryAction != null)
                     {
@@ -798,6 +809,7 @@ namespace VELNOLIA.UI
                 {
                     // reset the information contained in the log file.
                     Logger<etAVCLogCat>.LogFileInstance.ClearLogFile();
+                    m_eventMgr.SendResponse(new ResetVideoLogFileResponse(), (BaseRequest)e.data);
                 }
                 else if (e.data is GetLoggingDetailsRequest)
                 {
@@ -840,6 +852,7 @@ namespace VELNOLIA.UI
                     {
                         RegisterVideoFinalStatisticsRequest request = (RegisterVideoFinalStatisticsRequest)e.data;
                         RegisterFinalStatsEvent(request.clientId);
+                        m_eventMgr.SendResponse(new RegisterVideoFinalStatisticsResponse(), request);
                     }
                 }
                 else if (e.data is UnRegisterVideoFinalStatisticsRequest)
@@ -848,6 +861,7 @@ namespace VELNOLIA.UI
                     {
                         UnRegisterVideoFinalStatisticsRequest request = (UnRegisterVideoFinalStatisticsRequest)e.data;
                         UnRegisterFinalStatsEvent(request.clientId);
+                        m_eventMgr.SendResponse(new UnRegisterVideoFinalStatisticsResponse(), request);
                     }
                 }
             }
@@ -974,6 +988,7 @@ namespace VELNOLIA.UI
 
                 if (request.txStats)
                 {
+                    stats = new VideoStatistics();
                     session.GetTransmitCurrentStatistics(ref stats);
 
                     VideoStreamInfo streamInfo = session.TxSessionInfo;
