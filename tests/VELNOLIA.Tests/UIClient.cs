@@ -33,6 +33,17 @@ namespace VELNOLIA.Tests
             Control = VideoControl.Instance;
         }
 
+        /// <summary>A client that connects once the clients of earlier tests are gone, so it is the primary one.</summary>
+        public UIClient Connect()
+        {
+            SpinWait.SpinUntil(() =>
+            {
+                try { return Control.UIControl.GetClientList().Count == 0; }
+                catch (Exception) { return false; }  // a client closing
+            }, 5000);
+            return new UIClient(Port);
+        }
+
         /// <summary>Starts the media engine through a UI client if it is not running.</summary>
         public void StartEngine(UIClient client)
         {
@@ -139,7 +150,6 @@ namespace VELNOLIA.Tests
         {
             RegisterUIApplicationRequest request = new RegisterUIApplicationRequest();
             request.applicationName = name;
-            request.appVersion = VideoControl.Instance.Options.AVCVersion;
             return Request<RegisterUIApplicationResponse>(request);
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using Microsoft.Win32;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -23,14 +25,15 @@ namespace VELNOLIA.Tests
         [Fact]
         public void ControlPassesToTheForcingClientAndBackWhenThePrimaryLeaves()
         {
-            using (UIClient a = new UIClient(avc.Port))
+            using (UIClient a = avc.Connect())
             {
                 RegisterUIApplicationResponse registered = a.Register("UiA");
                 Assert.Equal(0, registered.statusCode);
                 Assert.True(registered.primaryUIApp);
                 using (UIClient b = new UIClient(avc.Port))
                 {
-                    Assert.False(b.Register("UiB").primaryUIApp);
+                    RegisterUIApplicationResponse registeredB = b.Register("UiB");
+                    Assert.False(registeredB.primaryUIApp);
 
                     UIControlRequest control = new UIControlRequest();
                     control.forceControl = false;
@@ -38,20 +41,16 @@ namespace VELNOLIA.Tests
                     control = new UIControlRequest();
                     control.forceControl = true;
                     Assert.Equal(0, b.Request<UIControlResponse>(control).statusCode);
-                    UIControlEvent taken = a.WaitFor<UIControlEvent>();
-                    Assert.Equal("UiB", taken.clientName);
-                    Assert.Equal(registered.clientId + 1, taken.clientId);
+                    Assert.Equal("UiB", a.WaitFor<UIControlEvent>(e => e.clientId == registeredB.clientId).clientName);
                 }
-                UIControlEvent back = a.WaitFor<UIControlEvent>();
-                Assert.Equal("UiA", back.clientName);
-                Assert.Equal(registered.clientId, back.clientId);
+                Assert.Equal("UiA", a.WaitFor<UIControlEvent>(e => e.clientId == registered.clientId).clientName);
             }
         }
 
         [Fact]
         public void InitializeVideoStartsTheEngineAndLibraryActionsStopAndStartIt()
         {
-            using (UIClient ui = new UIClient(avc.Port))
+            using (UIClient ui = avc.Connect())
             {
                 Assert.True(ui.Register("UiA").primaryUIApp);
                 InitializeVideoRequest initialize = UIClient.InitializeVideo();
@@ -74,7 +73,7 @@ namespace VELNOLIA.Tests
         [Fact]
         public void CamerasAndOptionsComeFromTheEngine()
         {
-            using (UIClient ui = new UIClient(avc.Port))
+            using (UIClient ui = avc.Connect())
             {
                 ui.Register("UiA");
                 avc.StartEngine(ui);
@@ -104,7 +103,7 @@ namespace VELNOLIA.Tests
         [Fact]
         public void WindowsAndTheNativeSizeReducedToItsAspectRatio()
         {
-            using (UIClient ui = new UIClient(avc.Port))
+            using (UIClient ui = avc.Connect())
             {
                 ui.Register("UiA");
                 avc.StartEngine(ui);
@@ -128,7 +127,7 @@ namespace VELNOLIA.Tests
         [Fact]
         public void AProfileMaskSetIsTheMaskInUseAndTheEngineMaskStaysTheDefault()
         {
-            using (UIClient ui = new UIClient(avc.Port))
+            using (UIClient ui = avc.Connect())
             {
                 ui.Register("UiA");
                 avc.StartEngine(ui);
@@ -158,6 +157,164 @@ namespace VELNOLIA.Tests
                     ui.Request<SetDrataviaProfileMaskResponse>(all);
                 }
                 Assert.Equal(engine.rxProfile, ui.Request<GetDrataviaProfileMaskResponse>(new GetDrataviaProfileMaskRequest()).rxProfile);
+            }
+        }
+    
+        /// <summary>A media session whose receive side runs and whose transmit side has no media.</summary>
+        public static void StartReceiveOnly(UIClient ui)
+        {
+            StartMediaSessionRequest start = new StartMediaSessionRequest();
+            start.connectionId = 7;
+            start.sessionId = 1;
+            start.mediaInfoRx = new[] { new MediaInformation() };
+            start.mediaInfoRx[0].mediaType = MediaType.TYPE.VIDEO;
+            start.mediaInfoRx[0].mediaState = MediaStates.TYPE.ACTIVE;
+            start.mediaInfoRx[0].remoteIPAddress = "127.0.0.1";
+            start.mediaInfoRx[0].remoteRtpPort = UIClient.FreePort();
+            start.mediaInfoRx[0].mediaFormats = ui.Request<GetMediaCapabilitiesResponse>(new GetMediaCapabilitiesRequest()).mediaFormats;
+            start.mediaInfoTx = new[] { new MediaInformation() };
+            start.mediaInfoTx[0].mediaType = MediaType.TYPE.VIDEO;
+            start.mediaInfoTx[0].mediaState = MediaStates.TYPE.IDLE;
+            ui.Send(start);
+            ui.WaitFor<VideoCallStateEvent>(e => e.rxState == VideoCallState.TYPE.CONNECTED);
+        }
+
+        [Fact]
+        public void StatusAndStatisticsEachDirectionInItsOwnObjectAndFinalStatisticsOnRegistration()
+        {
+            using (UIClient ui = avc.Connect())
+            {
+                ui.Register("UiA");
+                avc.StartEngine(ui);
+                GetAVCStatusResponse status = ui.Request<GetAVCStatusResponse>(new GetAVCStatusRequest());
+                Assert.Equal(avc.Port, status.uiListenPort);
+                Assert.Equal(VideoSystemState.TYPE.ACTIVE, status.videoSystemState);
+                Assert.Equal(0, ui.Request<RegisterVideoFinalStatisticsResponse>(new RegisterVideoFinalStatisticsRequest()).statusCode);
+
+                StartReceiveOnly(ui);
+
+                GetVideoStatisticsRequest statistics = new GetVideoStatisticsRequest();
+                statistics.rxStats = statistics.txStats = true;
+                GetVideoStatisticsResponse stats = ui.Request<GetVideoStatisticsResponse>(statistics);
+                Assert.Equal(1, stats.rxStats.version);
+                Assert.Equal(0, stats.txStats.version);
+                Assert.Equal("", stats.txStats.videoCodec ?? "");
+
+                Assert.Equal(0, ui.Request<TerminateMediaSessionResponse>(new TerminateMediaSessionRequest()).statusCode);
+                Assert.Equal(1, ui.WaitFor<VideoFinalStatisticsEvent>().rxStats.version);
+                Assert.Equal(0, ui.Request<UnRegisterVideoFinalStatisticsResponse>(new UnRegisterVideoFinalStatisticsRequest()).statusCode);
+            }
+        }
+
+        [Fact]
+        public void RunUnitTestIsAnsweredOnItsConnectionWithTheIdsOfTheRequest()
+        {
+            using (UIClient ui = avc.Connect())
+            {
+                int connectionId = ui.Register("UiA").clientId;
+                RunUnitTestRequest test = new RunUnitTestRequest();
+                test.testNum = 3;
+                RunUnitTestResponse response = ui.Request<RunUnitTestResponse>(test);
+                Assert.Equal(3, response.testNum);
+                Assert.False(response.result);
+                Assert.Equal(connectionId, response.clientId);
+
+                // a client that names itself is answered under its name, on the connection it asked on
+                test = new RunUnitTestRequest();
+                test.clientId = 42;
+                test.testNum = 4;
+                response = ui.Request<RunUnitTestResponse>(test);
+                Assert.Equal(42, response.clientId);
+                Assert.Equal(4, response.testNum);
+            }
+        }
+
+        private static string ReadLog(string file)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(file, FileMode.OpenOrCreate, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                return reader.ReadToEnd();
+        }
+
+        [Fact]
+        public void TheLogLevelSetOverTheSocketTakesEffectInTheLogFileAndResetClearsIt()
+        {
+            using (UIClient ui = avc.Connect())
+            {
+                ui.Register("UiA");
+                GetLoggingDetailsResponse details = ui.Request<GetLoggingDetailsResponse>(new GetLoggingDetailsRequest());
+                Assert.Equal(avc.Control.Options.LogFileName, details.logFile);
+                try
+                {
+                    SetLoggingDetailsRequest set = new SetLoggingDetailsRequest();
+                    set.logFile = details.logFile;
+                    set.logLevel = LogLevels.TYPE.ERROR;
+                    Assert.Equal(0, ui.Request<SetLoggingDetailsResponse>(set).statusCode);
+                    Assert.Equal(LogLevels.TYPE.ERROR, ui.Request<GetLoggingDetailsResponse>(new GetLoggingDetailsRequest()).logLevel);
+                    ui.Register("QuietUi");  // "Application Registered" is a debug line
+                    Assert.DoesNotContain("QuietUi", ReadLog(details.logFile));
+
+                    set = new SetLoggingDetailsRequest();
+                    set.logFile = details.logFile;
+                    set.logLevel = LogLevels.TYPE.DEBUG;
+                    Assert.Equal(0, ui.Request<SetLoggingDetailsResponse>(set).statusCode);
+                    ui.Register("LoudUi");
+                    Assert.Contains("Application Registered LoudUi", ReadLog(details.logFile));
+
+                    Assert.Equal(0, ui.Request<ResetVideoLogFileResponse>(new ResetVideoLogFileRequest()).statusCode);
+                    Assert.DoesNotContain("LoudUi", ReadLog(details.logFile));
+                }
+                finally
+                {
+                    SetLoggingDetailsRequest restore = new SetLoggingDetailsRequest();
+                    restore.logFile = details.logFile;
+                    restore.logLevel = details.logLevel;
+                    ui.Request<SetLoggingDetailsResponse>(restore);
+                }
+
+                RegisterLoggerRequest logger = new RegisterLoggerRequest();
+                logger.loggerSettings = new LoggerSettings();
+                logger.loggerSettings.componentName = "AVC::ClientPanel";
+                Assert.Equal(0, ui.Request<RegisterLoggerResponse>(logger).statusCode);
+            }
+        }
+}
+
+    public class AVCExitTests
+    {
+        [Fact]
+        public void ShutdownFromThePrimaryClientEndsTheProgramOnceItsSessionIsTerminated()
+        {
+            int port = UIClient.FreePort();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(AVCFixture.AVCKey))
+                key.SetValue("AVCListenPort", port, RegistryValueKind.DWord);
+            // AVC.exe as it starts: Main, FormStatus, VideoControl
+            ProcessStartInfo start = new ProcessStartInfo("mono", "AVC.exe");
+            start.UseShellExecute = false;
+            start.WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            using (Process avc = Process.Start(start))
+            {
+                try
+                {
+                    using (UIClient ui = new UIClient(port))
+                    {
+                        ui.Register("UiA");
+                        ui.Request<InitializeVideoResponse>(UIClient.InitializeVideo());
+                        ui.WaitFor<VideoSystemStateEvent>(e => e.systemState == VideoSystemState.TYPE.STARTED);
+                        UIJobTests.StartReceiveOnly(ui);
+
+                        ShutdownRequest shutdown = new ShutdownRequest();
+                        Assert.Equal(0, ui.Request<ShutdownResponse>(shutdown).statusCode);
+                        // the session is terminated first, and the exit retried
+                        Assert.False(avc.WaitForExit(1000));
+                        Assert.True(avc.WaitForExit(20000));
+                        Assert.Equal(255, avc.ExitCode);
+                    }
+                }
+                finally
+                {
+                    if (!avc.HasExited)
+                        avc.Kill();
+                }
             }
         }
     }

@@ -132,17 +132,18 @@ namespace VELNOLIA.UI
             {
                 if((c.SocketHandler != null) && (c.SocketHandler.Connected))
                 {
+                        // Written before Send returns, so a response sent just before the connections close is not lost.
                         // Add a terminator on all messages if one doesn't already exist
                         if ((int)(message[message.Length - 1]) != 0)
                         {
                             byte[] _message = new byte[message.Length + 1];
                             System.Array.Copy(message, _message, message.Length);
                             _message[message.Length] = 0; // Null terminator for end of msgs
-                            c.SocketHandler.BeginSend(_message, 0, _message.Length, SocketFlags.None, new AsyncCallback(OnSendMessage), c.SocketHandler);
+                            c.SocketHandler.BeginSend(_message, 0, _message.Length, SocketFlags.None, new AsyncCallback(OnSendMessage), c.SocketHandler).AsyncWaitHandle.WaitOne();
                         }
                         else
                         {
-                            c.SocketHandler.BeginSend(message, 0, message.Length, SocketFlags.None, new AsyncCallback(OnSendMessage), c.SocketHandler);
+                            c.SocketHandler.BeginSend(message, 0, message.Length, SocketFlags.None, new AsyncCallback(OnSendMessage), c.SocketHandler).AsyncWaitHandle.WaitOne();
                         }
                 }
                 else
