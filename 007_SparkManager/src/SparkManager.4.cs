@@ -374,6 +374,7 @@ namespace SparkManager
 			// Buffer to store the data sent by the server
 			public byte[]								dataBuffer		= new byte[1000];
 			public string								xmlData			= "";
+			public System.Text.Decoder					decoder			= System.Text.Encoding.UTF8.GetDecoder();
 		}
 
 		public Socket					m_Client;
@@ -507,9 +508,9 @@ namespace SparkManager
 					return;
 				}
 
-				char[]		chars = new char [iRx];
+				char[]		chars = new char [theSockId.decoder.GetCharCount(theSockId.dataBuffer, 0, iRx)];
 		  
-				System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
+				System.Text.Decoder d = theSockId.decoder;
 				int iCharLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
 				theSockId.xmlData	+=  new string( chars, 0, iCharLen);
 
