@@ -84,6 +84,9 @@ namespace SparkManager
 		{
 			APILogger.LoggerInstance.LogDebug("Stopping API interface");
             retryTimer.Stop();
+			apiManager.ReceivedEvent -= new APIManager.ReceivedEventManager(OnReceivedMessage);
+			apiManager.SocketClosedEvent -= new APIManager.ClosedEventManager(OnSocketClosedEvent);
+            retryTimer.Elapsed -= new ElapsedEventHandler(retryTimer_Elapsed);
 			apiManager.Close();
 		}
 

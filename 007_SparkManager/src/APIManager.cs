@@ -73,6 +73,7 @@ namespace SparkManager
         public void Close()
         {
             m_bConnected = false;
+            clientId = -1;
             if (commManager.IsConnected)
             {
                 LogDebug("Closing Communication Manager");               

@@ -266,8 +266,8 @@ namespace SparkManager
         /// </summary>
         private static readonly Configuration instance = new Configuration();
         /// <summary>
-        /// Auto-reset, so each Set releases exactly one InitializeAndWait caller. A Set that
-        /// happens before the wait stays signalled until some caller consumes it.
+        /// Auto-reset, so each Set releases exactly one InitializeAndWait caller. InitializeAndWait
+        /// clears it before asking, so a Set left by an earlier Initialize does not release it.
         /// </summary>
         private AutoResetEvent initializeAutoResetEvent = new AutoResetEvent(false);
         /// <summary>
@@ -2121,9 +2121,10 @@ namespace SparkManager
         /// </summary>
         public void CommitTransactionAndWait()
         {
+            // Cleared first, so a response to an earlier commit that nobody waited for does not
+            // release this wait; a response arriving between the check and WaitOne still does.
+            commitAutoResetEvent.Reset();
             CommitTransaction();
-            // If the response arrives between this check and WaitOne, the auto-reset event stays
-            // signalled and the wait returns at once instead of blocking.
             if (true == isCommitInProgress)
             {
                 commitAutoResetEvent.WaitOne();
@@ -2754,6 +2755,7 @@ namespace SparkManager
             // Blocks only when Initialize actually started a request. When called after a
             // successful initialization it returns true at once, and after a failed one Initialize
             // starts a new attempt.
+            initializeAutoResetEvent.Reset();
             Initialize();
             if (true == isInitializeInProgress)
             {

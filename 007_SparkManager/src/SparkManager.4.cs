@@ -426,14 +426,16 @@ namespace SparkManager
 
 		public void		Close()
 		{
-			if(m_Client==null)
+			Socket client = m_Client;
+			if(client==null)
 				return;
+			// Let go first, so the receive that the shutdown ends finds no socket to close
+			m_Client = null;
 
 			try
 			{
-				m_Client.Shutdown(SocketShutdown.Both);
-				m_Client.Close();
-				m_Client = null;
+				client.Shutdown(SocketShutdown.Both);
+				client.Close();
 			}
 			catch(SocketException se)
 			{
@@ -488,7 +490,7 @@ namespace SparkManager
 		}
 		public void 		OnDataReceived(IAsyncResult asyn)
 		{
-			if(m_Client==null)
+			if(m_Client==null || ((CSocketPacket)asyn.AsyncState).thisSocket != m_Client)
 				return;
 			if(!m_Client.Connected)
 				return;

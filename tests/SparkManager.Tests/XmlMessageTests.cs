@@ -31,5 +31,20 @@ namespace SparkManager.Tests
             Assert.Equal(7, message.requestId);
             Assert.Equal("ok", message.reason);
         }
+
+        [Fact]
+        public void TheRootNameChoosesTheClassAndOtherNamesGiveNothing()
+        {
+            var factory = new XMLMessageFactory();
+            Assert.IsType<GetSettingsResponse>(factory.CreateMessage("GetSettingsResponse"));
+            Assert.Null(factory.CreateMessage("NoSuchResponse"));
+            Assert.Null(factory.CreateMessage("Parameter"));   // a data class, not a message
+
+            var manager = new APIManager();
+            var bare = manager.GetObjectFromXML("<?xml version=\"1.0\"?>\n<EndSessionResponse><requestId>4</requestId></EndSessionResponse>");
+            Assert.Equal(4, Assert.IsType<EndSessionResponse>(bare).requestId);
+            Assert.Null(manager.GetObjectFromXML("<NoSuchEvent xmlns=\"x\"></NoSuchEvent>"));
+            Assert.Null(manager.GetObjectFromXML("not xml"));
+        }
     }
 }
