@@ -61,6 +61,7 @@ namespace SparkService
         // The answers awaited from the media client, by the requestId they copy.
         readonly Dictionary<int, Action<BaseResponse>> pending = new Dictionary<int, Action<BaseResponse>>();
         readonly List<Session> sessions = new List<Session>();
+        readonly List<CallHistoryData> history = new List<CallHistoryData>();
         readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
         TcpListener listener;
         Client mediaClient;
@@ -222,6 +223,8 @@ namespace SparkService
                 CreateSession(client, (CreateSessionRequest)msg);
             else if (msg is EndSessionRequest)
                 EndSession(client, (EndSessionRequest)msg);
+            else if (msg is GetCallHistoryEntriesRequest)
+                CallLog(client, (GetCallHistoryEntriesRequest)msg);
             else if (msg is SessionMediaActionRequest)
                 Mute(client, (SessionMediaActionRequest)msg);
             else if (msg is SetCameraAcquireModeRequest)
@@ -316,6 +319,8 @@ namespace SparkService
             session.sessionId = session.connectionId;
             lock (sessions)
                 sessions.Add(session);
+            lock (history)
+                history.Add(new CallHistoryData { callHistoryId = session.connectionId, startTime = Now(), type = request.mediaType, remoteUsers = new[] { new RemoteUser { farEndAddress = request.remoteAddress } } });
             CreateSessionResponse response = (CreateSessionResponse)Answer(request);
             response.connectionId = session.connectionId;
             Send(client, response);
@@ -364,12 +369,31 @@ namespace SparkService
                 return;
             lock (sessions)
                 sessions.Remove(session);
+            lock (history)
+            {
+                CallHistoryData call = history.Find(entry => entry.callHistoryId == session.connectionId);
+                call.duration = Now() - call.startTime;
+            }
             ToMedia(new StopMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId, mediaType = MediaType.TYPE.VIDEO, mediaDirection = MediaDirection.TYPE.BOTH }, null);
             ToMedia(new TerminateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, null);
         }
 
         // Video mute and unmute go to the media client; start and stop are the service's own. Each change reaches
         // the clients as the call's video events (the media loops back, so the far end's video is this end's).
+        // The calls dialled here, oldest first; an ended one with its length in seconds.
+        void CallLog(Client client, GetCallHistoryEntriesRequest request)
+        {
+            GetCallHistoryEntriesResponse response = (GetCallHistoryEntriesResponse)Answer(request);
+            lock (history)
+                response.callHistoryList = new CallHistoryList { callHistoryData = history.ToArray() };
+            Send(client, response);
+        }
+
+        static ulong Now()
+        {
+            return (ulong)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+        }
+
         void Mute(Client client, SessionMediaActionRequest request)
         {
             bool video = request.mediaType != null && Array.IndexOf(request.mediaType, MediaType.TYPE.VIDEO) >= 0;
