@@ -981,6 +981,8 @@ namespace SparkManager
         {
             APILogger.LoggerInstance.LogDebug("Requesting presence subscribe for identifier {0}", identifier);
             SubscribePresenceRequest request = new SubscribePresenceRequest();
+            request.identifier = identifier;
+            request.level = level;
             if (userIds != null)
             {
                 request.userIds = new String[userIds.Count];
