@@ -265,7 +265,7 @@ namespace SparkManager
                     }
                 }
 
-                string logMsg = encoding.GetString(stream.GetBuffer()).Trim();
+                string logMsg = encoding.GetString(stream.ToArray()).Trim();
                 
                 if (xmlMsg is LoginRequest || xmlMsg is PelriNexPortalLoginRequest || xmlMsg is SetSettingsRequest || xmlMsg is ChangeSearchDirectoryRequest)
                 {

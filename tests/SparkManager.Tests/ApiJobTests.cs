@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using System.Threading;
 using SparkManager.Helpers;
 using Xunit;
@@ -27,6 +29,26 @@ namespace SparkManager.Tests
                 Assert.Equal(registered.clientId, answer.clientId);
                 Assert.Equal(0, answer.statusCode);
             }
+        }
+
+        [Fact]
+        public void TheLogHoldsEachMessageSentAndReceived()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "SparkManager.Tests." + Guid.NewGuid().ToString("N"));
+            APIInterface.InitializeLogging("SparkManager", "SparkManager", path, path, MelvaTo.LEVEL.DEBUG, new[] { "GENERAL", "MESSAGE" });
+            using (var service = new StandIn())
+            using (var inbox = new Inbox())
+            {
+                Register(inbox);
+                inbox.Next<RegisterLoggerResponse>();
+            }
+            MelvaTo.Logger<etSparkManagerLogCat>.LogFileInstance.Stop();
+
+            string log = File.ReadAllText(Path.Combine(path, "SparkManager.txt"));
+            Assert.Contains("SENT: \n<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<RegisterApplicationRequest", log.Replace("\r", ""));
+            Assert.Contains("RECEIVED: \n<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<RegisterLoggerResponse", log.Replace("\r", ""));
+            Assert.DoesNotContain("\0", log);
+            Directory.Delete(path, true);
         }
 
         [Fact]
