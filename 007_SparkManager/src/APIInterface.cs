@@ -87,6 +87,7 @@ namespace SparkManager
 			apiManager.ReceivedEvent -= new APIManager.ReceivedEventManager(OnReceivedMessage);
 			apiManager.SocketClosedEvent -= new APIManager.ClosedEventManager(OnSocketClosedEvent);
             retryTimer.Elapsed -= new ElapsedEventHandler(retryTimer_Elapsed);
+			connected = false;
 			apiManager.Close();
 		}
 

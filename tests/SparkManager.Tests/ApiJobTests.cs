@@ -59,6 +59,7 @@ namespace SparkManager.Tests
             {
                 Register(inbox);
                 APIInterface.Stop();
+                Assert.False(APIInterface.Connected);
                 Register(inbox);
 
                 APIInterface.RequestCallLogData();
