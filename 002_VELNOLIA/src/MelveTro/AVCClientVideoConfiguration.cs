@@ -3,7 +3,7 @@ using System.IO;
 using System.Net;
 using System.Reflection;
 using Microsoft.Win32;
-using AVC.Utils;
+using VELNOLIA.Utils;
 using VELNOLIA.Config;
 using VELNOLIA.XML;
 using VELNOLIA.Core;

@@ -15,6 +15,9 @@ using System.Timers;
 
 namespace MelveTro
 {
+  using AVC = VELNOLIA;
+  using AVCExecutionState = VELNOLIAExecutionState;
+
   /// <summary>
   /// A utility class to manage all interaction with an AVC
   /// </summary>    
@@ -1124,6 +1127,7 @@ namespace MelveTro
       RegisterUIApplicationRequest registerReq = new RegisterUIApplicationRequest();
       registerReq.applicationName = Application.ProductName.ToString();
       registerReq.isPrimaryApplication = true;
+      registerReq.isPrimaryApplicationSpecified = true;
       registerReq.appVersion = m_VideoConfiguration.ClientVersion;
 
       // If the AVC configuration file on the client signals the client is operating in StandAlone mode,

@@ -47,13 +47,20 @@ namespace VELNOLIA.XML
 
 		public override void SerializeProperties( XmlTextWriter xmlWriter )			
 		{
-			xmlWriter.WriteStartElement( null, "localWindow", null );
-			this.localWindow.SerializeProperties( xmlWriter );
-			xmlWriter.WriteEndElement();	
+			// a null window is left unchanged: it is not written
+			if( this.localWindow != null )
+			{
+				xmlWriter.WriteStartElement( null, "localWindow", null );
+				this.localWindow.SerializeProperties( xmlWriter );
+				xmlWriter.WriteEndElement();
+			}
 
-			xmlWriter.WriteStartElement( null, "remoteWindow", null );
-			this.remoteWindow.SerializeProperties( xmlWriter );
-			xmlWriter.WriteEndElement();
+			if( this.remoteWindow != null )
+			{
+				xmlWriter.WriteStartElement( null, "remoteWindow", null );
+				this.remoteWindow.SerializeProperties( xmlWriter );
+				xmlWriter.WriteEndElement();
+			}
 		}
 
 		public override void DeserializeProperties( string sXML )

@@ -46,6 +46,16 @@ namespace VELNOLIA.XML
         {
             this.m_sSchemaName = SchemaName;
         }
+
+        /// <summary>
+        /// The message's own clientId: when written, it comes before the requestId; a later clientId
+        /// belongs to a nested element (VideoClientOptions)
+        /// </summary>
+        protected int GetOuterClientId(string sXML)
+        {
+            int nClientAt = sXML.IndexOf("<clientId>");
+            return (nClientAt != -1 && nClientAt < sXML.IndexOf("<requestId>")) ? GetElementAsInt(sXML, "clientId") : -1;
+        }
     }
 
     public class BaseRequest : BaseMessage
@@ -99,7 +109,7 @@ namespace VELNOLIA.XML
 
         public override void Deserialize(string sXML)
         {
-            clientId = GetElementAsInt(sXML, "clientId");
+            clientId = GetOuterClientId(sXML);
             requestId = GetElementAsInt(sXML, "requestId");
             DeserializeProperties(sXML);
         }
@@ -310,7 +320,7 @@ namespace VELNOLIA.XML
 
         public override void Deserialize(string sXML)
         {
-            clientId =	 GetElementAsInt(sXML, "clientId");
+            clientId =	 GetOuterClientId(sXML);
             requestId =	 GetElementAsInt(sXML, "requestId");
             statusCode = GetElementAsInt(sXML, "statusCode");
             reason =	 GetElement(sXML, "reason");

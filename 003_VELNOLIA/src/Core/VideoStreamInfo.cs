@@ -115,6 +115,15 @@ namespace VELNOLIA.Core
             return m_eMediaState == MediaStates.TYPE.MUTED;
         }
 
+        /// <summary>Marks the stream muted, or a muted stream active again.</summary>
+        public void SetMuted(bool bMuted)
+        {
+            if (bMuted)
+                m_eMediaState = MediaStates.TYPE.MUTED;
+            else if (m_eMediaState == MediaStates.TYPE.MUTED)
+                m_eMediaState = MediaStates.TYPE.ACTIVE;
+        }
+
         public bool IsActive()
         {
             return m_eMediaState == MediaStates.TYPE.ACTIVE;

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
@@ -42,6 +43,42 @@ namespace VELNOLIA.Utils
                 process.EnableRaisingEvents = true;
                 process.Exited += onExit;
             }
+        }
+
+        /// <summary>Kills the running processes of this name, calling onExit as each exits; false when none runs.</summary>
+        public static bool KillProcess(string sProcessName, EventHandler onExit)
+        {
+            Process[] processes = Process.GetProcessesByName(sProcessName);
+            foreach (Process process in processes)
+            {
+                process.EnableRaisingEvents = true;
+                process.Exited += onExit;
+                process.Kill();
+            }
+            return processes.Length > 0;
+        }
+
+        /// <summary>
+        /// The path of a program: the file a running process of that name was started from, else the first
+        /// file of that name in the start folder (the folder of a start file) or below it; "" when not found.
+        /// </summary>
+        public static string FindAppicationPath(string sFileName, string sStartDir, string sProcessName)
+        {
+            foreach (Process process in Process.GetProcessesByName(sProcessName))
+            {
+                try
+                {
+                    if (string.Equals(Path.GetFileName(process.MainModule.FileName), sFileName, StringComparison.OrdinalIgnoreCase))
+                        return process.MainModule.FileName;
+                }
+                catch (Exception)
+                {
+                    // the process exited or its module can't be read
+                }
+            }
+            string sDir = Directory.Exists(sStartDir) ? sStartDir : Path.GetDirectoryName(sStartDir);
+            string[] found = Directory.GetFiles(sDir, sFileName, SearchOption.AllDirectories);
+            return (found.Length > 0) ? found[0] : "";
         }
 
         public static int HighestCommonFactor(int a, int b)
