@@ -1,11 +1,10 @@
 using System;
-using System.IO;
 using System.Net;
 using System.Text;
-using System.Xml;
 
 using VELNOLIA.Core;
 using VELNOLIA.Spark;
+using VELNOLIA.UI;
 using VELNOLIA.XML;
 
 namespace MelveTro
@@ -28,47 +27,35 @@ namespace MelveTro
         public event CommunicationsManager.ConnectionEventManager ConnectionClosedEvent;
 
         private CommunicationsManager m_commMgr = new CommunicationsManager(false);
-        private XMLMessageFactory messageFactory = new XMLMessageFactory();
         private int nextRequestId;
         // the id the AVC gave this client's connection (RegisterUIApplicationResponse)
         private int myClientId = -1;
 
+        // the AVC's messages that each of VideoManager's handlers reads; the rest are events
         static Type[] m_ActionMsgs =
         {
             typeof(RegisterUIApplicationResponse),
-            typeof(UIControlResponse),
-            typeof(InitializeVideoResponse),
             typeof(ConnectSignalingEntityResponse),
-            typeof(PerformVideoFastUpdateResponse),
-            typeof(SendVideoFastUpdateResponse),
-            typeof(ShutdownResponse),
-            typeof(SessionMediaActionResponse),
-            typeof(RunUnitTestResponse),
+            typeof(UIControlResponse),
             typeof(GetDrataviaProfileMaskResponse),
-            typeof(SetDrataviaProfileMaskResponse),
+            typeof(PerformVideoFastUpdateResponse),
             typeof(PerformVideoLibraryActionResponse),
-            typeof(ModifyBitrateResponse),
-            typeof(ModifyFrameRateResponse)
+            typeof(ShutdownResponse)
         };
 
         static Type[] m_ConfigMsgs =
         {
-            typeof(SetVideoWindowResponse),
             typeof(GetVideoClientOptionsResponse),
             typeof(SetVideoClientOptionsRequest),
             typeof(SetVideoClientOptionsResponse),
-            typeof(SetSelectedCameraResponse),
             typeof(GetVideoCameraInfoResponse),
             typeof(GetMediaCapabilitiesResponse),
-            typeof(SetMediaCapabilitiesResponse),
-            typeof(SetSettingsResponse),
-            typeof(GetSettingsResponse),
             typeof(ConfigurationUpdatedEvent),
-            typeof(GetNativeWindowSizeResponse),
-            typeof(GetAspectRatioResponse),
-            typeof(ResetVideoLogFileResponse),
+            typeof(GetSettingsResponse),
             typeof(GetLoggingDetailsResponse),
-            typeof(SetLoggingDetailsResponse)
+            typeof(SetLoggingDetailsResponse),
+            typeof(GetNativeWindowSizeResponse),
+            typeof(SetSelectedCameraResponse)
         };
 
         static Type[] m_StatusMsgs =
@@ -119,17 +106,8 @@ namespace MelveTro
 
             try
             {
-                UTF8Encoding encoding = new UTF8Encoding();
-                MemoryStream tmpStream = new MemoryStream();
-                XmlTextWriter textWriter = new XmlTextWriter(tmpStream, encoding);
-                textWriter.Formatting = Formatting.Indented;
-                request.Serialize(textWriter);
-                textWriter.Flush();
-
-                byte[] bytes = tmpStream.ToArray();
-                LogDebugH("Sending: {0}", encoding.GetString(bytes));
-                textWriter.Close();
-
+                byte[] bytes = UIEventManager.GetXML(request);
+                LogDebugH("Sending: {0}", Encoding.UTF8.GetString(bytes));
                 m_commMgr.SendMessage(bytes);
             }
             catch (Exception ex)
@@ -163,54 +141,40 @@ namespace MelveTro
 
             try
             {
-                // The root element names the message class; its fields are read by the class itself
-                int index = e.msg.IndexOf('<');
-                while (index != -1 && index + 1 < e.msg.Length && e.msg[index + 1] == '?')
-                {
-                    index = e.msg.IndexOf('<', index + 1);
-                }
-                int endIndex = (index == -1) ? -1 : e.msg.IndexOf(' ', index);
-                if (endIndex == -1)
+                BaseMessage message = UIEventManager.GetObjectFromXML(e.msg);
+                if (message == null)
                 {
                     return;
                 }
-                BaseMessage message = messageFactory.CreateMessage(e.msg.Substring(index + 1, endIndex - index - 1));
-                message.Deserialize(e.msg);
-
                 if (message is RegisterUIApplicationResponse && ((RegisterUIApplicationResponse)message).statusCode == 0)
                 {
                     myClientId = ((RegisterUIApplicationResponse)message).clientId;
                 }
 
-                // A GenericErrorResponse answers whatever request failed: it is raised among the events
+                // A GenericErrorResponse answers whatever request failed: as every message not listed, it is an event
                 Type msgType = message.GetType();
-                XMLMessageManager handler = EventMessage;
-                XMLEventArgs.TYPE eType = XMLEventArgs.TYPE.EVENT;
                 if (Array.IndexOf(m_ActionMsgs, msgType) >= 0)
-                {
-                    handler = ActionMessage; eType = XMLEventArgs.TYPE.ACTION;
-                }
+                    Raise(ActionMessage, message, XMLEventArgs.TYPE.ACTION);
                 else if (Array.IndexOf(m_ConfigMsgs, msgType) >= 0)
-                {
-                    handler = ConfigurationMessage; eType = XMLEventArgs.TYPE.CONFIGURATION;
-                }
+                    Raise(ConfigurationMessage, message, XMLEventArgs.TYPE.CONFIGURATION);
                 else if (Array.IndexOf(m_StatusMsgs, msgType) >= 0)
-                {
-                    handler = StatusMessage; eType = XMLEventArgs.TYPE.STATUS;
-                }
+                    Raise(StatusMessage, message, XMLEventArgs.TYPE.STATUS);
                 else if (Array.IndexOf(m_LoggerMsgs, msgType) >= 0)
-                {
-                    handler = LoggerMessage; eType = XMLEventArgs.TYPE.LOGGER;
-                }
-
-                if (handler != null)
-                {
-                    handler(this, new XMLEventArgs(message, null, eType));
-                }
+                    Raise(LoggerMessage, message, XMLEventArgs.TYPE.LOGGER);
+                else
+                    Raise(EventMessage, message, XMLEventArgs.TYPE.EVENT);
             }
             catch (Exception ex)
             {
                 LogException(ex);
+            }
+        }
+
+        private void Raise(XMLMessageManager handler, BaseMessage message, XMLEventArgs.TYPE eType)
+        {
+            if (handler != null)
+            {
+                handler(this, new XMLEventArgs(message, null, eType));
             }
         }
         #endregion

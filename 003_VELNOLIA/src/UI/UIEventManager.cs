@@ -32,7 +32,7 @@ namespace VELNOLIA.UI
         public event ListenerEvent OnListernerConnectionsClosed;
 
         private AsynchronousSocketListener m_Listener;
-        private XMLMessageFactory messageFactory = new XMLMessageFactory();
+        private static XMLMessageFactory messageFactory = new XMLMessageFactory();
         private int nextRequestId;
         // requests received from the clients, kept to answer the client that sent each
         private List<ReceivedMessage> receivedRequests = new List<ReceivedMessage>();
@@ -286,8 +286,9 @@ namespace VELNOLIA.UI
 
         /// <summary>
         /// The root element names the message class; its fields are read by the class itself.
+        /// (The client side, MelveTro.EventManager, reads the AVC's messages with it too.)
         /// </summary>
-        private BaseMessage GetObjectFromXML(string xmlStr)
+        internal static BaseMessage GetObjectFromXML(string xmlStr)
         {
             try
             {
@@ -310,25 +311,30 @@ namespace VELNOLIA.UI
             }
             catch (Exception ex)
             {
-                LogException(ex);
+                LoggerInstance.LogException(ex);
                 return null;
             }
+        }
+
+        /// <summary>
+        /// The message as UTF-8 XML (the client side, MelveTro.EventManager, writes its requests with it too).
+        /// </summary>
+        internal static byte[] GetXML(BaseMessage message)
+        {
+            MemoryStream tmpStream = new MemoryStream();
+            XmlTextWriter textWriter = new XmlTextWriter(tmpStream, new UTF8Encoding());
+            textWriter.Formatting = Formatting.Indented;
+            message.Serialize(textWriter);
+            textWriter.Flush();
+            return tmpStream.ToArray();
         }
 
         private void SendXML(int nClientId, BaseMessage message)
         {
             try
             {
-                UTF8Encoding encoding = new UTF8Encoding();
-                MemoryStream tmpStream = new MemoryStream();
-                XmlTextWriter textWriter = new XmlTextWriter(tmpStream, encoding);
-                textWriter.Formatting = Formatting.Indented;
-                message.Serialize(textWriter);
-                textWriter.Flush();
-
-                byte[] bytes = tmpStream.ToArray();
-                LogDebugH("Sending to {0}: {1}", nClientId, encoding.GetString(bytes));
-                textWriter.Close();
+                byte[] bytes = GetXML(message);
+                LogDebugH("Sending to {0}: {1}", nClientId, Encoding.UTF8.GetString(bytes));
 
                 m_Listener.Send(nClientId, bytes);
             }
