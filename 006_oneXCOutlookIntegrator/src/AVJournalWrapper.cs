@@ -36,6 +36,32 @@ namespace oneXCOutlookIntegrator
             base.Log("AVJournalWrapper:" + logTxt);
         }
 
+        public AVJournalWrapper(JournalItem journal)
+        {
+            mAVJournal = journal;
+            mJournalInspector = (InspectorClass)journal.GetInspector;
+            mJournalInspector.InspectorEvents_Event_Activate += mJournalInspector_InspectorEvents_Event_Activate;
+            mJournalInspector.InspectorEvents_Event_Deactivate += mJournalInspector_InspectorEvents_Event_Deactivate;
+            mJournalInspector.InspectorEvents_Event_Close += mJournalInspector_InspectorEvents_Event_Close;
+
+            mGaldeviaCallIconBtn = (CommandBarButton)mJournalInspector.CommandBars["Standard"].Controls.Add(MsoControlType.msoControlButton, Temporary: true);
+            mGaldeviaCallIconBtn.Caption = "Call Contact";
+            mGaldeviaCallIconBtn.Tag = "GaldeviaJournalCall";
+            mGaldeviaCallIconBtn.Click += mGaldeviaCallIconBtn_Click;
+            UpdateGaldeviaButton();
+        }
+
+        private void mJournalInspector_InspectorEvents_Event_Close()
+        {
+            if (Journal_Closed != null)
+            {
+                Journal_Closed(this, new XEventArgs(mAVJournal.GetHashCode()));
+            }
+            mGaldeviaCallIconBtn = null;
+            mJournalInspector = null;
+            mAVJournal = null;
+        }
+
         private void UpdateGaldeviaButton()
         {
             if (mAVJournal != null)

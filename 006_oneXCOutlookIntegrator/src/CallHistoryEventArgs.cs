@@ -9,13 +9,13 @@ namespace oneXCOutlookIntegrator
 {
     public class CallHistoryEventArgs : EventArgs
     {
-        protected API.CallHistoryData m_callHistoryData;
+        protected SparkManager.CallHistoryData m_callHistoryData;
         protected OutlookContact m_outlookContact;
 
         /// <summary>
         /// Constructor.
         /// </summary>
-        public CallHistoryEventArgs(API.CallHistoryData data, OutlookContact contact)
+        public CallHistoryEventArgs(SparkManager.CallHistoryData data, OutlookContact contact)
         {
             m_callHistoryData = data;
             m_outlookContact = contact;
@@ -24,7 +24,7 @@ namespace oneXCOutlookIntegrator
         /// <summary>
         /// Returns the CallHistoryData.
         /// </summary>
-        public API.CallHistoryData CallHistoryData
+        public SparkManager.CallHistoryData CallHistoryData
         {
             get { return m_callHistoryData; }
         }

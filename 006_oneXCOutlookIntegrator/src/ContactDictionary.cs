@@ -24,7 +24,7 @@ namespace oneXCOutlookIntegrator
 
         public List<ContactEntry> this[string key]
         {
-            get { return m_contactDictionary[key]; }
+            get { List<ContactEntry> contacts; m_contactDictionary.TryGetValue(key, out contacts); return contacts; }
             set { m_contactDictionary[key] = value; }
         }
 

@@ -123,6 +123,37 @@ namespace oneXCOutlookIntegrator
 			get { return m_bIndexing; }
 		}
 
+		/// <summary>
+		/// Hooks the contact index to Outlook: loads the saved index, or builds it when there is none
+		/// or it is due, and follows the contacts added to, changed in and deleted from the contacts folder.
+		/// </summary>
+		public void Initialise(Application outlookApp)
+		{
+			m_outlookApp = outlookApp;
+			m_mapiNamespace = m_outlookApp.GetNamespace("MAPI");
+			m_defaultFolder = m_mapiNamespace.GetDefaultFolder(OlDefaultFolders.olFolderContacts);
+			m_deletedItemsFolder = m_mapiNamespace.GetDefaultFolder(OlDefaultFolders.olFolderDeletedItems);
+			m_contactStore = ContactStore.Instance;
+			m_contactStore.FileName = m_sContactStoreName;
+
+			m_folderItems = m_defaultFolder.Items;
+			m_folderItems.ItemAdd += FolderItems_ItemAdd;
+			m_folderItems.ItemChange += FolderItems_ItemChange;
+			m_folderItems.ItemRemove += FolderItems_ItemRemove;
+			m_folderEventList.Add(m_folderItems);
+
+			Items deletedItems = m_deletedItemsFolder.Items;
+			deletedItems.ItemAdd += Items_ItemAdd;
+			deletedItems.ItemChange += DeletedItems_ItemChange;
+			deletedItems.ItemRemove += Items_ItemRemove;
+			m_folderEventList.Add(deletedItems);
+
+			if (!LoadContacts() || VerifyReIndexSchedule())
+				IndexContacts();
+			else
+				StartReIndexTimer();
+		}
+
         public void Terminate()
         {
             try
@@ -205,6 +236,7 @@ namespace oneXCOutlookIntegrator
 			m_nContactsDeleted = 0;
 
 			// subscribe for the completion of thread execution and start contact indexing.
+			OutlookInterface.Instance.ThreadCompleted-=new OutlookInterface.ThreadCompletedEvent(Instance_ThreadCompleteEvent);
 			OutlookInterface.Instance.ThreadCompleted+=new OutlookInterface.ThreadCompletedEvent(Instance_ThreadCompleteEvent);
 			OutlookInterface.Instance.StartContactIndexingProcess();
 
@@ -378,7 +410,7 @@ namespace oneXCOutlookIntegrator
 				StopTimer();
 			}
 
-			OutlookInterface.Instance.StartReIndexTimer(nDurationMs);
+			OutlookInterface.Instance.StartReIndexTimer(nNextRun);
 
 			m_timerStarted = true;
 		}
@@ -462,7 +494,7 @@ namespace oneXCOutlookIntegrator
 					if (!retlist.Contains(entryDetails))
 					{
 						// find this contact in the list
-						int index = retlist.BinarySearch(entryDetails, new MatchedContactItemComparer());
+						int index = retlist.FindIndex(listed => new MatchedContactItemComparer().Compare(listed, entryDetails) == 0);
 
 						// do we need to add or reassign?
 						if (index < 0)

@@ -38,6 +38,36 @@ namespace oneXCOutlookIntegrator
             base.Log("ExplorerAndInespector:" + logTxt);
         }
 
+        public InspectorExplorerMonitor(Application outlookObject)
+        {
+            mOutlookObject = outlookObject;
+            mActiveAVInspecotrs = new Hashtable();
+            mOutlookExplorers = (ExplorersClass)mOutlookObject.Explorers;
+            mOutlookInspectors = (InspectorsClass)mOutlookObject.Inspectors;
+            mOutlookExplorers.NewExplorer += outlookExplorers_NewExplorer;
+            mOutlookInspectors.NewInspector += outlook_NewInspector;
+
+            // the explorers open before the add-in started
+            Explorer activeExplorer = mOutlookObject.ActiveExplorer();
+            foreach (Explorer explorer in mOutlookExplorers)
+            {
+                AddExplorer(explorer, explorer == activeExplorer);
+            }
+        }
+
+        public void Terminate()
+        {
+            if (mOutlookExplorers != null)
+            {
+                mOutlookExplorers.NewExplorer -= outlookExplorers_NewExplorer;
+                mOutlookInspectors.NewInspector -= outlook_NewInspector;
+            }
+            mActiveAVInspecotrs.Clear();
+            mOutlookExplorers = null;
+            mOutlookInspectors = null;
+            mOutlookObject = null;
+        }
+
         private void AddExplorer(Explorer Explorer, bool actExpo)
         {
             if (Explorer != null)

@@ -263,7 +263,7 @@ namespace oneXCOutlookIntegrator
         {
         }
 
-        void ICallObserver.CallHistoryEvent(API.CallHistoryData data)
+        void ICallObserver.CallHistoryEvent(SparkManager.CallHistoryData data)
         {
             if (data != null)
             {

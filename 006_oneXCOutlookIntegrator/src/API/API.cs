@@ -1,4 +1,5 @@
 using System;
+using SparkManager;
 using System.Xml;
 using System.Collections;
 

@@ -1,10 +1,11 @@
 using System;
+using SparkManager;
 using System.Xml;
 
 
 namespace oneXCOutlookIntegrator.API
 {
-    public class LoginStatusEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class LoginStatusEvent : BaseMessage
     {
         public string type;
 
@@ -117,7 +118,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class LoginStartedEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class LoginStartedEvent : BaseMessage
     {
         public string type;
 
@@ -258,7 +259,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class LogoffStartedEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class LogoffStartedEvent : BaseMessage
     {
         public string type;
 
@@ -321,7 +322,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class OutboundSubscribeStatusEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class OutboundSubscribeStatusEvent : BaseMessage
     {
         public string _event;
 
@@ -391,7 +392,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class SubscriptionActivityEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class SubscriptionActivityEvent : BaseMessage
     {
         public string ManagerName;
 
@@ -454,7 +455,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class SMActivationCompleteEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class SMActivationCompleteEvent : BaseMessage
     {
         public bool subscribed;
 
@@ -510,7 +511,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class StartupStatusEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class StartupStatusEvent : BaseMessage
     {
         public string status;
 
@@ -566,7 +567,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class ShutdownStartedEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class ShutdownStartedEvent : BaseMessage
     {
         public bool reboot = true;
 
@@ -629,7 +630,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class ContactsRegisteredEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class ContactsRegisteredEvent : BaseMessage
     {
         public string userName;
 
@@ -685,7 +686,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class SocketConnectionEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class SocketConnectionEvent : BaseMessage
     {
         public int socketHandle;
 
@@ -748,7 +749,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class RegistrationStateChangeEvent : oneXCOutlookIntegrator.API.BaseMessage
+    public class RegistrationStateChangeEvent : BaseMessage
     {
         public string contact;
 
@@ -832,7 +833,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class LogoffRequest : oneXCOutlookIntegrator.API.BaseRequest
+    public class LogoffRequest : BaseRequest
     {
         public bool forceLogoff = true;
 
@@ -895,7 +896,7 @@ namespace oneXCOutlookIntegrator.API
         }
     }
 
-    public class SetMediaStateRequest : oneXCOutlookIntegrator.API.BaseRequest
+    public class SetMediaStateRequest : BaseRequest
     {
         public string mediaState;
 
@@ -979,7 +980,7 @@ namespace oneXCOutlookIntegrator.API
 
     }
 
-    public class MediaStateResponse : oneXCOutlookIntegrator.API.BaseResponse
+    public class MediaStateResponse : BaseResponse
     {
         public int connectionId;
 

@@ -1,4 +1,5 @@
 using System;
+using SparkManager;
 
 namespace oneXCOutlookIntegrator.API
 {

@@ -4,7 +4,6 @@ using System.Windows.Input;
 using System.Windows.Media.Animation;
 using System.Windows.Resources;
 using oneXCOutlookIntegrator.Utils;
-using oneXCOutlookIntegrator.Configuration;
 using oneXCOutlookIntegrator.UI;
 
 namespace oneXCOutlookIntegrator.UI

@@ -6,7 +6,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Resources;
 using System.Windows.Forms;
 using oneXCOutlookIntegrator.Utils;
-using oneXCOutlookIntegrator.Configuration;
 using oneXCOutlookIntegrator.UI;
 
 namespace oneXCOutlookIntegrator.UI
