@@ -4,19 +4,19 @@ namespace oneXCOutlookIntegrator.Utils
     {
         public void LogMessage(string logTxt)
         {
-            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.NOTICE, logTxt);
+            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.NOTICE, "{0}", logTxt);
         }
         public void LogDebug(string logTxt)
         {
-            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.DEBUG, logTxt);
+            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.DEBUG, "{0}", logTxt);
         }
         public void LogError(string logTxt)
         {
-            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.ERROR, logTxt);
+            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.ERROR, "{0}", logTxt);
         }
         public void Log(string logTxt)
         {
-            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.DEBUGH, logTxt);
+            DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.DEBUGH, "{0}", logTxt);
         }
     }
 }

@@ -1,0 +1,128 @@
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using Microsoft.Office.Core;
+using Microsoft.Office.Interop.Outlook;
+using oneXCOutlookIntegrator;
+using oneXCOutlookIntegrator.Native;
+using oneXCOutlookIntegrator.Utils;
+using SparkManager;
+using Xunit;
+
+namespace OutlookIntegrator.Tests
+{
+    // One test a job, through the add-in as Connect starts it with the stand-in Outlook and a service part.
+    public class JobTests
+    {
+        public JobTests()
+        {
+            Host.Start();
+        }
+
+        static string[] Names(string number)
+        {
+            return OutlookInterface.FindContacts(number).Select(m => m.FullName).ToArray();
+        }
+
+        [Fact]
+        public void ContactsAreIndexedSavedAndFollowedWhenAddedChangedOrDeleted()
+        {
+            Assert.True(File.Exists(ContactStore.Instance.FileName));
+            Assert.Equal(new[] { "Cy Moss" }, Names("442079460123"));
+
+            ContactItem dee = Host.AddContact("Dee", "Park", "555 010 3000", null);
+            Assert.Equal(new[] { "Dee Park" }, Names("5550103000"));
+            dee.BusinessTelephoneNumber = "555 010 4000";
+            dee.Save();
+            Assert.Empty(Names("5550103000"));
+            Assert.Equal(new[] { "Dee Park" }, Names("5550104000"));
+            dee.Delete();
+            Host.WaitForIndex();
+            Assert.Empty(Names("5550104000"));
+            Assert.Equal(new[] { "Cy Moss" }, Names("442079460123"));
+        }
+
+        [Fact]
+        public void FindContactRanksTheFullMatchFirst()
+        {
+            List<MatchedContact> matches = OutlookInterface.FindContacts("sip:+1 555 010 2000@10.0.0.9");
+
+            Assert.Equal(new[] { "Ann Lee", "Bob Lee" }, matches.Select(m => m.FullName));
+            Assert.Equal(new[] { 12, 10 }, matches.Select(m => m.Rank));
+        }
+
+        [Fact]
+        public void DialingAContactFromItsJournalEntrySendsACallRequest()
+        {
+            JournalItem journal = (JournalItem)Host.Outlook.GetNamespace("MAPI").GetDefaultFolder(OlDefaultFolders.olFolderJournal).Items.Add();
+            journal.Links.Add(Host.Ann);
+            journal.Save();
+            journal.Display();
+            CommandBarButton call = (CommandBarButton)journal.GetInspector.CommandBars["Standard"].Controls[0];
+            Assert.True(call.Enabled);
+            call.Execute();   // opens WindowCallContact, whose Call button does:
+
+            Assert.True(CallStateManager.GetInstance().MakeCall("+15550102000", new OutlookContact(Host.Ann)));
+
+            CreateSessionRequest request = Host.Service.Next<CreateSessionRequest>(r => r.remoteAddress == "+15550102000");
+            Assert.Equal(1, request.clientId);
+        }
+
+        [Fact]
+        public void IncomingCallReachesCallStateManagerWithTheCallersContacts()
+        {
+            CallEventArgs incoming = null;
+            CallStateManager.CallIncomingEvent handler = (s, e) => incoming = e;
+            CallStateManager.GetInstance().CallIncoming += handler;
+
+            Host.Service.Send(new IncomingSessionEvent { connectionId = 7, remoteAddress = "sip:+442079460123@pbx" });
+            Host.WaitUntil(() => incoming != null);
+            CallStateManager.GetInstance().CallIncoming -= handler;
+
+            Assert.Equal(7, incoming.CallId);
+            Assert.Equal("sip:+442079460123@pbx", incoming.OtherParty.m_sUri);
+            Assert.Equal("Cy Moss", incoming.SelectedContacts.Single().FullName);
+        }
+
+        [Fact]
+        public void CallHistoryComesWithTheContactCalledOrMatched()
+        {
+            List<CallHistoryEventArgs> entries = new List<CallHistoryEventArgs>();
+            CallStateManager.CallHistoryEntryEvent handler = (s, e) => entries.Add(e);
+            CallStateManager.GetInstance().CallHistoryEntryReceived += handler;
+            CallStateManager.GetInstance().MakeCall("5550102000", new OutlookContact(Host.Bob));
+
+            Host.Service.Send(History(false, "5550102000"));
+            Host.Service.Send(History(true, "+1 555 010 2000"));
+            Host.WaitUntil(() => entries.Count == 2);
+            CallStateManager.GetInstance().CallHistoryEntryReceived -= handler;
+
+            Assert.Equal("Bob Lee", entries[0].OutlookContact.FullName);
+            Assert.Equal("Ann Lee", entries[1].OutlookContact.FullName);
+        }
+
+        static CallHistoryEntryEvent History(bool incoming, string number)
+        {
+            CallHistoryData data = new CallHistoryData { incoming = incoming };
+            data.remoteUsers = new[] { new RemoteUser { farEndAddress = number } };
+            return new CallHistoryEntryEvent { callHistoryEntry = data };
+        }
+
+        [Fact]
+        public void SettingsAreKeptInTheConfigFileAndTheLogIsWritten()
+        {
+            Config.MinDigitsToMatch = 5;
+            Config.Initialize();
+            Assert.Equal(5, Config.MinDigitsToMatch);
+            Config.MinDigitsToMatch = 4;
+
+            DebugLog.OI.Level = LogFile.LEVEL.DEBUG;
+            new OutlookContactLog().LogDebug("caller {unknown}");
+            DebugLog.OI.Level = LogFile.LEVEL.ERROR;
+            string log = File.ReadAllText(DebugLog.OI.Name);
+            Assert.Contains("caller {unknown}", log);
+        }
+
+        class OutlookContactLog : Logable { }
+    }
+}
