@@ -494,7 +494,7 @@ namespace oneXCOutlookIntegrator
 					if (!retlist.Contains(entryDetails))
 					{
 						// find this contact in the list
-						int index = retlist.FindIndex(listed => new MatchedContactItemComparer().Compare(listed, entryDetails) == 0);
+						int index = retlist.BinarySearch(entryDetails, new MatchedContactItemComparer());
 
 						// do we need to add or reassign?
 						if (index < 0)

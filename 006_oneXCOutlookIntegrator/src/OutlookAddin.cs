@@ -125,6 +125,7 @@ namespace oneXCOutlookIntegrator
                 GC.Collect();
                 GC.WaitForPendingFinalizers();
                 LogDebug("Addin Terminated");
+                StopLogger();
             }
             catch (Exception ex)
             {

@@ -34,7 +34,7 @@ namespace oneXCOutlookIntegrator
             string sConfigVer = Config.ApplicationVersion;
 
             // Check the application version on the first run
-            if (sVersion.CompareTo(sConfigVer) > 0)
+            if (new Version(sVersion).CompareTo(new Version(sConfigVer)) > 0)
             {
                 var fr = new WindowFirstRun
                              {

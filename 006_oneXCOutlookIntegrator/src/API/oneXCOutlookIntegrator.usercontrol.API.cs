@@ -1,5 +1,4 @@
 using System;
-using SparkManager;
 
 namespace oneXCOutlookIntegrator.API
 {

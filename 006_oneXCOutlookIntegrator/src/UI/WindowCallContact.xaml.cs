@@ -214,6 +214,7 @@ namespace oneXCOutlookIntegrator.UI
                 if (dispNum.Length > MAX_DIAL_NUM_LENGTH)
                 {
                     DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.NOTICE, "Dialled number length is more than " + MAX_DIAL_NUM_LENGTH);
+                    ButtonStartCall.IsEnabled = false;
                     return;
                 }
 
