@@ -69,6 +69,7 @@ namespace OutlookIntegrator.Tests
             finally
             {
                 Config.Initialize();
+                File.Delete(path);
             }
         }
 
@@ -94,6 +95,7 @@ namespace OutlookIntegrator.Tests
 
             loaded.RemoveContact(contact);
             Assert.Equal(0, loaded.GetNumberOfEntries());
+            File.Delete(store.FileName);
             contact.Delete();
             Host.WaitForIndex();
         }
