@@ -3,8 +3,9 @@
 // jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name,
 // keeps settings starting from settings.txt beside it and drives each call's media through the client that
 // registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
-// RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, and registered
-// loggers are kept. Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
+// RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, registered
+// loggers are kept, and new logger settings go to the client that registered with supportsLoggingReflection.
+// Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -64,6 +65,7 @@ namespace SparkService
         readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
         TcpListener listener;
         Client mediaClient;
+        Client loggingClient;
         MediaFormat[] mediaFormats;
         SearchDirectory directory;
         int nextClientId;
@@ -188,6 +190,8 @@ namespace SparkService
                 clients.Remove(client);
                 if (mediaClient == client)
                     mediaClient = null;
+                if (loggingClient == client)
+                    loggingClient = null;
             }
             client.socket.Close();
             Console.WriteLine("client {0} closed", client.clientId);
@@ -226,6 +230,8 @@ namespace SparkService
                 Mute(client, (SessionMediaActionRequest)msg);
             else if (msg is SetCameraAcquireModeRequest)
                 CameraAcquireMode(client, (SetCameraAcquireModeRequest)msg);
+            else if (msg is SetLoggerComponentSettingsRequest)
+                LoggerSettings(client, (SetLoggerComponentSettingsRequest)msg);
             else if (msg is RegisterLoggerRequest || msg is GetLoggerSettingsRequest)
                 Loggers(client, (BaseRequest)msg);
             else if (msg is SendVideoFastUpdateRequest || msg is RequestSendVideoKeyFrameRequest || msg is SendVideoKeyFrameRequest)
@@ -283,6 +289,8 @@ namespace SparkService
                 response.clientId = client.clientId;
                 if (request.supportsMediaReflectionSpecified && request.supportsMediaReflection)
                     mediaClient = client;
+                if (request.supportsLoggingReflectionSpecified && request.supportsLoggingReflection)
+                    loggingClient = client;
             }
             Send(client, response);
         }
@@ -440,6 +448,22 @@ namespace SparkService
             Send(client, response);
         }
 
+        // New logger settings are kept and go to the client that reflects logging (the video component), which
+        // applies its own and hands on the rest; its answer goes back to the asker.
+        void LoggerSettings(Client client, SetLoggerComponentSettingsRequest request)
+        {
+            lock (loggers)
+                foreach (LoggerSettings settings in request.loggerSettings ?? new LoggerSettings[0])
+                {
+                    loggers.RemoveAll(l => l.componentName == settings.componentName);
+                    loggers.Add(settings);
+                }
+            if (loggingClient == null)
+                Send(client, Answer(request));
+            else
+                To(loggingClient, new SetLoggerComponentSettingsRequest { loggerSettings = request.loggerSettings }, answer => Send(client, Answer(request, answer)));
+        }
+
         // The session a request names by its connectionId, or else the last one opened.
         Session Find(BaseRequest request)
         {
@@ -475,7 +499,11 @@ namespace SparkService
 
         void ToMedia(BaseRequest request, Action<BaseResponse> next)
         {
-            Client client = mediaClient;
+            To(mediaClient, request, next);
+        }
+
+        void To(Client client, BaseRequest request, Action<BaseResponse> next)
+        {
             if (client == null)
                 return;
             request.clientId = client.clientId;
