@@ -792,10 +792,10 @@ namespace VELNOLIA.Core
             if (oldOptions != null)
             {
                 // has the supported set of video formats changed?
-                if (m_VideoConfiguration.EnableH264Format       != oldOptions.EnableH264Format      ||
-                    m_VideoConfiguration.EnableH2631998Format   != oldOptions.EnableH2631998Format  ||
-                    m_VideoConfiguration.EnableH263Format       != oldOptions.EnableH263Format      ||
-                    m_VideoConfiguration.EnableH261Format       != oldOptions.EnableH261Format)
+                if (m_VideoConfiguration.EnableH264Format.ToString()       != oldOptions.EnableH264Format.ToString()      ||
+                    m_VideoConfiguration.EnableH2631998Format.ToString()   != oldOptions.EnableH2631998Format.ToString()  ||
+                    m_VideoConfiguration.EnableH263Format.ToString()       != oldOptions.EnableH263Format.ToString()      ||
+                    m_VideoConfiguration.EnableH261Format.ToString()       != oldOptions.EnableH261Format.ToString())
                 {
                     changed = true;
                 }
@@ -1331,9 +1331,11 @@ namespace VELNOLIA.Core
             // if we still have some logging categories, then send to UI controller
             if (request.loggerSettings != null  && request.loggerSettings.Length > 0)
             {
-                request.clientId    = -1;
-                request.requestId   = -1;
-                m_UIController.SendRequest(request);
+                SetLoggerComponentSettingsRequest uiRequest = new SetLoggerComponentSettingsRequest();
+                uiRequest.loggerSettings = request.loggerSettings;
+                uiRequest.clientId  = -1;
+                uiRequest.requestId = -1;
+                m_UIController.SendRequest(uiRequest);
             }
         }
         #endregion

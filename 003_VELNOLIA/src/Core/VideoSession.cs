@@ -408,7 +408,7 @@ namespace VELNOLIA.Core
                 LogNotice("Start Transmit:\n" + transmitSideInfo.Dump(), new object[0]);
 
                 // Start Coded Here...
-                VideoStream.STREAM_RETURN_CODES result = m_TxStream.Start(transmitSideInfo);
+                VideoStream.STREAM_RETURN_CODES result = m_TxStream.Start(existing);
 
                 if (result == VideoStream.STREAM_RETURN_CODES.REQUEST_SUCCESS)
                 {

@@ -60,7 +60,8 @@ namespace VELNOLIA.Spark
 		{
 			typeof(IncomingSessionEvent),
 			typeof(SessionEndedEvent),
-			typeof(CreateSessionResponse)
+			typeof(CreateSessionResponse),
+			typeof(EndSessionResponse)
 		};
 
 		static Type[] m_LoginMsgs =
@@ -148,6 +149,7 @@ namespace VELNOLIA.Spark
 		private void m_commMgr_ConnectionClosedEvent()
 		{
 			m_eState = SignalingEntityState.TYPE.IDLE;
+			myClientId = -1;
 			if( OnSigConnectionsClosed != null )
 			{
 				OnSigConnectionsClosed();
