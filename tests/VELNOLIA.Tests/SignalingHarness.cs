@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Concurrent;
+using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -19,7 +20,7 @@ namespace VELNOLIA.Tests
     {
         readonly Socket socket;
         readonly Func<string, object> parse;
-        readonly BlockingCollection<object> received = new BlockingCollection<object>();
+        readonly List<object> received = new List<object>();
 
         // parse: the message classes of this end (VELNOLIA.XML's by default).
         public MessageEnd(Socket socket, Func<string, object> parse = null)
@@ -70,7 +71,11 @@ namespace VELNOLIA.Tests
                         }
                         string xml = Encoding.UTF8.GetString(message.ToArray());
                         message.SetLength(0);
-                        received.Add(parse(xml));
+                        lock (received)
+                        {
+                            received.Add(parse(xml));
+                            Monitor.PulseAll(received);
+                        }
                     }
             }
             catch (SocketException) { }
@@ -87,24 +92,34 @@ namespace VELNOLIA.Tests
             socket.Send(buffer.ToArray());
         }
 
-        // The next message of type T that matches, skipping the others.
+        // The first message of type T that matches; the messages of type T before it are dropped, the others kept.
         public T WaitFor<T>(Func<T, bool> match = null) where T : class
         {
             DateTime end = DateTime.Now.AddSeconds(15);
-            object msg;
-            while (received.TryTake(out msg, (int)Math.Max(0, (end - DateTime.Now).TotalMilliseconds)))
-                if (msg is T && (match == null || match((T)msg)))
-                    return (T)msg;
-            throw new TimeoutException("no " + typeof(T).Name);
+            lock (received)
+                while (true)
+                {
+                    int found = received.FindIndex(m => m is T && (match == null || match((T)m)));
+                    if (found >= 0)
+                    {
+                        T msg = (T)received[found];
+                        for (int i = found; i >= 0; i--)
+                            if (received[i] is T)
+                                received.RemoveAt(i);
+                        return msg;
+                    }
+                    if (DateTime.Now >= end)
+                        throw new TimeoutException("no " + typeof(T).Name);
+                    Monitor.Wait(received, end - DateTime.Now);
+                }
         }
 
-        // No message of type T arrives within the time given.
+        // No message of type T is waiting after the time given.
         public void Quiet<T>(int milliseconds) where T : class
         {
-            DateTime end = DateTime.Now.AddMilliseconds(milliseconds);
-            object msg;
-            while (received.TryTake(out msg, (int)Math.Max(0, (end - DateTime.Now).TotalMilliseconds)))
-                Assert.False(msg is T, msg.GetType().Name + " arrived");
+            Thread.Sleep(milliseconds);
+            lock (received)
+                Assert.False(received.Exists(m => m is T), typeof(T).Name + " arrived: " + received.Find(m => m is T));
         }
 
         public void Dispose()

@@ -107,10 +107,10 @@ namespace VELNOLIA.Tests
             using (MessageEnd panel = Panel())
             {
                 Act(call.connectionId, MediaAction.TYPE.UNMUTE);
-                Assert.False(avc.ui.WaitFor<MuteStateEvent>().videoMuted);
+                avc.ui.WaitFor<MuteStateEvent>(e => !e.videoMuted);
                 Assert.Equal(1920, Metrics(panel, call.connectionId).txMetrics.commonRxTx.targetBitRate);
                 Act(call.connectionId, MediaAction.TYPE.MUTE);
-                Assert.True(avc.ui.WaitFor<MuteStateEvent>().videoMuted);
+                avc.ui.WaitFor<MuteStateEvent>(e => e.videoMuted);
                 Assert.Equal(MediaStates.TYPE.MUTED, avc.control.CurrentSession.TxSessionInfo.MediaState);
 
                 avc.ui.Send(new SendVideoFastUpdateRequest());
