@@ -6,7 +6,6 @@ using System.Windows.Media.Animation;
 using System.Windows.Resources;
 using System.Windows.Forms;
 using oneXCOutlookIntegrator.Utils;
-using oneXCOutlookIntegrator.Configuration;
 using oneXCOutlookIntegrator.UI;
 
 namespace oneXCOutlookIntegrator.UI
@@ -215,6 +214,7 @@ namespace oneXCOutlookIntegrator.UI
                 if (dispNum.Length > MAX_DIAL_NUM_LENGTH)
                 {
                     DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.NOTICE, "Dialled number length is more than " + MAX_DIAL_NUM_LENGTH);
+                    ButtonStartCall.IsEnabled = false;
                     return;
                 }
 
