@@ -84,6 +84,10 @@ namespace SparkManager
 		{
 			APILogger.LoggerInstance.LogDebug("Stopping API interface");
             retryTimer.Stop();
+			apiManager.ReceivedEvent -= new APIManager.ReceivedEventManager(OnReceivedMessage);
+			apiManager.SocketClosedEvent -= new APIManager.ClosedEventManager(OnSocketClosedEvent);
+            retryTimer.Elapsed -= new ElapsedEventHandler(retryTimer_Elapsed);
+			connected = false;
 			apiManager.Close();
 		}
 
@@ -978,6 +982,8 @@ namespace SparkManager
         {
             APILogger.LoggerInstance.LogDebug("Requesting presence subscribe for identifier {0}", identifier);
             SubscribePresenceRequest request = new SubscribePresenceRequest();
+            request.identifier = identifier;
+            request.level = level;
             if (userIds != null)
             {
                 request.userIds = new String[userIds.Count];

@@ -73,6 +73,7 @@ namespace SparkManager
         public void Close()
         {
             m_bConnected = false;
+            clientId = -1;
             if (commManager.IsConnected)
             {
                 LogDebug("Closing Communication Manager");               
@@ -264,7 +265,7 @@ namespace SparkManager
                     }
                 }
 
-                string logMsg = encoding.GetString(stream.GetBuffer()).Trim();
+                string logMsg = encoding.GetString(stream.ToArray()).Trim();
                 
                 if (xmlMsg is LoginRequest || xmlMsg is PelriNexPortalLoginRequest || xmlMsg is SetSettingsRequest || xmlMsg is ChangeSearchDirectoryRequest)
                 {

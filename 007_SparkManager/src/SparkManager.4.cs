@@ -374,6 +374,7 @@ namespace SparkManager
 			// Buffer to store the data sent by the server
 			public byte[]								dataBuffer		= new byte[1000];
 			public string								xmlData			= "";
+			public System.Text.Decoder					decoder			= System.Text.Encoding.UTF8.GetDecoder();
 		}
 
 		public Socket					m_Client;
@@ -425,14 +426,16 @@ namespace SparkManager
 
 		public void		Close()
 		{
-			if(m_Client==null)
+			Socket client = m_Client;
+			if(client==null)
 				return;
+			// Let go first, so the receive that the shutdown ends finds no socket to close
+			m_Client = null;
 
 			try
 			{
-				m_Client.Shutdown(SocketShutdown.Both);
-				m_Client.Close();
-				m_Client = null;
+				client.Shutdown(SocketShutdown.Both);
+				client.Close();
 			}
 			catch(SocketException se)
 			{
@@ -487,7 +490,7 @@ namespace SparkManager
 		}
 		public void 		OnDataReceived(IAsyncResult asyn)
 		{
-			if(m_Client==null)
+			if(m_Client==null || ((CSocketPacket)asyn.AsyncState).thisSocket != m_Client)
 				return;
 			if(!m_Client.Connected)
 				return;
@@ -507,9 +510,9 @@ namespace SparkManager
 					return;
 				}
 
-				char[]		chars = new char [iRx];
+				char[]		chars = new char [theSockId.decoder.GetCharCount(theSockId.dataBuffer, 0, iRx)];
 		  
-				System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
+				System.Text.Decoder d = theSockId.decoder;
 				int iCharLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
 				theSockId.xmlData	+=  new string( chars, 0, iCharLen);
 

@@ -3,8 +3,9 @@
 // jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name,
 // keeps settings starting from settings.txt beside it and drives each call's media through the client that
 // registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
-// RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, and registered
-// loggers are kept. Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
+// RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, registered
+// loggers are kept, and new logger settings go to the client that registered with supportsLoggingReflection.
+// Messages are SparkManager's own classes, each one UTF-8 XML document ended by one NUL byte.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -61,9 +62,11 @@ namespace SparkService
         // The answers awaited from the media client, by the requestId they copy.
         readonly Dictionary<int, Action<BaseResponse>> pending = new Dictionary<int, Action<BaseResponse>>();
         readonly List<Session> sessions = new List<Session>();
+        readonly List<CallHistoryData> history = new List<CallHistoryData>();
         readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
         TcpListener listener;
         Client mediaClient;
+        Client loggingClient;
         MediaFormat[] mediaFormats;
         SearchDirectory directory;
         int nextClientId;
@@ -188,6 +191,8 @@ namespace SparkService
                 clients.Remove(client);
                 if (mediaClient == client)
                     mediaClient = null;
+                if (loggingClient == client)
+                    loggingClient = null;
             }
             client.socket.Close();
             Console.WriteLine("client {0} closed", client.clientId);
@@ -222,10 +227,14 @@ namespace SparkService
                 CreateSession(client, (CreateSessionRequest)msg);
             else if (msg is EndSessionRequest)
                 EndSession(client, (EndSessionRequest)msg);
+            else if (msg is GetCallHistoryEntriesRequest)
+                CallLog(client, (GetCallHistoryEntriesRequest)msg);
             else if (msg is SessionMediaActionRequest)
                 Mute(client, (SessionMediaActionRequest)msg);
             else if (msg is SetCameraAcquireModeRequest)
                 CameraAcquireMode(client, (SetCameraAcquireModeRequest)msg);
+            else if (msg is SetLoggerComponentSettingsRequest)
+                LoggerSettings(client, (SetLoggerComponentSettingsRequest)msg);
             else if (msg is RegisterLoggerRequest || msg is GetLoggerSettingsRequest)
                 Loggers(client, (BaseRequest)msg);
             else if (msg is SendVideoFastUpdateRequest || msg is RequestSendVideoKeyFrameRequest || msg is SendVideoKeyFrameRequest)
@@ -283,6 +292,8 @@ namespace SparkService
                 response.clientId = client.clientId;
                 if (request.supportsMediaReflectionSpecified && request.supportsMediaReflection)
                     mediaClient = client;
+                if (request.supportsLoggingReflectionSpecified && request.supportsLoggingReflection)
+                    loggingClient = client;
             }
             Send(client, response);
         }
@@ -316,6 +327,8 @@ namespace SparkService
             session.sessionId = session.connectionId;
             lock (sessions)
                 sessions.Add(session);
+            lock (history)
+                history.Add(new CallHistoryData { callHistoryId = session.connectionId, startTime = Now(), type = request.mediaType, remoteUsers = new[] { new RemoteUser { farEndAddress = request.remoteAddress } } });
             CreateSessionResponse response = (CreateSessionResponse)Answer(request);
             response.connectionId = session.connectionId;
             Send(client, response);
@@ -364,12 +377,31 @@ namespace SparkService
                 return;
             lock (sessions)
                 sessions.Remove(session);
+            lock (history)
+            {
+                CallHistoryData call = history.Find(entry => entry.callHistoryId == session.connectionId);
+                call.duration = Now() - call.startTime;
+            }
             ToMedia(new StopMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId, mediaType = MediaType.TYPE.VIDEO, mediaDirection = MediaDirection.TYPE.BOTH }, null);
             ToMedia(new TerminateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, null);
         }
 
         // Video mute and unmute go to the media client; start and stop are the service's own. Each change reaches
         // the clients as the call's video events (the media loops back, so the far end's video is this end's).
+        // The calls dialled here, oldest first; an ended one with its length in seconds.
+        void CallLog(Client client, GetCallHistoryEntriesRequest request)
+        {
+            GetCallHistoryEntriesResponse response = (GetCallHistoryEntriesResponse)Answer(request);
+            lock (history)
+                response.callHistoryList = new CallHistoryList { callHistoryData = history.ToArray() };
+            Send(client, response);
+        }
+
+        static ulong Now()
+        {
+            return (ulong)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
+        }
+
         void Mute(Client client, SessionMediaActionRequest request)
         {
             bool video = request.mediaType != null && Array.IndexOf(request.mediaType, MediaType.TYPE.VIDEO) >= 0;
@@ -440,6 +472,22 @@ namespace SparkService
             Send(client, response);
         }
 
+        // New logger settings are kept and go to the client that reflects logging (the video component), which
+        // applies its own and hands on the rest; its answer goes back to the asker.
+        void LoggerSettings(Client client, SetLoggerComponentSettingsRequest request)
+        {
+            lock (loggers)
+                foreach (LoggerSettings settings in request.loggerSettings ?? new LoggerSettings[0])
+                {
+                    loggers.RemoveAll(l => l.componentName == settings.componentName);
+                    loggers.Add(settings);
+                }
+            if (loggingClient == null)
+                Send(client, Answer(request));
+            else
+                To(loggingClient, new SetLoggerComponentSettingsRequest { loggerSettings = request.loggerSettings }, answer => Send(client, Answer(request, answer)));
+        }
+
         // The session a request names by its connectionId, or else the last one opened.
         Session Find(BaseRequest request)
         {
@@ -475,7 +523,11 @@ namespace SparkService
 
         void ToMedia(BaseRequest request, Action<BaseResponse> next)
         {
-            Client client = mediaClient;
+            To(mediaClient, request, next);
+        }
+
+        void To(Client client, BaseRequest request, Action<BaseResponse> next)
+        {
             if (client == null)
                 return;
             request.clientId = client.clientId;
