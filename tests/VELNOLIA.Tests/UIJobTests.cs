@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using Microsoft.Win32;
 using System.IO;
-using System.Linq;
+using System.Collections.Generic;
 using System.Threading;
 using onexcui.Log;
 using VELNOLIA.Core;
@@ -12,12 +12,12 @@ using Xunit;
 namespace VELNOLIA.Tests
 {
     /// <summary>Each job a UI client asks of the video component over 127.0.0.1:AVCListenPort, with the MCSYSLib stand-in as the engine.</summary>
-    [Collection("AVC")]
+    [Collection("VideoManager")]
     public class UIJobTests
     {
-        private readonly AVCFixture avc;
+        private readonly AVCUnderTest avc;
 
-        public UIJobTests(AVCFixture fixture)
+        public UIJobTests(AVCUnderTest fixture)
         {
             avc = fixture;
         }
@@ -25,12 +25,12 @@ namespace VELNOLIA.Tests
         [Fact]
         public void ControlPassesToTheForcingClientAndBackWhenThePrimaryLeaves()
         {
-            using (UIClient a = avc.Connect())
+            using (MessageEnd a = avc.ConnectFirst())
             {
                 RegisterUIApplicationResponse registered = a.Register("UiA");
                 Assert.Equal(0, registered.statusCode);
                 Assert.True(registered.primaryUIApp);
-                using (UIClient b = new UIClient(avc.Port))
+                using (MessageEnd b = UIRequests.Connect(avc.Port))
                 {
                     RegisterUIApplicationResponse registeredB = b.Register("UiB");
                     Assert.False(registeredB.primaryUIApp);
@@ -50,10 +50,11 @@ namespace VELNOLIA.Tests
         [Fact]
         public void InitializeVideoStartsTheEngineAndLibraryActionsStopAndStartIt()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 Assert.True(ui.Register("UiA").primaryUIApp);
-                InitializeVideoRequest initialize = UIClient.InitializeVideo();
+                InitializeVideoRequest initialize = UIRequests.InitializeVideo();
+                initialize.requestId = 1000;
                 ui.Send(initialize);
                 Assert.Equal(VideoSystemState.TYPE.STARTING, ui.WaitFor<VideoSystemStateEvent>().systemState);
                 Assert.Equal(0, ui.WaitFor<InitializeVideoResponse>(r => r.requestId == initialize.requestId).statusCode);
@@ -73,10 +74,10 @@ namespace VELNOLIA.Tests
         [Fact]
         public void CamerasAndOptionsComeFromTheEngine()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 ui.Register("UiA");
-                avc.StartEngine(ui);
+                ui.StartEngine(avc);
 
                 SetVideoClientOptionsRequest set = new SetVideoClientOptionsRequest();
                 set.clientOptions = new VideoClientOptions();
@@ -103,10 +104,10 @@ namespace VELNOLIA.Tests
         [Fact]
         public void WindowsAndTheNativeSizeReducedToItsAspectRatio()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 ui.Register("UiA");
-                avc.StartEngine(ui);
+                ui.StartEngine(avc);
 
                 SetVideoWindowRequest windows = new SetVideoWindowRequest();
                 windows.localWindow = new VideoWindow();
@@ -127,10 +128,10 @@ namespace VELNOLIA.Tests
         [Fact]
         public void AProfileMaskSetIsTheMaskInUseAndTheEngineMaskStaysTheDefault()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 ui.Register("UiA");
-                avc.StartEngine(ui);
+                ui.StartEngine(avc);
                 GetDrataviaProfileMaskResponse engine = ui.Request<GetDrataviaProfileMaskResponse>(new GetDrataviaProfileMaskRequest());
                 Assert.Equal(engine.rxDefaultProfile, engine.rxProfile);
                 Assert.Equal(2, ui.Request<GetMediaCapabilitiesResponse>(new GetMediaCapabilitiesRequest()).mediaFormats.Length);
@@ -161,7 +162,7 @@ namespace VELNOLIA.Tests
         }
     
         /// <summary>A media session whose receive side runs and whose transmit side has no media.</summary>
-        public static void StartReceiveOnly(UIClient ui)
+        public static void StartReceiveOnly(MessageEnd ui)
         {
             StartMediaSessionRequest start = new StartMediaSessionRequest();
             start.connectionId = 7;
@@ -170,7 +171,7 @@ namespace VELNOLIA.Tests
             start.mediaInfoRx[0].mediaType = MediaType.TYPE.VIDEO;
             start.mediaInfoRx[0].mediaState = MediaStates.TYPE.ACTIVE;
             start.mediaInfoRx[0].remoteIPAddress = "127.0.0.1";
-            start.mediaInfoRx[0].remoteRtpPort = UIClient.FreePort();
+            start.mediaInfoRx[0].remoteRtpPort = MessageEnd.FreePort();
             start.mediaInfoRx[0].mediaFormats = ui.Request<GetMediaCapabilitiesResponse>(new GetMediaCapabilitiesRequest()).mediaFormats;
             start.mediaInfoTx = new[] { new MediaInformation() };
             start.mediaInfoTx[0].mediaType = MediaType.TYPE.VIDEO;
@@ -182,10 +183,10 @@ namespace VELNOLIA.Tests
         [Fact]
         public void StatusAndStatisticsEachDirectionInItsOwnObjectAndFinalStatisticsOnRegistration()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 ui.Register("UiA");
-                avc.StartEngine(ui);
+                ui.StartEngine(avc);
                 GetAVCStatusResponse status = ui.Request<GetAVCStatusResponse>(new GetAVCStatusRequest());
                 Assert.Equal(avc.Port, status.uiListenPort);
                 Assert.Equal(VideoSystemState.TYPE.ACTIVE, status.videoSystemState);
@@ -209,7 +210,7 @@ namespace VELNOLIA.Tests
         [Fact]
         public void RunUnitTestIsAnsweredOnItsConnectionWithTheIdsOfTheRequest()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 int connectionId = ui.Register("UiA").clientId;
                 RunUnitTestRequest test = new RunUnitTestRequest();
@@ -238,11 +239,13 @@ namespace VELNOLIA.Tests
         [Fact]
         public void TheLogLevelSetOverTheSocketTakesEffectInTheLogFileAndResetClearsIt()
         {
-            using (UIClient ui = avc.Connect())
+            using (MessageEnd ui = avc.ConnectFirst())
             {
                 ui.Register("UiA");
                 GetLoggingDetailsResponse details = ui.Request<GetLoggingDetailsResponse>(new GetLoggingDetailsRequest());
                 Assert.Equal(avc.Control.Options.LogFileName, details.logFile);
+                List<etAVCLogCat> categories = avc.Control.Options.SelectedLogCategories;
+                avc.Control.Options.SelectedLogCategories = new List<etAVCLogCat> { etAVCLogCat.UI };
                 try
                 {
                     SetLoggingDetailsRequest set = new SetLoggingDetailsRequest();
@@ -269,6 +272,7 @@ namespace VELNOLIA.Tests
                     restore.logFile = details.logFile;
                     restore.logLevel = details.logLevel;
                     ui.Request<SetLoggingDetailsResponse>(restore);
+                    avc.Control.Options.SelectedLogCategories = categories;
                 }
 
                 RegisterLoggerRequest logger = new RegisterLoggerRequest();
@@ -284,8 +288,8 @@ namespace VELNOLIA.Tests
         [Fact]
         public void ShutdownFromThePrimaryClientEndsTheProgramOnceItsSessionIsTerminated()
         {
-            int port = UIClient.FreePort();
-            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(AVCFixture.AVCKey))
+            int port = MessageEnd.FreePort();
+            using (RegistryKey key = Registry.CurrentUser.CreateSubKey(@"Software\Galdevia\Galdevia pelriNex Communicator\AVC"))
                 key.SetValue("AVCListenPort", port, RegistryValueKind.DWord);
             // AVC.exe as it starts: Main, FormStatus, VideoControl
             ProcessStartInfo start = new ProcessStartInfo("mono", "AVC.exe");
@@ -295,10 +299,10 @@ namespace VELNOLIA.Tests
             {
                 try
                 {
-                    using (UIClient ui = new UIClient(port))
+                    using (MessageEnd ui = UIRequests.Connect(port))
                     {
                         ui.Register("UiA");
-                        ui.Request<InitializeVideoResponse>(UIClient.InitializeVideo());
+                        ui.Request<InitializeVideoResponse>(UIRequests.InitializeVideo());
                         ui.WaitFor<VideoSystemStateEvent>(e => e.systemState == VideoSystemState.TYPE.STARTED);
                         UIJobTests.StartReceiveOnly(ui);
 

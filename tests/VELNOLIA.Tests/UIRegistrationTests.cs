@@ -5,6 +5,9 @@ using VELNOLIA.UI;
 using VELNOLIA.XML;
 using Xunit;
 
+// VideoControl is a singleton over the registry: the tests of this assembly run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace VELNOLIA.Tests
 {
     public class UIRegistrationTests
@@ -12,7 +15,7 @@ namespace VELNOLIA.Tests
         [Fact]
         public void ClientThatResetsIsRemovedAndTheNextClientIsHeard()
         {
-            int port = UIClient.FreePort();
+            int port = MessageEnd.FreePort();
             UIEventManager manager = new UIEventManager(new IPEndPoint(IPAddress.Loopback, port));
             ManualResetEvent closed = new ManualResetEvent(false);
             ManualResetEvent heard = new ManualResetEvent(false);
@@ -21,17 +24,17 @@ namespace VELNOLIA.Tests
             manager.StartListening();
             try
             {
-                UIClient a = new UIClient(port);
+                TcpClient a = UIRequests.Dial(port);
                 RegisterUIApplicationRequest request = new RegisterUIApplicationRequest();
                 request.applicationName = "A";
-                a.Send(request);
+                new MessageEnd(a.Client).Send(request);
                 Thread.Sleep(300);
-                a.Client.Client.LingerState = new LingerOption(true, 0);
-                a.Dispose();  // connection reset
+                a.Client.LingerState = new LingerOption(true, 0);
+                a.Close();  // connection reset
                 Assert.True(closed.WaitOne(5000));
                 Assert.Empty(manager.GetClientList());
 
-                using (UIClient b = new UIClient(port))
+                using (MessageEnd b = UIRequests.Connect(port))
                 {
                     request.applicationName = "B";
                     b.Send(request);
