@@ -176,8 +176,8 @@ namespace VELNOLIA.Tests
             start.mediaInfoTx = new[] { new MediaInformation() };
             start.mediaInfoTx[0].mediaType = MediaType.TYPE.VIDEO;
             start.mediaInfoTx[0].mediaState = MediaStates.TYPE.IDLE;
-            ui.Send(start);
-            ui.WaitFor<VideoCallStateEvent>(e => e.rxState == VideoCallState.TYPE.CONNECTED);
+            Assert.Equal(0, ui.Request<StartMediaSessionResponse>(start).statusCode);
+            Assert.Equal(7, ui.WaitFor<VideoCallStateEvent>(e => e.rxState == VideoCallState.TYPE.CONNECTED).connectionId);
         }
 
         [Fact]

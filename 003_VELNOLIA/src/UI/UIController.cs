@@ -453,9 +453,14 @@ namespace VELNOLIA.UI
                 else if (e.data is StartMediaSessionRequest)
                 {
                     StartMediaSessionRequest request = (StartMediaSessionRequest)e.data;
+                    StartMediaSessionResponse response = new StartMediaSessionResponse();
+                    response.mediaType = new MediaType.TYPE[] { MediaType.TYPE.VIDEO };
+                    response.statusCode = 1;
                     if (request.mediaInfoRx != null && request.mediaInfoTx != null)
                     {
                         VideoSessionInfo newInfo = new VideoSessionInfo() ;
+                        newInfo.ConnectionID = request.connectionId;
+                        newInfo.SessionID = request.sessionId;
 
                         MediaInformation mediaInfo = request.mediaInfoRx[0] ;
                         newInfo.RxStreamInfo = new VideoStreamInfo(mediaInfo, false) ;
@@ -464,7 +469,9 @@ namespace VELNOLIA.UI
                         newInfo.TxStreamInfo = new VideoStreamInfo(mediaInfoTx, true) ;
 
                         TStartMediaSession(newInfo);
+                        response.statusCode = 0;
                     }
+                    m_eventMgr.SendResponse(response, request);
                 }
                 else if (e.data is StopMediaSessionRequest)
                 {
