@@ -34,6 +34,9 @@ namespace VELNOLIA.Tests
                 {
                     RegisterUIApplicationResponse registeredB = b.Register("UiB");
                     Assert.False(registeredB.primaryUIApp);
+                    // only the primary client starts the engine, or ends the program while others are connected
+                    Assert.Equal(1, b.Request<InitializeVideoResponse>(UIRequests.InitializeVideo()).statusCode);
+                    Assert.Equal(1, b.Request<ShutdownResponse>(new ShutdownRequest()).statusCode);
 
                     UIControlRequest control = new UIControlRequest();
                     control.forceControl = false;
