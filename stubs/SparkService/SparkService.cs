@@ -1,6 +1,8 @@
 // Stand-in for the signalling/API service ("Spark" in the code), a C++ host program that is not in this tree.
 // It is no product: it only lets the clients (SparkManager, the video component, the Outlook add-in) run their
-// jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name,
+// jobs. It listens on 127.0.0.1, registers clients, rings them with calls from the network (it has none: a line on
+// its console or a test lets a call in), tells them of each call's end and its call-history entry, answers each
+// request with the response of the matching name,
 // keeps settings starting from settings.txt beside it and drives each call's media through the client that
 // registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
 // RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, and registered
@@ -30,6 +32,17 @@ namespace SparkService
             Service service = new Service(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.txt"));
             service.licenceExpired = Array.IndexOf(args, "--licence-expired") >= 0;
             service.Start(port);
+
+            // A call from the network: "incoming <number> [name]"; the caller hangs up: "hangup <connectionId>".
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] word = line.Split(new char[] { ' ', '\t' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                if (word.Length > 1 && word[0] == "incoming")
+                    service.Incoming(word[1], word.Length > 2 ? word[2] : null);
+                else if (word.Length > 1 && word[0] == "hangup")
+                    service.HangUp(int.Parse(word[1]));
+            }
             Thread.Sleep(Timeout.Infinite);
         }
     }
@@ -50,6 +63,11 @@ namespace SparkService
             public int connectionId;
             public int sessionId;
             public bool videoMuted;
+            public string remoteAddress;
+            public string remoteUserName;
+            public bool incoming;
+            public DateTime start = DateTime.UtcNow;
+            public DateTime answered;
         }
 
         public bool licenceExpired;
@@ -69,6 +87,7 @@ namespace SparkService
         int nextClientId;
         int nextRequestId;
         int nextConnectionId;
+        int nextHistoryId;
 
         public Service(string settingsFile)
         {
@@ -220,6 +239,8 @@ namespace SparkService
                 MediaCapabilities(client, (BaseRequest)msg);
             else if (msg is CreateSessionRequest)
                 CreateSession(client, (CreateSessionRequest)msg);
+            else if (msg is AcceptSessionRequest)
+                AcceptSession(client, (AcceptSessionRequest)msg);
             else if (msg is EndSessionRequest)
                 EndSession(client, (EndSessionRequest)msg);
             else if (msg is SessionMediaActionRequest)
@@ -312,13 +333,16 @@ namespace SparkService
         // sending on the local RTP port that came back.
         void CreateSession(Client client, CreateSessionRequest request)
         {
-            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId) };
+            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId), remoteAddress = request.remoteAddress };
             session.sessionId = session.connectionId;
+            session.answered = session.start;
             lock (sessions)
                 sessions.Add(session);
             CreateSessionResponse response = (CreateSessionResponse)Answer(request);
             response.connectionId = session.connectionId;
             Send(client, response);
+            Console.WriteLine("call {0} to {1}", session.connectionId, request.remoteAddress);
+            SendToAll(new SessionCreatedEvent { connectionId = session.connectionId, mediaType = request.mediaType, remoteAddress = request.remoteAddress });
 
             ToMedia(new CreateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, answer =>
             {
@@ -359,13 +383,71 @@ namespace SparkService
             BaseResponse response = Answer(request);
             if (session == null)
                 response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
-            Send(client, response);
+            if (client != null)
+                Send(client, response);
             if (session == null)
                 return;
             lock (sessions)
                 sessions.Remove(session);
             ToMedia(new StopMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId, mediaType = MediaType.TYPE.VIDEO, mediaDirection = MediaDirection.TYPE.BOTH }, null);
             ToMedia(new TerminateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, null);
+            Ended(session);
+        }
+
+        // A call comes in from the network: it rings at every registered client until one accepts or ends it, or
+        // the caller hangs up.
+        public int Incoming(string remoteAddress, string remoteUserName)
+        {
+            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId), remoteAddress = remoteAddress, remoteUserName = remoteUserName, incoming = true };
+            session.sessionId = session.connectionId;
+            lock (sessions)
+                sessions.Add(session);
+            Console.WriteLine("call {0} from {1}", session.connectionId, remoteAddress);
+            SendToAll(new IncomingSessionEvent { connectionId = session.connectionId, mediaType = "audio", remoteAddress = remoteAddress, remoteUserName = remoteUserName });
+            return session.connectionId;
+        }
+
+        // The far end hangs up: the call ends as if a client had ended it.
+        public bool HangUp(int connectionId)
+        {
+            lock (sessions)
+                if (!sessions.Exists(s => s.connectionId == connectionId))
+                    return false;
+            EndSession(null, new EndSessionRequest { connectionId = connectionId });
+            return true;
+        }
+
+        void AcceptSession(Client client, AcceptSessionRequest request)
+        {
+            Session session;
+            lock (sessions)
+                session = sessions.Find(s => s.connectionId == request.connectionId && s.incoming);
+            BaseResponse response = Answer(request);
+            if (session == null)
+                response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
+            Send(client, response);
+            if (session == null)
+                return;
+            session.answered = DateTime.UtcNow;
+            SendToAll(new EstablishedEvent { connectionId = session.connectionId, remoteUserName = session.remoteUserName });
+        }
+
+        // Each call that ends is told to the clients and leaves an entry in their call history; an incoming call
+        // that was never accepted is missed.
+        void Ended(Session session)
+        {
+            bool missed = session.answered == default(DateTime);
+            SendToAll(new SessionEndedEvent { connectionId = session.connectionId, missed = missed });
+            CallHistoryData entry = new CallHistoryData
+            {
+                callHistoryId = Interlocked.Increment(ref nextHistoryId),
+                remoteUsers = new RemoteUser[] { new RemoteUser { name = session.remoteUserName, farEndAddress = session.remoteAddress } },
+                startTime = (ulong)(session.start - new DateTime(1970, 1, 1)).TotalSeconds,
+                duration = missed ? 0 : (ulong)(DateTime.UtcNow - session.answered).TotalSeconds,
+                incoming = session.incoming,
+                missed = missed
+            };
+            SendToAll(new CallHistoryEntryEvent { callHistoryEntry = entry });
         }
 
         // Video mute and unmute go to the media client; start and stop are the service's own. Each change reaches
