@@ -11,7 +11,7 @@ using Xunit;
 
 namespace OutlookIntegrator.Tests
 {
-    // One test a job, through the add-in as Connect starts it with the stand-in Outlook and a service part.
+    // One test a job, through the add-in as Connect starts it with the stand-ins for Outlook and the service.
     public class JobTests
     {
         public JobTests()
@@ -52,7 +52,7 @@ namespace OutlookIntegrator.Tests
         }
 
         [Fact]
-        public void DialingAContactFromItsJournalEntrySendsACallRequest()
+        public void DialingAContactFromItsJournalEntryStartsACallAtTheService()
         {
             JournalItem journal = (JournalItem)Host.Outlook.GetNamespace("MAPI").GetDefaultFolder(OlDefaultFolders.olFolderJournal).Items.Add();
             journal.Links.Add(Host.Ann);
@@ -61,11 +61,15 @@ namespace OutlookIntegrator.Tests
             CommandBarButton call = (CommandBarButton)journal.GetInspector.CommandBars["Standard"].Controls[0];
             Assert.True(call.Enabled);
             call.Execute();   // opens WindowCallContact, whose Call button does:
+            CallEventArgs outgoing = null;
+            CallStateManager.CallOutgoingEvent handler = (s, e) => outgoing = e;
+            CallStateManager.GetInstance().CallOutgoing += handler;
 
             Assert.True(CallStateManager.GetInstance().MakeCall("+15550102000", new OutlookContact(Host.Ann)));
+            Host.WaitUntil(() => outgoing != null);
+            CallStateManager.GetInstance().CallOutgoing -= handler;
 
-            CreateSessionRequest request = Host.Service.Next<CreateSessionRequest>(r => r.remoteAddress == "+15550102000");
-            Assert.Equal(1, request.clientId);
+            Assert.Equal("+15550102000", outgoing.OtherParty.m_sUri);
         }
 
         [Fact]
@@ -75,37 +79,38 @@ namespace OutlookIntegrator.Tests
             CallStateManager.CallIncomingEvent handler = (s, e) => incoming = e;
             CallStateManager.GetInstance().CallIncoming += handler;
 
-            Host.Service.Send(new IncomingSessionEvent { connectionId = 7, remoteAddress = "sip:+442079460123@pbx" });
+            int callId = Host.Service.Incoming("sip:+442079460123@pbx", "Cy");
             Host.WaitUntil(() => incoming != null);
             CallStateManager.GetInstance().CallIncoming -= handler;
 
-            Assert.Equal(7, incoming.CallId);
+            Assert.Equal(callId, incoming.CallId);
             Assert.Equal("sip:+442079460123@pbx", incoming.OtherParty.m_sUri);
             Assert.Equal("Cy Moss", incoming.SelectedContacts.Single().FullName);
         }
 
         [Fact]
-        public void CallHistoryComesWithTheContactCalledOrMatched()
+        public void EndedCallsComeBackAsHistoryWithTheContactCalledOrMatched()
         {
             List<CallHistoryEventArgs> entries = new List<CallHistoryEventArgs>();
+            int callId = 0;
             CallStateManager.CallHistoryEntryEvent handler = (s, e) => entries.Add(e);
+            CallStateManager.CallOutgoingEvent dialled = (s, e) => callId = e.CallId;
             CallStateManager.GetInstance().CallHistoryEntryReceived += handler;
-            CallStateManager.GetInstance().MakeCall("5550102000", new OutlookContact(Host.Bob));
+            CallStateManager.GetInstance().CallOutgoing += dialled;
 
-            Host.Service.Send(History(false, "5550102000"));
-            Host.Service.Send(History(true, "+1 555 010 2000"));
+            CallStateManager.GetInstance().MakeCall("5550102000", new OutlookContact(Host.Bob));
+            Host.WaitUntil(() => callId != 0);
+            Host.Service.HangUp(callId);
+            Host.WaitUntil(() => entries.Count == 1);
+            Host.Service.HangUp(Host.Service.Incoming("+1 555 010 2000", null));
             Host.WaitUntil(() => entries.Count == 2);
             CallStateManager.GetInstance().CallHistoryEntryReceived -= handler;
+            CallStateManager.GetInstance().CallOutgoing -= dialled;
 
             Assert.Equal("Bob Lee", entries[0].OutlookContact.FullName);
+            Assert.False(entries[0].CallHistoryData.missed);
             Assert.Equal("Ann Lee", entries[1].OutlookContact.FullName);
-        }
-
-        static CallHistoryEntryEvent History(bool incoming, string number)
-        {
-            CallHistoryData data = new CallHistoryData { incoming = incoming };
-            data.remoteUsers = new[] { new RemoteUser { farEndAddress = number } };
-            return new CallHistoryEntryEvent { callHistoryEntry = data };
+            Assert.True(entries[1].CallHistoryData.missed);
         }
 
         [Fact]
