@@ -1,8 +1,8 @@
 // Stand-in for the signalling/API service ("Spark" in the code), a C++ host program that is not in this tree.
 // It is no product: it only lets the clients (SparkManager, the video component, the Outlook add-in) run their
 // jobs. It listens on 127.0.0.1, registers clients, rings them with calls from the network (it has none: a line on
-// its console or a test lets a call in), tells them of each call's end and its call-history entry, answers each
-// request with the response of the matching name,
+// its console or a test lets a call in), tells them of each call's end and its call-history entry (kept for the
+// call-log requests), answers each request with the response of the matching name,
 // keeps settings starting from settings.txt beside it and drives each call's media through the client that
 // registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
 // RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, registered
@@ -81,6 +81,7 @@ namespace SparkService
         readonly Dictionary<int, Action<BaseResponse>> pending = new Dictionary<int, Action<BaseResponse>>();
         readonly List<Session> sessions = new List<Session>();
         readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
+        readonly List<CallHistoryData> history = new List<CallHistoryData>();
         TcpListener listener;
         Client mediaClient;
         Client loggingClient;
@@ -247,6 +248,8 @@ namespace SparkService
                 AcceptSession(client, (AcceptSessionRequest)msg);
             else if (msg is EndSessionRequest)
                 EndSession(client, (EndSessionRequest)msg);
+            else if (msg is GetCallHistoryEntriesRequest || msg is DeleteCallHistoryEntriesRequest)
+                CallHistory(client, (BaseRequest)msg);
             else if (msg is SessionMediaActionRequest)
                 Mute(client, (SessionMediaActionRequest)msg);
             else if (msg is SetCameraAcquireModeRequest)
@@ -455,7 +458,26 @@ namespace SparkService
                 incoming = session.incoming,
                 missed = missed
             };
+            lock (history)
+                history.Add(entry);
             SendToAll(new CallHistoryEntryEvent { callHistoryEntry = entry });
+        }
+
+        // The call history kept: all its entries, or those named deleted (numberToDelete -1: all of them).
+        void CallHistory(Client client, BaseRequest request)
+        {
+            BaseResponse response = Answer(request);
+            DeleteCallHistoryEntriesRequest delete = request as DeleteCallHistoryEntriesRequest;
+            lock (history)
+            {
+                if (delete == null)
+                    ((GetCallHistoryEntriesResponse)response).callHistoryList = new CallHistoryList { callHistoryData = history.ToArray() };
+                else if (delete.numberToDeleteSpecified && delete.numberToDelete == -1)
+                    history.Clear();
+                else
+                    history.RemoveAll(e => Array.IndexOf(delete.historyId ?? new int[0], e.callHistoryId) >= 0);
+            }
+            Send(client, response);
         }
 
         // Video mute and unmute go to the media client; start and stop are the service's own. Each change reaches
