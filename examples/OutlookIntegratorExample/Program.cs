@@ -1,7 +1,7 @@
 // Plays Outlook's part for the add-in: a stand-in Application holding a contacts folder and an explorer,
 // the add-in's start class Connect, then each job beneath the add-in's WPF windows through its own classes,
-// in the order OutlookAddin.Initialize would. The softphone service stand-in (stubs/SparkService) must listen
-// on the port given (default 6225).
+// in the order OutlookAddin.Initialize would. The softphone service's stand-in (stubs/SparkService) listens in
+// this process on the port given (default 6225) and lets the calls in from the network.
 using System;
 using System.IO;
 using System.Threading;
@@ -17,6 +17,8 @@ class Program
     static void Main(string[] args)
     {
         APIInterface.Port = args.Length > 0 ? int.Parse(args[0]) : 6225;
+        SparkService.Service service = new SparkService.Service(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.txt"));
+        service.Start(APIInterface.Port);
         Config.LogLevel = LogFile.LEVEL.DEBUG;
 
         Application outlook = new Application();
@@ -59,20 +61,25 @@ class Program
             menu.Caption, menu.Controls[0].Caption);
         ((CommandBarButton)menu.Controls[0]).Execute();
         WaitUntil(() => CallStateManager.GetInstance().IsRegistered());
-        Console.WriteLine("3. its Call button: CallStateManager.MakeCall(\"5550102000\") = {0} (see the service's output)",
-            CallStateManager.GetInstance().MakeCall("5550102000", new OutlookContact(ann)));
-
-        // 4. Incoming call, 5. call history: the service stand-in sends no calls, so the example hands the
-        // events to SparkManager's APIInterface as its socket reader does.
         CallStateManager calls = CallStateManager.GetInstance();
+        int outgoing = 0, history = 0;
+        calls.CallOutgoing += (s, e) => outgoing = e.CallId;
         calls.CallIncoming += (s, e) => Console.WriteLine("4. CallIncoming {0} from {1}: {2} matches, best {3} (WindowContactPopup and the toast are told)",
             e.CallId, e.OtherParty.m_sUri, e.SelectedContacts.Count, e.SelectedContacts.Count > 0 ? e.SelectedContacts[0].FullName : "-");
-        calls.CallHistoryEntryReceived += (s, e) => Console.WriteLine("5. CallHistoryEntryReceived {0}: contact {1}",
-            e.CallHistoryData.remoteUsers[0].farEndAddress, e.OutlookContact == null ? "-" : e.OutlookContact.FullName);
-        Receive(new IncomingSessionEvent { connectionId = 7, remoteAddress = "sip:+15550102000@pbx" });
-        CallHistoryData history = new CallHistoryData { incoming = true };
-        history.remoteUsers = new RemoteUser[] { new RemoteUser { farEndAddress = "+44 20 7946 0123" } };
-        Receive(new CallHistoryEntryEvent { callHistoryEntry = history });
+        calls.CallHistoryEntryReceived += (s, e) => Console.WriteLine("5. CallHistoryEntryReceived {0} {1} {2}{3}: contact {4}",
+            ++history, e.CallHistoryData.incoming ? "from" : "to", e.CallHistoryData.remoteUsers[0].farEndAddress,
+            e.CallHistoryData.missed ? " (missed)" : "", e.OutlookContact == null ? "-" : e.OutlookContact.FullName);
+        Console.WriteLine("3. its Call button: CallStateManager.MakeCall(\"5550102000\") = {0}",
+            calls.MakeCall("5550102000", new OutlookContact(ann)));
+        WaitUntil(() => outgoing != 0);
+        Console.WriteLine("3. the service started call {0}", outgoing);
+
+        // 4. Incoming call from the network, 5. call history: the calls end, the far end hanging up.
+        int incoming = service.Incoming("sip:+442079460123@pbx", "Cy");
+        Thread.Sleep(500);
+        service.HangUp(outgoing);
+        service.HangUp(incoming);
+        WaitUntil(() => history == 2);
 
         // 6. First run, About, Options and Help are windows (stop at the call into them); settings and log
         Console.WriteLine("6. settings file {0}: MinDigitsToMatch {1}, ShowContactPopup {2}", "OutlookIntegratorConfig.xml",
@@ -82,6 +89,7 @@ class Program
         // Outlook unloads the add-in (under Mono, Terminate stops at the first window it closes).
         addin.OnDisconnection();
         APIInterface.Stop();
+        service.Stop();
     }
 
     static ContactItem AddContact(MAPIFolder folder, string first, string last, string business, string mobile)
@@ -101,11 +109,6 @@ class Program
         foreach (MatchedContact match in OutlookInterface.FindContacts(number))
             Console.Write(" {0} (rank {1})", match.FullName, match.Rank);
         Console.WriteLine();
-    }
-
-    static void Receive(BaseMessage message)
-    {
-        APIInterface.OnReceivedMessage(null, new APIManager.ReceivedEventArgs(message));
     }
 
     static void WaitForIndex()
