@@ -210,10 +210,10 @@ namespace oneXCOutlookIntegrator
 		{
 			LogMessage("Starting Re-Index Timer");
 
-			int nDurationMs = Config.ReIndexDuration * 1000 * 60 * 60 * 24;
+			long nDurationMs = Config.ReIndexDuration * 1000L * 60 * 60 * 24;
 			
 			TimeSpan currentDate = DateTime.Now - Config.LastIndex;
-            int nNextRun = nDurationMs - (int)(currentDate.TotalMilliseconds);
+            long nNextRun = nDurationMs - (long)(currentDate.TotalMilliseconds);
 			
 			// if nNextRun is < 0 then wait a full period
 			if (nNextRun < 0)
@@ -401,7 +401,7 @@ namespace oneXCOutlookIntegrator
 		/// </summary>
 		/// <param name="nNextRun"></param>
 		/// <param name="nDurationMs"></param>
-		private void StartTimer(int nNextRun, int nDurationMs)
+		private void StartTimer(long nNextRun, long nDurationMs)
 		{
 			LogMessage("ReIndexing will occur in " + nNextRun + " ms");
 			// Stop any timer if running

@@ -106,12 +106,13 @@ namespace oneXCOutlookIntegrator
         }
 
         /// <summary>
-        /// Re-indexes the contacts once nDueMs have passed; each re-index sets the timer again.
+        /// Re-indexes the contacts once nDueMs have passed; each re-index sets the timer again. A Timer
+        /// waits at most 0xfffffffe ms (49 days): a longer wait goes on when it fires.
         /// </summary>
-        public void StartReIndexTimer(int nDueMs)
+        public void StartReIndexTimer(long nDueMs)
         {
             StopReIndexTimer();
-            m_reIndexTimer = new Timer(ReIndexTimerProc, null, nDueMs, Timeout.Infinite);
+            m_reIndexTimer = new Timer(ReIndexTimerProc, null, System.Math.Min(nDueMs, 0xfffffffe), Timeout.Infinite);
         }
 
         public void StopReIndexTimer()
@@ -125,7 +126,10 @@ namespace oneXCOutlookIntegrator
 
         private void ReIndexTimerProc(object state)
         {
-            ContactManager.Instance.IndexContacts();
+            if (ContactManager.Instance.VerifyReIndexSchedule())
+                ContactManager.Instance.IndexContacts();
+            else
+                ContactManager.Instance.StartReIndexTimer();
         }
 
         public static List<MatchedContact> FindContacts(string number)

@@ -117,9 +117,12 @@ namespace OutlookIntegrator.Tests
         public void SettingsAreKeptInTheConfigFileAndTheLogIsWritten()
         {
             Config.MinDigitsToMatch = 5;
+            Config.ReIndexDuration = 30;   // days: restarts the re-index timer, past int milliseconds
             Config.Initialize();
             Assert.Equal(5, Config.MinDigitsToMatch);
+            Assert.Equal(30, Config.ReIndexDuration);
             Config.MinDigitsToMatch = 4;
+            Config.ReIndexDuration = 10;
 
             DebugLog.OI.Level = LogFile.LEVEL.DEBUG;
             new OutlookContactLog().LogDebug("caller {unknown}");
