@@ -80,8 +80,8 @@ namespace SparkService
         // The answers awaited from the media client, by the requestId they copy.
         readonly Dictionary<int, Action<BaseResponse>> pending = new Dictionary<int, Action<BaseResponse>>();
         readonly List<Session> sessions = new List<Session>();
-        readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
         readonly List<CallHistoryData> history = new List<CallHistoryData>();
+        readonly List<LoggerSettings> loggers = new List<LoggerSettings>();
         TcpListener listener;
         Client mediaClient;
         Client loggingClient;
@@ -90,7 +90,6 @@ namespace SparkService
         int nextClientId;
         int nextRequestId;
         int nextConnectionId;
-        int nextHistoryId;
 
         public Service(string settingsFile)
         {
@@ -451,7 +450,7 @@ namespace SparkService
             SendToAll(new SessionEndedEvent { connectionId = session.connectionId, missed = missed });
             CallHistoryData entry = new CallHistoryData
             {
-                callHistoryId = Interlocked.Increment(ref nextHistoryId),
+                callHistoryId = session.connectionId,
                 remoteUsers = new RemoteUser[] { new RemoteUser { name = session.remoteUserName, farEndAddress = session.remoteAddress } },
                 startTime = (ulong)(session.start - new DateTime(1970, 1, 1)).TotalSeconds,
                 duration = missed ? 0 : (ulong)(DateTime.UtcNow - session.answered).TotalSeconds,
@@ -463,7 +462,8 @@ namespace SparkService
             SendToAll(new CallHistoryEntryEvent { callHistoryEntry = entry });
         }
 
-        // The call history kept: all its entries, or those named deleted (numberToDelete -1: all of them).
+        // The call history kept, oldest first, with each call's length in seconds: all its entries, or those named
+        // deleted (numberToDelete -1: all of them).
         void CallHistory(Client client, BaseRequest request)
         {
             BaseResponse response = Answer(request);
