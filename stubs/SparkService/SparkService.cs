@@ -1,6 +1,8 @@
 // Stand-in for the signalling/API service ("Spark" in the code), a C++ host program that is not in this tree.
 // It is no product: it only lets the clients (SparkManager, the video component, the Outlook add-in) run their
-// jobs. It listens on 127.0.0.1, registers clients, answers each request with the response of the matching name,
+// jobs. It listens on 127.0.0.1, registers clients, rings them with calls from the network (it has none: a line on
+// its console or a test lets a call in), tells them of each call's end and its call-history entry (kept for the
+// call-log requests), answers each request with the response of the matching name,
 // keeps settings starting from settings.txt beside it and drives each call's media through the client that
 // registered with supportsMediaReflection (the video component): the call's media loops back to that client's own
 // RTP port. A call's video start, stop, mute and camera selection reach the clients as video events, registered
@@ -31,6 +33,17 @@ namespace SparkService
             Service service = new Service(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "settings.txt"));
             service.licenceExpired = Array.IndexOf(args, "--licence-expired") >= 0;
             service.Start(port);
+
+            // A call from the network: "incoming <number> [name]"; the caller hangs up: "hangup <connectionId>".
+            string line;
+            while ((line = Console.ReadLine()) != null)
+            {
+                string[] word = line.Split(new char[] { ' ', '\t' }, 3, StringSplitOptions.RemoveEmptyEntries);
+                if (word.Length > 1 && word[0] == "incoming")
+                    service.Incoming(word[1], word.Length > 2 ? word[2] : null);
+                else if (word.Length > 1 && word[0] == "hangup")
+                    service.HangUp(int.Parse(word[1]));
+            }
             Thread.Sleep(Timeout.Infinite);
         }
     }
@@ -51,6 +64,11 @@ namespace SparkService
             public int connectionId;
             public int sessionId;
             public bool videoMuted;
+            public string remoteAddress;
+            public string remoteUserName;
+            public bool incoming;
+            public DateTime start = DateTime.UtcNow;
+            public DateTime answered;
         }
 
         public bool licenceExpired;
@@ -225,10 +243,12 @@ namespace SparkService
                 MediaCapabilities(client, (BaseRequest)msg);
             else if (msg is CreateSessionRequest)
                 CreateSession(client, (CreateSessionRequest)msg);
+            else if (msg is AcceptSessionRequest)
+                AcceptSession(client, (AcceptSessionRequest)msg);
             else if (msg is EndSessionRequest)
                 EndSession(client, (EndSessionRequest)msg);
-            else if (msg is GetCallHistoryEntriesRequest)
-                CallLog(client, (GetCallHistoryEntriesRequest)msg);
+            else if (msg is GetCallHistoryEntriesRequest || msg is DeleteCallHistoryEntriesRequest)
+                CallHistory(client, (BaseRequest)msg);
             else if (msg is SessionMediaActionRequest)
                 Mute(client, (SessionMediaActionRequest)msg);
             else if (msg is SetCameraAcquireModeRequest)
@@ -323,15 +343,16 @@ namespace SparkService
         // sending on the local RTP port that came back.
         void CreateSession(Client client, CreateSessionRequest request)
         {
-            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId) };
+            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId), remoteAddress = request.remoteAddress };
             session.sessionId = session.connectionId;
+            session.answered = session.start;
             lock (sessions)
                 sessions.Add(session);
-            lock (history)
-                history.Add(new CallHistoryData { callHistoryId = session.connectionId, startTime = Now(), type = request.mediaType, remoteUsers = new[] { new RemoteUser { farEndAddress = request.remoteAddress } } });
             CreateSessionResponse response = (CreateSessionResponse)Answer(request);
             response.connectionId = session.connectionId;
             Send(client, response);
+            Console.WriteLine("call {0} to {1}", session.connectionId, request.remoteAddress);
+            SendToAll(new SessionCreatedEvent { connectionId = session.connectionId, mediaType = request.mediaType, remoteAddress = request.remoteAddress });
 
             ToMedia(new CreateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, answer =>
             {
@@ -372,36 +393,95 @@ namespace SparkService
             BaseResponse response = Answer(request);
             if (session == null)
                 response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
-            Send(client, response);
+            if (client != null)
+                Send(client, response);
             if (session == null)
                 return;
             lock (sessions)
                 sessions.Remove(session);
-            lock (history)
-            {
-                CallHistoryData call = history.Find(entry => entry.callHistoryId == session.connectionId);
-                call.duration = Now() - call.startTime;
-            }
             ToMedia(new StopMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId, mediaType = MediaType.TYPE.VIDEO, mediaDirection = MediaDirection.TYPE.BOTH }, null);
             ToMedia(new TerminateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, null);
+            Ended(session);
+        }
+
+        // A call comes in from the network: it rings at every registered client until one accepts or ends it, or
+        // the caller hangs up.
+        public int Incoming(string remoteAddress, string remoteUserName)
+        {
+            Session session = new Session { connectionId = Interlocked.Increment(ref nextConnectionId), remoteAddress = remoteAddress, remoteUserName = remoteUserName, incoming = true };
+            session.sessionId = session.connectionId;
+            lock (sessions)
+                sessions.Add(session);
+            Console.WriteLine("call {0} from {1}", session.connectionId, remoteAddress);
+            SendToAll(new IncomingSessionEvent { connectionId = session.connectionId, mediaType = "audio", remoteAddress = remoteAddress, remoteUserName = remoteUserName });
+            return session.connectionId;
+        }
+
+        // The far end hangs up: the call ends as if a client had ended it.
+        public bool HangUp(int connectionId)
+        {
+            lock (sessions)
+                if (!sessions.Exists(s => s.connectionId == connectionId))
+                    return false;
+            EndSession(null, new EndSessionRequest { connectionId = connectionId });
+            return true;
+        }
+
+        void AcceptSession(Client client, AcceptSessionRequest request)
+        {
+            Session session;
+            lock (sessions)
+                session = sessions.Find(s => s.connectionId == request.connectionId && s.incoming);
+            BaseResponse response = Answer(request);
+            if (session == null)
+                response.statusCode = (int)ReturnCode.RC_NOT_FOUND;
+            Send(client, response);
+            if (session == null)
+                return;
+            session.answered = DateTime.UtcNow;
+            SendToAll(new EstablishedEvent { connectionId = session.connectionId, remoteUserName = session.remoteUserName });
+        }
+
+        // Each call that ends is told to the clients and leaves an entry in their call history; an incoming call
+        // that was never accepted is missed.
+        void Ended(Session session)
+        {
+            bool missed = session.answered == default(DateTime);
+            SendToAll(new SessionEndedEvent { connectionId = session.connectionId, missed = missed });
+            CallHistoryData entry = new CallHistoryData
+            {
+                callHistoryId = session.connectionId,
+                remoteUsers = new RemoteUser[] { new RemoteUser { name = session.remoteUserName, farEndAddress = session.remoteAddress } },
+                startTime = (ulong)(session.start - new DateTime(1970, 1, 1)).TotalSeconds,
+                duration = missed ? 0 : (ulong)(DateTime.UtcNow - session.answered).TotalSeconds,
+                incoming = session.incoming,
+                missed = missed
+            };
+            lock (history)
+                history.Add(entry);
+            SendToAll(new CallHistoryEntryEvent { callHistoryEntry = entry });
+        }
+
+        // The call history kept, oldest first, with each call's length in seconds: all its entries, or those named
+        // deleted (numberToDelete -1: all of them).
+        void CallHistory(Client client, BaseRequest request)
+        {
+            BaseResponse response = Answer(request);
+            DeleteCallHistoryEntriesRequest delete = request as DeleteCallHistoryEntriesRequest;
+            lock (history)
+            {
+                if (delete == null)
+                    ((GetCallHistoryEntriesResponse)response).callHistoryList = new CallHistoryList { callHistoryData = history.ToArray() };
+                else if (delete.numberToDeleteSpecified && delete.numberToDelete == -1)
+                    history.Clear();
+                else
+                    history.RemoveAll(e => Array.IndexOf(delete.historyId ?? new int[0], e.callHistoryId) >= 0);
+            }
+            Send(client, response);
         }
 
         // Video mute and unmute go to the media client; start and stop are the service's own. Each change reaches
         // the clients as the call's video events (the media loops back, so the far end's video is this end's).
-        // The calls dialled here, oldest first; an ended one with its length in seconds.
-        void CallLog(Client client, GetCallHistoryEntriesRequest request)
-        {
-            GetCallHistoryEntriesResponse response = (GetCallHistoryEntriesResponse)Answer(request);
-            lock (history)
-                response.callHistoryList = new CallHistoryList { callHistoryData = history.ToArray() };
-            Send(client, response);
-        }
-
-        static ulong Now()
-        {
-            return (ulong)(DateTime.UtcNow - new DateTime(1970, 1, 1)).TotalSeconds;
-        }
-
         void Mute(Client client, SessionMediaActionRequest request)
         {
             bool video = request.mediaType != null && Array.IndexOf(request.mediaType, MediaType.TYPE.VIDEO) >= 0;
