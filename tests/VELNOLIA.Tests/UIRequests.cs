@@ -28,11 +28,7 @@ namespace VELNOLIA.Tests
         /// <summary>A client that connects once the clients of earlier tests are gone, so it is the primary one.</summary>
         public static MessageEnd ConnectFirst(this AVCUnderTest avc)
         {
-            SpinWait.SpinUntil(() =>
-            {
-                try { return avc.Control.UIControl.GetClientList().Count == 0; }
-                catch (System.Exception) { return false; }  // a client closing
-            }, 5000);
+            SpinWait.SpinUntil(() => avc.Control.UIControl.GetClientList().Count == 0, 5000);
             return Connect(avc.Port);
         }
 

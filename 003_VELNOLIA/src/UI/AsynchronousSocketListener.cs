@@ -161,10 +161,17 @@ namespace VELNOLIA.UI
         public List<IPEndPoint> ClientList()
         {
             List<IPEndPoint> ipList = new List<IPEndPoint>();
+            lock (m_ConnectedClients) // its synchronized methods lock it: no client is removed while listing
             foreach (ClientConnection m_Handler in m_ConnectedClients.ClientList())
             {
-                IPEndPoint client = m_Handler.SocketHandler.RemoteEndPoint as IPEndPoint;
-                ipList.Add(client);
+                try
+                {
+                    IPEndPoint client = m_Handler.SocketHandler.RemoteEndPoint as IPEndPoint;
+                    ipList.Add(client);
+                }
+                // a closing client: its socket is shut down and closed before it is removed
+                catch (SocketException) { }
+                catch (ObjectDisposedException) { }
             }
 
             return ipList;
