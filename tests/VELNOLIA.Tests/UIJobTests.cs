@@ -164,9 +164,10 @@ namespace VELNOLIA.Tests
             }
         }
     
-        /// <summary>A media session whose receive side runs and whose transmit side has no media.</summary>
+        /// <summary>A media session, created and started by the UI, whose receive side runs and whose transmit side has no media.</summary>
         public static void StartReceiveOnly(MessageEnd ui)
         {
+            Assert.NotEqual(0, ui.Request<CreateMediaSessionResponse>(new CreateMediaSessionRequest()).mediaInfoIn[0].localRtpPort);
             StartMediaSessionRequest start = new StartMediaSessionRequest();
             start.connectionId = 7;
             start.sessionId = 1;
@@ -203,6 +204,8 @@ namespace VELNOLIA.Tests
                 Assert.Equal(1, stats.rxStats.version);
                 Assert.Equal(0, stats.txStats.version);
                 Assert.Equal("", stats.txStats.videoCodec ?? "");
+                SessionMediaActionRequest mute = new SessionMediaActionRequest { connectionId = 7, action = MediaAction.TYPE.MUTE, mediaType = new[] { MediaType.TYPE.VIDEO } };
+                Assert.Equal(0, ui.Request<SessionMediaActionResponse>(mute).statusCode);
 
                 Assert.Equal(0, ui.Request<TerminateMediaSessionResponse>(new TerminateMediaSessionRequest()).statusCode);
                 Assert.Equal(1, ui.WaitFor<VideoFinalStatisticsEvent>().rxStats.version);

@@ -197,7 +197,7 @@ namespace VELNOLIA.Core
             m_UIController.OnUIListernerConnectionCreated += new UIController.ListenerEvent(m_UIController_OnUIListernerConnectionCreated);
 
             m_UIController.ReleaseUIRequest             += new UIController.UIShutdownEvent(m_UIController_ReleaseUIRequest);
-            m_UIController.TCreateSession               += new UIController.TCreateMediaSessionEvent(m_SigController_OnCreateSession);
+            m_UIController.TCreateSession               += new UIController.TCreateMediaSessionEvent(m_UIController_TCreateSession);
             m_UIController.TStartMediaSession           += new UIController.TStartSessionEvent(m_SigController_StartMediaSession);
             m_UIController.TStopMediaSession            += new UIController.TStopSessionEvent(m_SigController_StopMediaSession);
             m_UIController.TTerminateMediaSession       += new UIController.TTerminateSessionEvent(m_SigController_TerminateMediaSession);
@@ -605,7 +605,7 @@ namespace VELNOLIA.Core
 
 
                     m_UIController.ReleaseUIRequest             -= new UIController.UIShutdownEvent(m_UIController_ReleaseUIRequest);
-                    m_UIController.TCreateSession               -= new UIController.TCreateMediaSessionEvent(m_SigController_OnCreateSession);
+                    m_UIController.TCreateSession               -= new UIController.TCreateMediaSessionEvent(m_UIController_TCreateSession);
                     m_UIController.TStartMediaSession           -= new UIController.TStartSessionEvent(m_SigController_StartMediaSession);
                     m_UIController.TStopMediaSession            -= new UIController.TStopSessionEvent(m_SigController_StopMediaSession);
                     m_UIController.TTerminateMediaSession       -= new UIController.TTerminateSessionEvent(m_SigController_TerminateMediaSession);
@@ -1632,7 +1632,18 @@ namespace VELNOLIA.Core
 
         #region private void m_SigController_OnCreateSession(CreateSessionRequest sessionRequest)
 
+        void m_UIController_TCreateSession(CreateMediaSessionRequest sessionRequest)
+        {
+            m_SigController_OnCreateSession(sessionRequest, m_UIController.SendResponse);
+        }
+
         void m_SigController_OnCreateSession(CreateMediaSessionRequest sessionRequest)
+        {
+            m_SigController_OnCreateSession(sessionRequest, m_SigController.SendResponse);
+        }
+
+        /// <summary>Creates the session and answers the request through sendResponse, to the side that asked.</summary>
+        void m_SigController_OnCreateSession(CreateMediaSessionRequest sessionRequest, Action<BaseResponse, BaseRequest> sendResponse)
         {
             if (m_bShuttingDown)
             {
@@ -1680,8 +1691,8 @@ namespace VELNOLIA.Core
             response.mediaInfoIn[0].protocol            = "RTP";
 
             response.statusCode                         = 0; // success - send error information if failure
-            LogDebug("sigController_OnCreateSession: Sending CreateMediaSessionResponse to Signaling Controller", null);
-            m_SigController.SendResponse(response,sessionRequest);
+            LogDebug("sigController_OnCreateSession: Sending CreateMediaSessionResponse", null);
+            sendResponse(response,sessionRequest);
         }
         #endregion
 
@@ -2114,6 +2125,8 @@ namespace VELNOLIA.Core
                         break;
                 }
             }
+            // answered before it is forwarded: forwarding clears its client and request ids
+            m_UIController.SendResponse(new SessionMediaActionResponse() { statusCode = 0 }, requestMsg);
             m_SigController.UIMediaActionRequest(requestMsg); // forward the original request to the signaling server
             
 
