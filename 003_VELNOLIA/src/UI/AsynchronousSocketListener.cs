@@ -119,7 +119,9 @@ namespace VELNOLIA.UI
             }
             else
             {
-                foreach (ClientConnection c in m_ConnectedClients.ClientList())
+                ClientConnection[] clients; // a copy: a client that closes meanwhile leaves the list
+                lock (m_ConnectedClients) clients = m_ConnectedClients.ClientList().ToArray();
+                foreach (ClientConnection c in clients)
                 {
                     Send(c, message );
                 }
@@ -161,17 +163,14 @@ namespace VELNOLIA.UI
         public List<IPEndPoint> ClientList()
         {
             List<IPEndPoint> ipList = new List<IPEndPoint>();
-            lock (m_ConnectedClients) // its synchronized methods lock it: no client is removed while listing
+            lock (m_ConnectedClients) // its synchronized methods lock it: no client leaves the list meanwhile
             foreach (ClientConnection m_Handler in m_ConnectedClients.ClientList())
             {
-                try
+                IPEndPoint client = ConnectedClients.RemoteEndPoint(m_Handler) as IPEndPoint;
+                if (client != null) // not a closing client
                 {
-                    IPEndPoint client = m_Handler.SocketHandler.RemoteEndPoint as IPEndPoint;
                     ipList.Add(client);
                 }
-                // a closing client: its socket is shut down and closed before it is removed
-                catch (SocketException) { }
-                catch (ObjectDisposedException) { }
             }
 
             return ipList;

@@ -111,7 +111,7 @@ namespace VELNOLIA.UI {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
         public ClientConnection GetClient(EndPoint info) {
             foreach (ClientConnection client in m_ConnectedClients) {
-                if (client.SocketHandler.Connected && (client.SocketHandler.RemoteEndPoint.Equals(info))) {
+                if (client.SocketHandler.Connected && Equals(RemoteEndPoint(client), info)) {
                     return (ClientConnection) client.Clone();
                 }
             }
@@ -177,7 +177,7 @@ namespace VELNOLIA.UI {
                         LogError("Contains() has stale Clients\n " + DumpClients());
                         bCleanupNecessary = true;
                     }
-                    else if (client.SocketHandler.RemoteEndPoint.Equals(connectedClient.SocketHandler.RemoteEndPoint)) {
+                    else if (client.SocketHandler.RemoteEndPoint.Equals(RemoteEndPoint(connectedClient))) {
                         bFound = true;
                         break;
                     }
@@ -189,6 +189,17 @@ namespace VELNOLIA.UI {
             }
 
             return bFound;
+        }
+
+        /// <summary>The client's remote end, or null while its socket closes (RemoteEndPoint then throws).</summary>
+        public static EndPoint RemoteEndPoint(ClientConnection client) {
+            try {
+                return client.SocketHandler.RemoteEndPoint;
+            } catch (SocketException) {
+                return null;
+            } catch (ObjectDisposedException) {
+                return null;
+            }
         }
 
         private void CleanUpClients() {
