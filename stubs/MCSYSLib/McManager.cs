@@ -46,7 +46,12 @@ namespace MCSYSLib
         public IVvChannels RemoteChannels { get; } = new IVvChannels();
         public McNetwork Network { get; } = new McNetwork();
         public McPeripheralManager PeripheralManager { get; } = new McPeripheralManager();
-        public McStreams Streams { get; } = new McStreams();
+        public McStreams Streams { get; }
+
+        public McManagerClass()
+        {
+            Streams = new McStreams(this);
+        }
 
         /// <summary>Starts the engine; SystemStateChanged(VV_SYS_STARTED) follows.</summary>
         public void Initialize()
@@ -173,12 +178,18 @@ namespace MCSYSLib
     public class McStreams
     {
         public McTransmitVideoStream TransmitVideoStream { get; } = new McTransmitVideoStream();
-        public McReceiveVideoStream ReceiveVideoStream { get; } = new McReceiveVideoStream();
+        public McReceiveVideoStream ReceiveVideoStream { get; }
+
+        internal McStreams(McManagerClass manager)
+        {
+            ReceiveVideoStream = new McReceiveVideoStream(manager);
+        }
 
         internal void Stop()
         {
             TransmitVideoStream.Stop();
             ReceiveVideoStream.Stop();
+            ReceiveVideoStream.Close();
         }
     }
 }

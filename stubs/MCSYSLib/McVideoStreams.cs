@@ -58,17 +58,50 @@ namespace MCSYSLib
 
     public class McReceiveVideoStream : McVideoStream
     {
-        private readonly Socket m_Rtp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+        private readonly McManagerClass m_Manager;
+        private Socket m_Rtp;
         private int m_nRemoteSource;
         public event ReceiveVideoRefreshUpdatedHandler ReceiveVideoRefreshUpdated;
 
-        public McReceiveVideoStream()
+        internal McReceiveVideoStream(McManagerClass manager)
         {
-            m_Rtp.Bind(new IPEndPoint(IPAddress.Any, 0));
+            m_Manager = manager;
         }
 
         public uint ReceiveVideoProfiles { get { return 0x3FF; } }
-        public ushort ReceiveRTPPort { get { return (ushort)((IPEndPoint)m_Rtp.LocalEndPoint).Port; } }
+
+        /// <summary>A free UDP port within NETWORK_UDPSTART..NETWORK_UDPEND when the range is set (0 when none
+        /// is free there), else any free port; kept until the range moves or the engine shuts down.</summary>
+        public ushort ReceiveRTPPort
+        {
+            get
+            {
+                int.TryParse(m_Manager.GetProperty("NETWORK_UDPSTART"), out int nLow);
+                int.TryParse(m_Manager.GetProperty("NETWORK_UDPEND"), out int nHigh);
+                lock (this)
+                {
+                    int nPort = m_Rtp == null ? 0 : ((IPEndPoint)m_Rtp.LocalEndPoint).Port;
+                    if (nPort == 0 || (nLow > 0 && (nPort < nLow || nPort > nHigh)))
+                    {
+                        Close();
+                        for (nPort = Math.Max(nLow, 0); m_Rtp == null && nPort <= Math.Max(nHigh, 0); nPort++)
+                        {
+                            Socket rtp = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp);
+                            try { rtp.Bind(new IPEndPoint(IPAddress.Any, nPort)); m_Rtp = rtp; }
+                            catch (SocketException) { rtp.Close(); }
+                        }
+                    }
+                    return m_Rtp == null ? (ushort)0 : (ushort)((IPEndPoint)m_Rtp.LocalEndPoint).Port;
+                }
+            }
+        }
+
+        internal void Close()
+        {
+            m_Rtp?.Close();
+            m_Rtp = null;
+        }
+
         public ushort TransmitVideoRTCPPort { get { return (ushort)(ReceiveRTPPort + 1); } }
 
         public void Start(MC_RECEIVE_VIDEO_PROFILE[] eProfiles, int nRemoteIP, int nRemoteRTCPPort, int[] nPayloadTypes,
