@@ -352,7 +352,7 @@ namespace SparkService
             response.connectionId = session.connectionId;
             Send(client, response);
             Console.WriteLine("call {0} to {1}", session.connectionId, request.remoteAddress);
-            SendToAll(new SessionCreatedEvent { connectionId = session.connectionId, mediaType = request.mediaType, remoteAddress = request.remoteAddress });
+            SendToAll(new SessionCreatedEvent { connectionId = session.connectionId, mediaType = request.mediaType, remoteAddress = request.remoteAddress }, false);
 
             ToMedia(new CreateMediaSessionRequest { connectionId = session.connectionId, sessionId = session.sessionId }, answer =>
             {
@@ -439,7 +439,7 @@ namespace SparkService
             if (session == null)
                 return;
             session.answered = DateTime.UtcNow;
-            SendToAll(new EstablishedEvent { connectionId = session.connectionId, remoteUserName = session.remoteUserName });
+            SendToAll(new EstablishedEvent { connectionId = session.connectionId, remoteUserName = session.remoteUserName }, false);
         }
 
         // Each call that ends is told to the clients and leaves an entry in their call history; an incoming call
@@ -459,7 +459,7 @@ namespace SparkService
             };
             lock (history)
                 history.Add(entry);
-            SendToAll(new CallHistoryEntryEvent { callHistoryEntry = entry });
+            SendToAll(new CallHistoryEntryEvent { callHistoryEntry = entry }, false);
         }
 
         // The call history kept, oldest first, with each call's length in seconds: all its entries, or those named
@@ -511,10 +511,10 @@ namespace SparkService
             {
                 connectionId = session.connectionId, sessionId = session.sessionId, videoActive = active,
                 videoLocalMuted = session.videoMuted, videoLocalMutedSpecified = true, videoRemoteMuted = session.videoMuted, videoRemoteMutedSpecified = true
-            });
+            }, false);
             if (!active)
             {
-                SendToAll(new VideoSignalingIdleEvent { connectionId = session.connectionId, videoidleReason = VideoIdleReason.TYPE.LOCALSTOP });
+                SendToAll(new VideoSignalingIdleEvent { connectionId = session.connectionId, videoidleReason = VideoIdleReason.TYPE.LOCALSTOP }, false);
                 return;
             }
             // The picture runs at the largest H.263 size the settings allow (an MPI of 0 leaves a size out).
@@ -523,15 +523,15 @@ namespace SparkService
             int i = 0;
             while (i < names.Length - 1 && Setting(names[i]).intValue <= 0)
                 i++;
-            SendToAll(new VideoResolutionChangeEvent { width = sizes[i, 0], height = sizes[i, 1], isRemote = false });
-            SendToAll(new VideoResolutionChangeEvent { width = sizes[i, 0], height = sizes[i, 1], isRemote = true });
+            SendToAll(new VideoResolutionChangeEvent { width = sizes[i, 0], height = sizes[i, 1], isRemote = false }, false);
+            SendToAll(new VideoResolutionChangeEvent { width = sizes[i, 0], height = sizes[i, 1], isRemote = true }, false);
         }
 
         // The camera the settings prefer is the one selected, in the acquire mode the client asks for.
         void CameraAcquireMode(Client client, SetCameraAcquireModeRequest request)
         {
             Send(client, Answer(request));
-            SendToAll(new CameraSelectionChangeEvent { acquireCameraMode = request.acquireCamera, selectedCamera = Setting("VideoPreferredCamera").stringValue });
+            SendToAll(new CameraSelectionChangeEvent { acquireCameraMode = request.acquireCamera, selectedCamera = Setting("VideoPreferredCamera").stringValue }, false);
         }
 
         // Keeps each component's logger as it registers; GetLoggerSettingsRequest answers with them all.
@@ -746,11 +746,13 @@ namespace SparkService
             return new Value { stringValue = value.stringValue ?? "" };
         }
 
-        void SendToAll(BaseMessage msg)
+        // To every registered client; with toMedia false, not to the media client, whose messages hold no
+        // class for the call's and video events that the UIs take (the video component can't parse them).
+        void SendToAll(BaseMessage msg, bool toMedia = true)
         {
             List<Client> registered;
             lock (clients)
-                registered = clients.FindAll(c => c.clientId != -1);
+                registered = clients.FindAll(c => c.clientId != -1 && (toMedia || c != mediaClient));
             foreach (Client client in registered)
                 Send(client, msg);
         }
