@@ -134,11 +134,14 @@ namespace VELNOLIA.Tests
         public readonly int port = MessageEnd.FreePort();
         public SparkService.Service service;
         readonly StringWriter log = new StringWriter();
+        // The service's threads write through this wrapper, which locks itself for each write.
+        readonly TextWriter synchronizedLog;
         readonly TextWriter console = Console.Out;
 
         public StandIn(bool licenceExpired = false)
         {
-            Console.SetOut(TextWriter.Synchronized(log));
+            synchronizedLog = TextWriter.Synchronized(log);
+            Console.SetOut(synchronizedLog);
             Start(licenceExpired);
         }
 
@@ -149,7 +152,7 @@ namespace VELNOLIA.Tests
             service.Start(port);
         }
 
-        public string Log { get { lock (log) return log.ToString(); } }
+        public string Log { get { lock (synchronizedLog) return log.ToString(); } }
 
         public int Count(string line)
         {
