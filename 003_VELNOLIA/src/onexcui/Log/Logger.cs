@@ -124,7 +124,8 @@ namespace onexcui.Log
         public void LogException(T eLogCategory, Exception e)
         {
             string format  = "{0} Exception:{1} Stack Trace {2}";
-            string bigbody = string.Format(format, e.TargetSite.Name.Trim(), e.Message.Trim(), e.StackTrace.ToString().Trim());
+            // Mono gives an exception raised in a wait (ThreadInterruptedException) no TargetSite
+            string bigbody = string.Format(format, e.TargetSite == null ? "" : e.TargetSite.Name.Trim(), e.Message.Trim(), e.StackTrace.ToString().Trim());
 
             LogFileInstance.Write(LEVEL.EMERGENCY, eLogCategory.ToString(), m_sClassName, bigbody);
         }
