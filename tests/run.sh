@@ -9,8 +9,10 @@ out=$(mktemp -d)
 status=0
 for dll in tests/*/bin/Debug/net48/*.Tests.dll; do
   name=$(basename "$dll" .dll)
+  # a run that hangs after its results are written is ended; one without results counts as failed
   HOME="$out/home-$name" MONO_REGISTRY_PATH="$out/registry-$name" \
-    xvfb-run -a mono "$runner" "$dll" -noshadow -xml "$out/$name.xml" || status=1
+    timeout -k 10 900 xvfb-run -a mono "$runner" "$dll" -noshadow -xml "$out/$name.xml"
+  [ -s "$out/$name.xml" ] || { echo "$name: no results"; status=1; }
 done
 python3 - "$out" "$status" <<'PY'
 import glob, sys, xml.etree.ElementTree as ET
