@@ -357,6 +357,10 @@ namespace VELNOLIA.UI
                         LogDebug("StartListening: Waiting for a connection...");
                         m_Listener.BeginAccept(new AsyncCallback(AcceptCallback), m_Listener);
                     }
+                    else
+                    {
+                        break; // StopListening has closed it, and its signal may have gone before the Reset above
+                    }
 
                     // Wait until a connection is made before continuing.
                     m_ConnectionResource.WaitOne();
