@@ -269,8 +269,7 @@ namespace VELNOLIA.Tests
         public void Dispose()
         {
             ui.Dispose();
-            control.Destroy();
-            ResetSingleton();
+            control.Destroy(); // left in place, as AVCUnderTest leaves it
         }
     }
 }

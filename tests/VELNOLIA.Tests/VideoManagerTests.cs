@@ -39,8 +39,9 @@ namespace VELNOLIA.Tests
 
         public void Dispose()
         {
+            // the destroyed one stays in place, as in AVC.exe: a late message or event that asks for VideoControl.Instance
+            // gets it, and builds no second one whose listener would keep the next test's from opening
             Control.Destroy();
-            typeof(VideoControl).GetField("m_Instance", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
     }
 
@@ -80,6 +81,8 @@ namespace VELNOLIA.Tests
         public VideoManagerTests(AVCUnderTest avc)
         {
             this.avc = avc;
+            // each test's first UI is the primary one: the AVC has let go of the UIs of the test before
+            SpinWait.SpinUntil(() => avc.Control.UIControl.GetClientList().Count == 0, 5000);
         }
 
         private static void WaitFor(Func<bool> condition)
@@ -191,11 +194,13 @@ namespace VELNOLIA.Tests
         {
             using (UI ui = new UI())
             {
+                Assert.True(ui.Started.WaitOne(10000));
                 ManualResetEvent idle = new ManualResetEvent(false);
                 ui.Video.SystemStateChanged += (state, message) => { if (state == VideoSystemState.TYPE.IDLE) idle.Set(); };
                 ui.Video.Disconnect();
                 Assert.True(idle.WaitOne(5000));
                 Assert.False(ui.Video.IsVideoInitialized);
+                WaitFor(() => avc.Control.UIControl.GetClientList().Count == 0);
 
                 // A second UI now holds control; the first, registering again, is not primary until it asks for control
                 using (UI other = new UI())
