@@ -628,7 +628,7 @@ namespace onexcui.Log
             set
             {
                 var sNameWithoutExtension = Path.GetFileNameWithoutExtension(value);
-                var sPath = Path.GetDirectoryName(value);
+                var sPath = sNameWithoutExtension.Length > 0 ? Path.GetDirectoryName(value) : "";
                 var sExtension = Path.GetExtension(value).TrimStart('.'); // Remove the . of the extension
                 if (sNameWithoutExtension.Length > 0 && sPath.Length > 0 && sExtension.Length > 0)
                 {
