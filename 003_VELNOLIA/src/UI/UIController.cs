@@ -905,6 +905,7 @@ namespace VELNOLIA.UI
                     response.clientId = Videostatistics.clientId;
                     response.requestId = Videostatistics.requestId;
                     response.reason = "Session is not valid";
+                    response.statusCode = (int)eReturnCode.RC_SESSION_NOT_FOUND;
                     m_eventMgr.SendResponse(response, Videostatistics);
                 }
             }
