@@ -58,6 +58,7 @@ namespace VELNOLIA.Dratavia
 
             if (InitLocalVideo())
             {
+                m_nMaxInitRetries = 0;
                 m_TxStream.m_VideoChannel.StateChanged += new ChannelStateChangedHandler(OnLocalVideoChannel_StateChanged);
                 m_TxStream.m_VideoChannel.IsActiveChanged += new ChannelIsActiveChangedHandler(OnLocalVideoChannel_IsActiveChanged);
                 m_RxStream.m_VideoChannel.StateChanged += new ChannelStateChangedHandler(OnRemoteVideoChannel_StateChanged);
@@ -66,7 +67,8 @@ namespace VELNOLIA.Dratavia
         }
 
         /// <summary>
-        /// Stops the media engine. With bRestart the engine is initialized again,
+        /// Stops the media engine. With bRestart the engine is initialized again as a failed initialization is:
+        /// after MCINIT_RETRY_WAIT, and shut down once MAX_MC_INT_RETRIES are spent (OnTimedEvent);
         /// else the shutdown is reported through SystemStateEvent.
         /// </summary>
         public void Shutdown(bool bRestart)
@@ -94,10 +96,15 @@ namespace VELNOLIA.Dratavia
 
             if (bRestart)
             {
-                m_nMaxInitRetries = 0;
-                InitializeVideo();
+                // armed after an initialization under way, whose success stops the retry timer
+                lock (oMCInitLock)
+                {
+                    m_nMaxInitRetries++;
+                    m_MCSYSRetryInitTimer.Interval = (int)MC_DEFINE_VALUES.MCINIT_RETRY_WAIT;
+                    m_MCSYSRetryInitTimer.Start();
+                }
             }
-            else if (bWasRunning && SystemStateMCEvent != null)
+            else if (SystemStateMCEvent != null)
             {
                 SystemStateMCEvent(MC_INIT_RETURN_CODES.MC_SHUTDOWN);
             }

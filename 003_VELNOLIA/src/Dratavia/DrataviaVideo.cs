@@ -902,7 +902,6 @@ namespace VELNOLIA.Dratavia
 
                     if (InitializeMC() == MC_INIT_RETURN_CODES.MC_SUCCESS)
                     {
-                        m_nMaxInitRetries = 0;
                         m_MCSYSRetryInitTimer.Stop();
                         m_MCSYSKillWaitTimer.Stop();
 
