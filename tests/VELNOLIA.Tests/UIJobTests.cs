@@ -289,6 +289,34 @@ namespace VELNOLIA.Tests
         }
 }
 
+    /// <summary>A UI client's mistakes, on a video component that has no windows yet: each is answered, and the component goes on.</summary>
+    public class UIMistakeTests
+    {
+        [Fact]
+        public void AStartWithoutWindowsEndsAfterTheRetriesAndAnEmptyLogFileOrNoSessionIsAnswered()
+        {
+            using (VideoComponent avc = new VideoComponent())
+            {
+                // each engine start fails at the windows and is retried as a failed initialization is, until the retries are spent
+                PerformVideoLibraryActionRequest start = new PerformVideoLibraryActionRequest();
+                start.systemAction = VideoLibraryAction.TYPE.START;
+                Assert.Equal(0, avc.ui.Request<PerformVideoLibraryActionResponse>(start).statusCode);
+
+                string logFile = Logger<etAVCLogCat>.LogFileInstance.CurrentFileName;
+                SetLoggingDetailsRequest logging = new SetLoggingDetailsRequest();
+                logging.logFile = "";
+                logging.logLevel = avc.ui.Request<GetLoggingDetailsResponse>(new GetLoggingDetailsRequest()).logLevel;
+                Assert.Equal(0, avc.ui.Request<SetLoggingDetailsResponse>(logging).statusCode);
+                Assert.Equal(logFile, Logger<etAVCLogCat>.LogFileInstance.CurrentFileName);
+                GenericErrorResponse noSession = avc.ui.Request<GenericErrorResponse>(new GetVideoStatisticsRequest());
+                Assert.Equal((int)eReturnCode.RC_SESSION_NOT_FOUND, noSession.statusCode);
+
+                avc.ui.WaitFor<VideoSystemStateEvent>(e => e.systemState == VideoSystemState.TYPE.IDLE);
+                avc.StartEngine();
+            }
+        }
+    }
+
     public class AVCExitTests
     {
         [Fact]
