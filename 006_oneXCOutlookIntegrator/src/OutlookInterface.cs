@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.Threading;
+using System.Windows.Threading;
 using Microsoft.Office.Interop.Outlook;
 using oneXCOutlookIntegrator.Native;
 using oneXCOutlookIntegrator.Utils;
@@ -28,6 +29,7 @@ namespace oneXCOutlookIntegrator
 
         private Application m_outlookApp;
         private Timer m_reIndexTimer;
+        private Dispatcher m_uiDispatcher;
 
         public new void LogError(string logTxt)
         {
@@ -37,6 +39,7 @@ namespace oneXCOutlookIntegrator
         public void Initialize(Application outlookApp)
         {
             m_outlookApp = outlookApp;
+            m_uiDispatcher = Dispatcher.CurrentDispatcher;
         }
 
         public void Terminate()
@@ -59,8 +62,10 @@ namespace oneXCOutlookIntegrator
         {
             try
             {
+                // the progress window is made and shown on the thread that loaded the add-in; Invoke waits
+                // for it, so the window hears the count, the progress and the end raised from here on
                 if (ContactIndexingStarted != null)
-                    ContactIndexingStarted();
+                    m_uiDispatcher.Invoke(ContactIndexingStarted);
 
                 MAPIFolder contacts = m_outlookApp.GetNamespace("MAPI").GetDefaultFolder(OlDefaultFolders.olFolderContacts);
                 if (ContactCountUpdated != null)
