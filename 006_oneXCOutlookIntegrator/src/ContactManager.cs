@@ -261,6 +261,16 @@ namespace oneXCOutlookIntegrator
 		}
 
 		/// <summary>
+		/// Counts a contact the index thread has added; ContactsAddedEvent tells the number indexed so far.
+		/// </summary>
+		public void ContactIndexed()
+		{
+			m_nContactsAdded++;
+			if (ContactsAddedEvent != null)
+				ContactsAddedEvent(m_nContactsAdded);
+		}
+
+		/// <summary>
 		/// Method to save a copy of the current contact store into an XML file
 		/// </summary>
 		/// 

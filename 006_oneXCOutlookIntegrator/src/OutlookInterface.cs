@@ -93,7 +93,7 @@ namespace oneXCOutlookIntegrator
                 if (item is ContactItem)
                 {
                     ContactStore.Instance.AddContact((ContactItem)item, folder.StoreID);
-                    ContactManager.Instance.ContactsIndexed++;
+                    ContactManager.Instance.ContactIndexed();
                 }
             }
             ContactManager.Instance.FoldersIndexed++;

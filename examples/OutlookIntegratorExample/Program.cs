@@ -33,6 +33,7 @@ class Program
         Connect addin = new Connect();
         addin.OnConnection(outlook);
         Console.WriteLine("Connect.OnConnection returned; the rest of Initialize, as it would run:");
+        ContactManager.Instance.ContactsAddedEvent += n => Console.WriteLine("1. ContactsAddedEvent {0} (WindowIndexContacts' progress)", n);
         ContactManager.Instance.Initialise(outlook);
         new InspectorExplorerMonitor(outlook);
 

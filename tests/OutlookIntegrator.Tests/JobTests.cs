@@ -36,10 +36,15 @@ namespace OutlookIntegrator.Tests
             dee.Save();
             Assert.Empty(Names("5550103000"));
             Assert.Equal(new[] { "Dee Park" }, Names("5550104000"));
-            dee.Delete();
+            List<int> added = new List<int>();
+            ContactManager.ContactsAddedEventHandler progress = value => added.Add(value);
+            ContactManager.Instance.ContactsAddedEvent += progress;
+            dee.Delete();   // re-indexes
             Host.WaitForIndex();
+            ContactManager.Instance.ContactsAddedEvent -= progress;
             Assert.Empty(Names("5550104000"));
             Assert.Equal(new[] { "Cy Moss" }, Names("442079460123"));
+            Assert.Equal(3, added.Count);   // once a contact indexed: Ann, Bob, Cy
         }
 
         [Fact]
