@@ -53,6 +53,11 @@ namespace oneXCOutlookIntegrator.UI
             Close();
         }
 
+        private void ButtonCancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
         private void ButtonReIndex_Click(object sender, RoutedEventArgs e)
         {
             ContactManager.Instance.IndexContacts();
