@@ -197,7 +197,7 @@ namespace MelvaTo
             set
             {
                 string sFilePrefix = Path.GetFileNameWithoutExtension(value);
-                string sFilePath = Path.GetDirectoryName(value);
+                string sFilePath = sFilePrefix.Length > 0 ? Path.GetDirectoryName(value) : string.Empty;
                 string sExtension = Path.GetExtension(value);
                 string sFileSuffix = sExtension.Length > 0 ? sExtension.Substring(1) : string.Empty;
 

@@ -66,5 +66,32 @@ namespace MelvaTo.Tests
             Assert.True(File.Exists(Path.Combine(dir, "Backup", "roll1.txt")), "first roll-over file in BackupPath");
             Assert.True(new FileInfo(log.CurrentFileName).Length < 1024);
         }
+
+        [Fact]
+        public void EmptyCurrentFileNameIsIgnoredAndFullNameRenames()
+        {
+            var log = new LogFile();
+            string dir = NewFolder();
+            log.FilePath = dir;
+            log.FilePrefix = "app";
+            Assert.True(log.Start());
+            log.Write(LEVEL.ERROR, "GENERAL", "test", "before");
+            string name = log.CurrentFileName;
+
+            log.CurrentFileName = "";
+            log.Write(LEVEL.ERROR, "GENERAL", "test", "after empty");
+            Assert.Equal(name, log.CurrentFileName);
+
+            log.CurrentFileName = Path.Combine(dir, "renamed.log");
+            log.Write(LEVEL.ERROR, "GENERAL", "test", "after rename");
+            log.Stop();
+
+            Assert.Equal("renamed", log.FilePrefix);
+            Assert.Equal("log", log.FileSuffix);
+            string text = Read(log);
+            Assert.Contains("before", text);
+            Assert.Contains("after empty", text);
+            Assert.Contains("after rename", text);
+        }
     }
 }
