@@ -76,6 +76,27 @@ namespace VELNOLIA.Tests
             Assert.Null(avc.control.CurrentSession);
         }
 
+        // The engine's report of the last stopped stream waits for VideoControl's lock, which the signalling
+        // thread holds while it stops the session's streams: the streams must still take their Stop.
+        [Fact]
+        public void AStreamStoppedReportDoesNotBlockTheSignallingThreadsStop()
+        {
+            Connect();
+            VideoCallStateEvent active = Dial();
+            VideoSession session = avc.control.CurrentSession;
+            System.Threading.Tasks.Task stopAgain;
+            lock (avc.control)
+            {
+                session.StopTransmit();
+                session.StopReceive();
+                for (int i = 0; session.IsActive() && i < 500; i++)
+                    System.Threading.Thread.Sleep(10);
+                stopAgain = System.Threading.Tasks.Task.Run(() => { session.StopTransmit(); session.StopReceive(); });
+                Assert.True(stopAgain.Wait(5000));
+            }
+            avc.ui.WaitFor<VideoCallStateEvent>(e => e.reason == "Video Stopped" && e.connectionId == active.connectionId);
+        }
+
         // Another client of the service, as a settings or call-control panel would be.
         MessageEnd Panel()
         {

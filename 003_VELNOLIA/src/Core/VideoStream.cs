@@ -47,6 +47,9 @@ namespace VELNOLIA.Core
         private readonly STREAM_DIRECTION m_eDirection;
         private STREAM_STATES m_eStreamState = STREAM_STATES.STREAM_IDLE;
         private VideoWindow m_Window;
+        // the states an engine report sets while it holds this stream's lock; they are raised once the lock is let go
+        private System.Collections.Generic.List<STREAM_STATES> m_ReportedStates;
+        private readonly object m_ReportLock = new object();
 
         protected VideoStream(STREAM_DIRECTION eDirection)
             : base(etAVCLogCat.VIDEO_CORE)
@@ -78,7 +81,9 @@ namespace VELNOLIA.Core
             m_eStreamState = eState;
             LogDebug(sDirection + " stream state " + StreamStateText(eOld) + " -> " + StreamStateText(eState));
 
-            if (eOld != eState && StreamStateUpdated != null)
+            if (eOld != eState && m_ReportedStates != null)
+                m_ReportedStates.Add(eState);
+            else if (eOld != eState && StreamStateUpdated != null)
                 StreamStateUpdated(eState);
         }
 
@@ -136,28 +141,42 @@ namespace VELNOLIA.Core
         /// <summary>The engine reports a new state of its stream.</summary>
         protected void OnMCStreamStateChanged(MCSYSLib.MC_STREAM_STATE eState)
         {
-            lock (this)
+            // one report at a time, so that its states are raised in the order they were set
+            System.Collections.Generic.List<STREAM_STATES> reported = new System.Collections.Generic.List<STREAM_STATES>();
+            lock (m_ReportLock)
             {
-                m_MCStreamState = eState;
-
-                if (eState == MCSYSLib.MC_STREAM_STATE.MC_STREAM_STATE_STARTED)
+                lock (this)
                 {
-                    bool bStopPending = (StreamState == STREAM_STATES.STREAM_STOP_PENDING);
-                    StreamState = STREAM_STATES.STREAM_RUNNING;
-                    if (bStopPending)
+                    m_ReportedStates = reported;
+                    try
                     {
-                        Stop();
-                        return;
-                    }
+                        m_MCStreamState = eState;
 
-                    MsgQueueEvent ev;
-                    while ((ev = m_StreamEventQueue.GetNextEvent()) != null)
-                        ProcessQueuedEvent(ev);
+                        if (eState == MCSYSLib.MC_STREAM_STATE.MC_STREAM_STATE_STARTED)
+                        {
+                            bool bStopPending = (StreamState == STREAM_STATES.STREAM_STOP_PENDING);
+                            StreamState = STREAM_STATES.STREAM_RUNNING;
+                            if (bStopPending)
+                                Stop();     // empties the queue
+
+                            MsgQueueEvent ev;
+                            while ((ev = m_StreamEventQueue.GetNextEvent()) != null)
+                                ProcessQueuedEvent(ev);
+                        }
+                        else if (eState == MCSYSLib.MC_STREAM_STATE.MC_STREAM_STATE_STOPPED)
+                        {
+                            StreamState = STREAM_STATES.STREAM_IDLE;
+                        }
+                    }
+                    finally
+                    {
+                        m_ReportedStates = null;
+                    }
                 }
-                else if (eState == MCSYSLib.MC_STREAM_STATE.MC_STREAM_STATE_STOPPED)
-                {
-                    StreamState = STREAM_STATES.STREAM_IDLE;
-                }
+
+                foreach (STREAM_STATES eReported in reported)
+                    if (StreamStateUpdated != null)
+                        StreamStateUpdated(eReported);
             }
         }
 
