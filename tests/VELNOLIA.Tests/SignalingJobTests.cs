@@ -84,17 +84,17 @@ namespace VELNOLIA.Tests
             Connect();
             VideoCallStateEvent active = Dial();
             VideoSession session = avc.control.CurrentSession;
-            System.Threading.Tasks.Task stopAgain;
             lock (avc.control)
             {
                 session.StopTransmit();
                 session.StopReceive();
                 for (int i = 0; session.IsActive() && i < 500; i++)
                     System.Threading.Thread.Sleep(10);
-                stopAgain = System.Threading.Tasks.Task.Run(() => { session.StopTransmit(); session.StopReceive(); });
-                Assert.True(stopAgain.Wait(5000));
+                Assert.True(System.Threading.Tasks.Task.Run(() => { session.StopTransmit(); session.StopReceive(); }).Wait(5000));
             }
             avc.ui.WaitFor<VideoCallStateEvent>(e => e.reason == "Video Stopped" && e.connectionId == active.connectionId);
+            avc.ui.Send(new EndSessionRequest { connectionId = active.connectionId });
+            service.Logged("<- TerminateMediaSessionResponse from client 1");
         }
 
         // Another client of the service, as a settings or call-control panel would be.
