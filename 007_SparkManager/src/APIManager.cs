@@ -59,14 +59,17 @@ namespace SparkManager
 
                 System.Threading.Thread.Sleep(200);
 
+                m_bConnected = true;    // the answer to the registration can come before RegisterApplication returns
                 if (!RegisterApplication(registerRequest))
+                {
+                    m_bConnected = false;
                     return false;
+                }
 			}
 			catch(Exception)
 			{
 				return false;
 			}
-            m_bConnected = true;
 		    return true;
 		}
 
