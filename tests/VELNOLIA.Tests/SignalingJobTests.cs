@@ -76,6 +76,27 @@ namespace VELNOLIA.Tests
             Assert.Null(avc.control.CurrentSession);
         }
 
+        // The engine's report of the last stopped stream waits for VideoControl's lock, which the signalling
+        // thread holds while it stops the session's streams: the streams must still take their Stop.
+        [Fact]
+        public void AStreamStoppedReportDoesNotBlockTheSignallingThreadsStop()
+        {
+            Connect();
+            VideoCallStateEvent active = Dial();
+            VideoSession session = avc.control.CurrentSession;
+            lock (avc.control)
+            {
+                session.StopTransmit();
+                session.StopReceive();
+                for (int i = 0; session.IsActive() && i < 500; i++)
+                    System.Threading.Thread.Sleep(10);
+                Assert.True(System.Threading.Tasks.Task.Run(() => { session.StopTransmit(); session.StopReceive(); }).Wait(5000));
+            }
+            avc.ui.WaitFor<VideoCallStateEvent>(e => e.reason == "Video Stopped" && e.connectionId == active.connectionId);
+            avc.ui.Send(new EndSessionRequest { connectionId = active.connectionId });
+            service.Logged("<- TerminateMediaSessionResponse from client 1");
+        }
+
         // Another client of the service, as a settings or call-control panel would be.
         MessageEnd Panel()
         {
