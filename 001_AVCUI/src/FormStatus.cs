@@ -266,7 +266,7 @@ namespace AVCUI
         {
             // Double-clicking the tray icon toggles the window. Minimizing it again triggers the
             // Resize handler, which hides it.
-            if (WindowState == FormWindowState.Minimized)
+            if (WindowState == FormWindowState.Minimized || !Visible)
             {
                 Show();
                 WindowState = FormWindowState.Normal;
