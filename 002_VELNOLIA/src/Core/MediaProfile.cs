@@ -62,7 +62,7 @@ namespace VELNOLIA.Core
                 m_nMaxMPI = 1;
                 if (value > 0)
                 {
-                    m_nMaxMPI = (int)Math.Floor(30.0 / (double)value);
+                    m_nMaxMPI = Math.Max(1, (int)Math.Floor(30.0 / (double)value));
                 }
                 this.RefreshFormat();
             }
@@ -196,6 +196,15 @@ namespace VELNOLIA.Core
                         case H264Level.TYPE.H264LEVEL_2_1:
                         case H264Level.TYPE.H264LEVEL_2_2:
                         case H264Level.TYPE.H264LEVEL_3_0:
+                        case H264Level.TYPE.H264LEVEL_3_1:
+                        case H264Level.TYPE.H264LEVEL_3_2:
+                        case H264Level.TYPE.H264LEVEL_4_0:
+                        case H264Level.TYPE.H264LEVEL_4_1:
+                        case H264Level.TYPE.H264LEVEL_4_2:
+                        case H264Level.TYPE.H264LEVEL_5_0:
+                        case H264Level.TYPE.H264LEVEL_5_1:
+                        case H264Level.TYPE.H264LEVEL_5_2:
+                        case H264Level.TYPE.H264LEVEL_6_0:
                             maxRes = VideoResolutions.TYPE.HD;
                             break;
 
@@ -436,7 +445,7 @@ namespace VELNOLIA.Core
             }
 
             //compare our RFC's with the supplied RFC's
-            if (h263.RFC.Length > 0 && m_Format.videoFormat.h263.RFC == null)
+            if (m_Format.videoFormat.h263.RFC == null)
             {
                 return false;
             }
@@ -526,7 +535,7 @@ namespace VELNOLIA.Core
                         }
                     }
 
-                    if (!bFoundAnnexMatch)
+                    if (!bFoundAnnexMatch && h263.annexes.Length > 0)
                     {
                         string unsupportedAnnex = "H.263 Annex not supported\n\tSupplied: ";
                         compRFCs.Reset();
