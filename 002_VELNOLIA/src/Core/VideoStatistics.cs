@@ -163,6 +163,7 @@ namespace VELNOLIA.Core
             nJitter = 0;
             nLatency = 0;
             sVideoCodec = "";
+            eVideoCodec = XML.CodecType.TYPE.UNDEFINED;
             eResolution = XML.VideoResolutions.TYPE.UNDEFINED;
             nResolutionX = 0;
             nResolutionY = 0;
