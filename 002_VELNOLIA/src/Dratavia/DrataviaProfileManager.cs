@@ -273,6 +273,7 @@ namespace VELNOLIA.Dratavia
             m_H263A_TxProfile.MaxFrameRate = nFps;
             m_H263B_TxProfile.MaxFrameRate = nFps;
             m_H2631998_QCIF_TxProfile.MaxFrameRate = nFps;
+            m_H2631998_QCIF_F_TxProfile.MaxFrameRate = nFps;
             m_H2631998_CIF_NoAnnexes_TxProfile.MaxFrameRate = nFps;
             m_H2631998_CIF_T_TxProfile.MaxFrameRate = nFps;
             m_H2631998_CIF_FT_TxProfile.MaxFrameRate = nFps;
@@ -656,9 +657,9 @@ namespace VELNOLIA.Dratavia
             else if (etProfile == MC_RECEIVE_VIDEO_PROFILE.eMC_H263_1998_VGA_VIDEO)
                 sProfile = VELNOLIA.Core.VideoProfileManager.H263_1998_VGA_AnnexFIT;
             else if (etProfile == MC_RECEIVE_VIDEO_PROFILE.eMC_H263_1998_VIDEO)
-                sProfile = VELNOLIA.Core.VideoProfileManager.H263_1998_CIF_AnnexFIT;
+                sProfile = VELNOLIA.Core.VideoProfileManager.H263_1998_CIF_AnnexFT;
             else if (etProfile == MC_RECEIVE_VIDEO_PROFILE.eMC_H263_VIDEO)
-                sProfile = VELNOLIA.Core.VideoProfileManager.H263_CIF_AnnexFIT;
+                sProfile = VELNOLIA.Core.VideoProfileManager.H263_CIF_AnnexFT;
             else if (etProfile == MC_RECEIVE_VIDEO_PROFILE.eMC_H261_VIDEO)
                 sProfile = VELNOLIA.Core.VideoProfileManager.H261CIF;
             return sProfile;
