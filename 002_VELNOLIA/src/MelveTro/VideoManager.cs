@@ -1212,6 +1212,12 @@ namespace MelveTro
         // stop the MC termination timer and check the termination directly
         m_AVCMCTermTimer.Stop();
         OnAVCMCTermination(this, null);
+
+        // Keep attempting reconnection while the AVC is to be kept alive
+        if (m_bKeepAliveAVC)
+        {
+          m_AVCReInitializationTimer.Start();
+        }
       }
     }
 
@@ -2092,11 +2098,13 @@ namespace MelveTro
         {
           if (m_VideoConfiguration.AVCExecutable != null && m_VideoConfiguration.AVCExecutable.Trim().Length > 0)
           {
-            Process avcApp = new Process();
-            avcApp.StartInfo.FileName = m_VideoConfiguration.AVCExecutable;
-            avcApp.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+            using (Process avcApp = new Process())
+            {
+              avcApp.StartInfo.FileName = m_VideoConfiguration.AVCExecutable;
+              avcApp.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 
-            avcApp.Start();
+              avcApp.Start();
+            }
           }
           else
           {
