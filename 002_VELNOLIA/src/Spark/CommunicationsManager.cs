@@ -137,6 +137,10 @@ namespace VELNOLIA.Spark
                                 Close();
                             }
                         }
+                        else
+                        {
+                            Close();
+                        }
                     }
 
                     m_ServerAddress = ipEnd;
@@ -207,8 +211,10 @@ namespace VELNOLIA.Spark
                 LogException(e);
                 if (m_ServerSocket != null)
                 {
+                    m_ServerSocket.Close();
                     m_ServerSocket = null;
                 }
+                return false;
             }
             return true;
         }
@@ -228,7 +234,14 @@ namespace VELNOLIA.Spark
                     {
                         if (m_ServerSocket.Connected)
                         {
-                            m_ServerSocket.Shutdown(SocketShutdown.Both);
+                            try
+                            {
+                                m_ServerSocket.Shutdown(SocketShutdown.Both);
+                            }
+                            catch (SocketException se)
+                            {
+                                LogException(se);
+                            }
                         }
                         m_ServerSocket.Close();
                         m_ServerSocket = null;
@@ -320,7 +333,7 @@ namespace VELNOLIA.Spark
             try
             {
                 int bytesSent = 0;
-                if (m_ServerSocket != null)
+                if (m_ServerSocket != null && message.Length > 0)
                 {
                     if (message[message.Length - 1] != 0)
                     {
@@ -349,6 +362,7 @@ namespace VELNOLIA.Spark
             public Socket thisSocket;
             public byte[] dataBuffer = new byte[1000];
             public String xmlData = "";
+            public System.Text.Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
         }
 
         public void OnDataReceived(IAsyncResult asyn)
@@ -356,6 +370,10 @@ namespace VELNOLIA.Spark
             try
             {
                 CSocketPacket theSockId = (CSocketPacket)asyn.AsyncState;
+                if (theSockId.thisSocket != m_ServerSocket)
+                {
+                    return;
+                }
                 m_ServerSocket = theSockId.thisSocket;
                 int iRx = 0;
 
@@ -365,13 +383,13 @@ namespace VELNOLIA.Spark
                     Close();
                     return;
                 }
-                char[] chars = new char[iRx];
-                System.Text.Decoder d = System.Text.Encoding.UTF8.GetDecoder();
+                System.Text.Decoder d = theSockId.decoder;
+                char[] chars = new char[d.GetCharCount(theSockId.dataBuffer, 0, iRx)];
                 int charLen = d.GetChars(theSockId.dataBuffer, 0, iRx, chars, 0);
 
                 theSockId.xmlData += new string(chars, 0, charLen);
 
-                if (theSockId.xmlData[theSockId.xmlData.Length-1] == '\0')
+                if (theSockId.xmlData.Length > 0 && theSockId.xmlData[theSockId.xmlData.Length-1] == '\0')
                 {
                     String[] MultipleMessages = theSockId.xmlData.Split('\0');
                     for (int index=0; index < MultipleMessages.Length; index++)
