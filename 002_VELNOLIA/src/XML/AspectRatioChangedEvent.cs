@@ -86,9 +86,12 @@ namespace VELNOLIA.XML
 		{
 			xmlWriter.WriteElementString("clientId", System.Convert.ToString(this.clientId));
 			xmlWriter.WriteElementString("requestId", System.Convert.ToString(this.requestId));
-			xmlWriter.WriteStartElement(null, "ratio", null);
-			this.ratio.SerializeProperties(xmlWriter);
-			xmlWriter.WriteEndElement();
+			if(this.ratio != null)
+			{
+				xmlWriter.WriteStartElement(null, "ratio", null);
+				this.ratio.SerializeProperties(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 		}
 
 		/// <summary>
