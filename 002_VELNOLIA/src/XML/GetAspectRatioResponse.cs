@@ -45,9 +45,12 @@ namespace VELNOLIA.XML
 
 		public override void SerializeProperties( XmlTextWriter xmlWriter )			
 		{
-			xmlWriter.WriteStartElement( null, "ratio", null );
-			this.ratio.SerializeProperties( xmlWriter );
-			xmlWriter.WriteEndElement();	
+			if( this.ratio != null )
+			{
+				xmlWriter.WriteStartElement( null, "ratio", null );
+				this.ratio.SerializeProperties( xmlWriter );
+				xmlWriter.WriteEndElement();	
+			}
 		}
 
 		public override void DeserializeProperties( string sXML )
