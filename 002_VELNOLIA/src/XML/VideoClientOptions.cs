@@ -129,9 +129,12 @@ namespace VELNOLIA.XML
 					xmlWriter.WriteElementString("cameraList", this.cameraList[i]);
 				}
 			}
-			xmlWriter.WriteStartElement(null, "avcOptions", null);
-			this.avcOptions.SerializeProperties(xmlWriter);
-			xmlWriter.WriteEndElement();
+			if(this.avcOptions != null)
+			{
+				xmlWriter.WriteStartElement(null, "avcOptions", null);
+				this.avcOptions.SerializeProperties(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 		}
 
 		/// <summary>
