@@ -88,10 +88,16 @@ namespace VELNOLIA.XML
 		{
 			xmlWriter.WriteElementString("activeCamera", this.activeCamera);
 			xmlWriter.WriteStartElement(null, "txStats", null);
-			this.txStats.SerializeProperties(xmlWriter);
+			if(this.txStats != null)
+			{
+				this.txStats.SerializeProperties(xmlWriter);
+			}
 			xmlWriter.WriteEndElement();
 			xmlWriter.WriteStartElement(null, "rxStats", null);
-			this.rxStats.SerializeProperties(xmlWriter);
+			if(this.rxStats != null)
+			{
+				this.rxStats.SerializeProperties(xmlWriter);
+			}
 			xmlWriter.WriteEndElement();
 		}
 
