@@ -522,9 +522,12 @@ namespace VELNOLIA.XML
 	{
 	    xmlWriter.WriteElementString("stream", StreamType.GetNameFromType( stream ));
 
-        xmlWriter.WriteStartElement(null,"codecs",null);
-	    codecs.SerializeProperties(xmlWriter);
-	    xmlWriter.WriteEndElement();
+        if (codecs != null)
+        {
+            xmlWriter.WriteStartElement(null,"codecs",null);
+	        codecs.SerializeProperties(xmlWriter);
+	        xmlWriter.WriteEndElement();
+        }
 	}
 
 	public override void DeserializeProperties(string sXML)
