@@ -621,10 +621,12 @@ namespace VELNOLIA.XML
         public override void SerializeProperties(XmlTextWriter xmlWriter)
         {
 			xmlWriter.WriteStartElement(null,"localWindow",null);
-			localWindow.SerializeProperties(xmlWriter);
+			if (localWindow != null)
+				localWindow.SerializeProperties(xmlWriter);
 			xmlWriter.WriteEndElement();
 			xmlWriter.WriteStartElement(null,"remoteWindow",null);
-			remoteWindow.SerializeProperties(xmlWriter);
+			if (remoteWindow != null)
+				remoteWindow.SerializeProperties(xmlWriter);
 			xmlWriter.WriteEndElement();
         }
 
