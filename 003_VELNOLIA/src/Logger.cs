@@ -158,7 +158,7 @@ public sealed class Logger : Logable
                 bool bDone = false;
                 // Create and copy backup file
                 String sName = fi.FullName;
-                String sNoExt = sName.Substring(0,sName.IndexOf(fi.Extension));		// removed any trailing extension
+                String sNoExt = sName.Substring(0,sName.Length - fi.Extension.Length);		// removed any trailing extension
                 if (!Directory.Exists(m_sBackupFilePath))
                     Directory.CreateDirectory(m_sBackupFilePath);
 
@@ -167,7 +167,7 @@ public sealed class Logger : Logable
                     System.IO.File.Delete(sBackup);
                 System.IO.File.Copy(sName,sBackup);
                 String sBackupNoExt = fi.Name;																		// removed any trailing extension
-                sBackupNoExt = sBackupNoExt.Substring(0,sBackupNoExt.IndexOf(fi.Extension));
+                sBackupNoExt = sBackupNoExt.Substring(0,sBackupNoExt.Length - fi.Extension.Length);
                 int i = 0;
 
                 while (!bDone)
@@ -208,7 +208,7 @@ public sealed class Logger : Logable
                 String sName = fi.FullName;
                 if (bBackupFiles)
                     sName = m_sBackupFilePath + fi.Name;
-                sName = sName.Substring(0,sName.IndexOf(fi.Extension));		// removed any trailing extension
+                sName = sName.Substring(0,sName.Length - fi.Extension.Length);		// removed any trailing extension
                 String sAdd = "";
                 if (i > 0)
                     sAdd = (i - 1).ToString();
@@ -302,7 +302,8 @@ public sealed class Logger : Logable
             if (writer == null)
                 return;
 
-            logTxt = string.Format("[{0} {1}] {2}",DateTime.Now.ToShortDateString(), DateTime.Now.ToString("HH:mm:ss.fff"), logTxt);
+            DateTime now = DateTime.Now;
+            logTxt = string.Format("[{0} {1}] {2}",now.ToShortDateString(), now.ToString("HH:mm:ss.fff"), logTxt);
             try
             {
                 writer.Write(logTxt);

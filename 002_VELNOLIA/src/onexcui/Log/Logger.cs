@@ -112,7 +112,7 @@ namespace onexcui.Log
         }
         public void LogException(T eLogCategory, Exception e)
         {
-            string m_exception = string.Format("{0} Exception:{1} Stack Trace {2}", e.TargetSite.Name.Trim(), e.Message.Trim(), e.StackTrace.ToString().Trim());
+            string m_exception = string.Format("{0} Exception:{1} Stack Trace {2}", (null == e.TargetSite) ? string.Empty : e.TargetSite.Name.Trim(), e.Message.Trim(), (null == e.StackTrace) ? string.Empty : e.StackTrace.Trim());
             LogFileInstance.Write(LEVEL.EMERGENCY, eLogCategory.ToString(), m_sClassName, m_exception);
         }
         // an overloaded mechanism that allows you to just log with (LEVEL, format, object[])
