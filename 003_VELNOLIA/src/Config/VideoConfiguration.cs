@@ -733,7 +733,7 @@ namespace VELNOLIA.Config
                 {
                     return VideoPerformanceMode.MOTION;
                 }
-                return (VideoPerformanceMode)Enum.ToObject(typeof(VideoCPUPriority), (int)readValue);
+                return (VideoPerformanceMode)Enum.ToObject(typeof(VideoPerformanceMode), (int)readValue);
             }
             set
             {
