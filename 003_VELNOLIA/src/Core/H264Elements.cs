@@ -115,9 +115,9 @@ namespace VELNOLIA.Core {
 					MaxCPB = 62500;
 					break;
 				case H264Level.TYPE.H264LEVEL_4_2:
-					MaxMBPS = 491520;
-					MaxFS = 8192;
-					MaxDPB = 12288;
+					MaxMBPS = 522240;
+					MaxFS = 8704;
+					MaxDPB = 13056;
 					MaxBR = 50000;
 					MaxCPB = 62500;
 					break;
