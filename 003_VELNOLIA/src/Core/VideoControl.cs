@@ -315,7 +315,7 @@ namespace VELNOLIA.Core
                         }
                         else
                         {
-                            throw new Exception("Setting is NULL - invalid");
+                            LogError("Setting is NULL - invalid", null);
                         }
                     }
 
@@ -580,6 +580,8 @@ namespace VELNOLIA.Core
                     m_VideoConfiguration.SaveClientData();
                 }
 
+                DestroySession();
+
                 NetworkChange.NetworkAddressChanged                 -= new NetworkAddressChangedEventHandler(NetworkChange_NetworkAddressChanged);
                 NetworkChange.NetworkAvailabilityChanged            -= new NetworkAvailabilityChangedEventHandler(NetworkChange_NetworkAvailabilityChanged);
                 // Remove DrataviaVideo Control Event Handlers
@@ -685,6 +687,11 @@ namespace VELNOLIA.Core
             {
                 Monitor.Enter(this);
                 Monitor.Wait(this, 3 * 1000);
+                if (m_bDestroySessionOnIdle && m_VideoSession != null)
+                {
+                    DestroySession();
+                    m_bDestroySessionOnIdle = false;
+                }
                 Monitor.PulseAll(this);
                 Monitor.Exit(this);
             }
@@ -1660,6 +1667,9 @@ namespace VELNOLIA.Core
             if (rtpPort <= 0)
             {
                 LogError("Invalid Video RTP Port " + rtpPort, null);
+                CreateMediaSessionResponse failedResponse  = new CreateMediaSessionResponse();
+                failedResponse.statusCode                  = 1;
+                sendResponse(failedResponse, sessionRequest);
                 return;
             }
             else if (rtpPort < m_VideoConfiguration.VideoRTPPortLow || rtpPort > maxPort)
@@ -1736,7 +1746,7 @@ namespace VELNOLIA.Core
                     response.videoMediaMetrics.sessionMetrics.VLAN                          = -1;
 
                     response.videoMediaMetrics.rxMetrics                                    = new VideoRxMediaMetrics();
-                    response.videoMediaMetrics.rxMetrics.octetLoss                          = rxStatistics.OctectsRT;
+                    response.videoMediaMetrics.rxMetrics.octetLoss                          = rxStatistics.LostOctects;
                     response.videoMediaMetrics.rxMetrics.commonRx                           = new CommonRxMediaMetrics();
                     response.videoMediaMetrics.rxMetrics.commonRx.jitter                    = rxStatistics.Jitter;
                     response.videoMediaMetrics.rxMetrics.commonRx.jitterBufferSize          = -1;
