@@ -181,6 +181,10 @@ namespace VELNOLIA.Core
                 m_TxStream.StreamStateUpdated -= new VideoStream.OnStreamStateUpdated(m_TxStream_StreamStateUpdated);
                 m_RxStream = null;
                 m_TxStream = null;
+                m_TxRefreshTimer.Elapsed -= new ElapsedEventHandler(m_TxRefreshTimer_Elapsed);
+                m_RxRefreshTimer.Elapsed -= new ElapsedEventHandler(m_RxRefreshTimer_Elapsed);
+                m_TxRefreshTimer.Dispose();
+                m_RxRefreshTimer.Dispose();
                 m_TxRefreshTimer = null;
                 m_RxRefreshTimer = null;
                 GC.Collect();
@@ -794,7 +798,7 @@ namespace VELNOLIA.Core
             LogDebug("m_RxStream_StreamStateUpdated(" +  eStreamState.ToString() +  ")",new object[0]);
             if (eStreamState == VideoStream.STREAM_STATES.STREAM_RUNNING)
             {
-                if (VideoFastUpdatePerformed == 0)
+                if (VideoFastUpdateRequested == 0)
                 {
                     m_RxRefreshTimer.Start();
                 }
