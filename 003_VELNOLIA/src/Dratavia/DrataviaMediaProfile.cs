@@ -341,6 +341,7 @@ namespace VELNOLIA.Dratavia
 					this.LogError(VELNOLIA.Core.etVELNOLIALogCat.DRATAVIA,"DrataviaMediaProfile - Unknown Sub Type");
 					break;
 			}
+			this.Format.videoFormat.isTxCodec = true;
 		}
 
 		private void CreateH261_QCIF_TxProfile(ref VELNOLIA.XML.MediaFormat h261)
