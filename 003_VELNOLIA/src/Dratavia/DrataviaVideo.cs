@@ -359,10 +359,12 @@ namespace VELNOLIA.Dratavia
                     {
                         case VideoConfiguration.VideoPowerFreq.FREQ_50HZ:
                             SetProperty(MC_GENERAL_POWER_FREQUENCY50, MC_TRUE);
+                            SetProperty(MC_GENERAL_POWER_FREQUENCY60, MC_FALSE);
                             break;
 
                         case VideoConfiguration.VideoPowerFreq.FREQ_60HZ:
                             SetProperty(MC_GENERAL_POWER_FREQUENCY60, MC_TRUE);
+                            SetProperty(MC_GENERAL_POWER_FREQUENCY50, MC_FALSE);
                             break;
                     }
                 }
@@ -944,6 +946,7 @@ namespace VELNOLIA.Dratavia
                     LogDebug("Found Process " + pProcesses[0].ProcessName);
 
                     m_MCSYSProcess = pProcesses[0];
+                    for (int i = 1; i < pProcesses.Length; i++) pProcesses[i].Dispose();
                     if (bNotifyOnClose == true && m_MCSYSProcess.HasExited == false)
                     {
                         m_MCSYSProcess.EnableRaisingEvents = true;
@@ -1307,6 +1310,7 @@ namespace VELNOLIA.Dratavia
         private void OnMcManager_CameraCalibrationStateChanged(VV_CAM_CALIBRATE_STATE eState) { return; }
         private void OnMCSYSExited(object sender, EventArgs e)
         {
+            ((Process)sender).Dispose();
             m_MCSYSProcess = null;
             InitializeVideo();
         }
