@@ -129,10 +129,10 @@ public sealed class Logger : Logable
         {
             FileInfo fi = new FileInfo(m_sCurFilePath);
             String sBackupFile = fi.FullName;
-            sBackupFile = sBackupFile.Substring(0,sBackupFile.IndexOf(fi.Extension));  // removed any trailing extension
+            sBackupFile = sBackupFile.Substring(0,sBackupFile.Length - fi.Extension.Length);  // removed any trailing extension
             String sAdd = "";
             sAdd = m_nFileCount.ToString();
-            sBackupFile = sBackupFile + "-" + sAdd + fi.Extension;
+            sBackupFile = sBackupFile + sAdd + fi.Extension;
             m_nFileCount++;
 
             if (System.IO.File.Exists(sBackupFile))
