@@ -120,7 +120,8 @@ namespace VELNOLIA.Spark
                     {
                         if (resp.mediaType[i] == MediaType.TYPE.VIDEO)
                         {
-                            MediaRegisteredEvent();
+                            if (MediaRegisteredEvent != null)
+                                MediaRegisteredEvent();
 
                             break;
                         }
@@ -133,7 +134,14 @@ namespace VELNOLIA.Spark
 
                 CreateMediaSessionRequest req = (CreateMediaSessionRequest)e.data;
 
-                this.CreateSession(req);
+                if (this.CreateSession != null)
+                    this.CreateSession(req);
+                else
+                {
+                    CreateMediaSessionResponse resp = new CreateMediaSessionResponse();
+                    resp.statusCode = (int)eReturnCode.RC_FAILED;
+                    SendResponse(resp, req);
+                }
 
                 LogDebug("m_eventMgr_OnMediaEvent: Processing CreateMediaSessionRequest Completed");
             }
@@ -476,7 +484,8 @@ namespace VELNOLIA.Spark
                 if ( resp.statusCode == 0 )
                 {
                     LogDebug("m_eventMgr_OnConfigurationEvent: Successful Response to GetSettingsResponse");
-                    SigSettingsReceived(resp.data);
+                    if (SigSettingsReceived != null)
+                        SigSettingsReceived(resp.data);
                 }
                 if ( resp.failureInfo != null && resp.failureInfo.Length > 0 )
                 {
