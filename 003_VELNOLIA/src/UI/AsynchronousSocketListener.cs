@@ -227,14 +227,13 @@ namespace VELNOLIA.UI
             {
                 if (client != null)
                 {
-                    if (!client.SocketHandler.Connected)
+                    // Our GUI is expecting a "Close message" for the client - usually generated when the
+                    // socket connection is closed. The finally block below raises it on every exit path
+                    if (client.SocketHandler.Connected)
                     {
-                        // Our GUI is expecting a "Close message" for the client - usually generated when the
-                        // socket connection is closed. Since it was closed in the meantime create the event ourselves
-                        OnClientConnectionClosedEvent(client);
+                        client.SocketHandler.Shutdown(SocketShutdown.Both);
                     }
 
-                    client.SocketHandler.Shutdown(SocketShutdown.Both);
                     client.SocketHandler.Close();
                 }
             }
@@ -275,7 +274,7 @@ namespace VELNOLIA.UI
 		{
             try
             {
-                if((m_bListening == true) || (WT.IsAlive == true))
+                if((m_bListening == true) || ((WT != null) && (WT.IsAlive == true)))
                 {
                     m_bListening = false;
                     m_ConnectionResource.Set();
@@ -380,6 +379,7 @@ namespace VELNOLIA.UI
                     // Release the Mutex otherwise the thread will dead-lock itself in StartListening
                     m_ListenerMutex.ReleaseMutex();
 
+                    m_Listener.Close();
                     listenSocket.Port++;
                     return StartListening(listenSocket);
                 }
@@ -396,6 +396,7 @@ namespace VELNOLIA.UI
             catch (Exception ex)
             {
                 LogException(ex);
+                StopListening();
             }
             finally
             {
