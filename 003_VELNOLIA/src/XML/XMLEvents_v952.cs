@@ -969,9 +969,11 @@ namespace VELNOLIA.XML
 		/// block and hand it to a new ASTFeatureList.
 		/// </summary>
 		public override void SerializeProperties(XmlTextWriter xmlWriter) {
-			xmlWriter.WriteStartElement(null, "list", null);
-			list.SerializeProperties(xmlWriter);
-			xmlWriter.WriteEndElement();
+			if(list != null) {
+				xmlWriter.WriteStartElement(null, "list", null);
+				list.SerializeProperties(xmlWriter);
+				xmlWriter.WriteEndElement();
+			}
 		}
 		
 		/// <summary>
