@@ -290,7 +290,7 @@ namespace oneXCOutlookIntegrator.Utils
             if(rolloverCount>1)
                 path=GenerateRolloverName();
             FileInfo info = new FileInfo(path);
-            if (info.Length >= (long)(maxSize * 1000 * 1024))
+            if (info.Exists && info.Length >= (long)(maxSize * 1000 * 1024))
             {
                 if (rollover)
                     Roll();

@@ -142,7 +142,7 @@ namespace onexcui.Log
             get => m_sUserName;
             set => m_sUserName = value;
         }
-        private string m_sUserName = "Unknown";
+        private string m_sUserName = Environment.UserName;
 
         /// <summary>
         /// This is only useful when UseLogFile is True.  If this
@@ -361,7 +361,7 @@ namespace onexcui.Log
             {
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
                 writeLog.WriteLine("\t" + ComponentTitle + "\r\n");
-                writeLog.WriteLine("\tUser name: \t" + Environment.UserName);
+                writeLog.WriteLine("\tUser name: \t" + UserName);
                 writeLog.WriteLine("\tDate & Time: \t" + GetTimeStamp());
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
             }
@@ -587,6 +587,7 @@ namespace onexcui.Log
                     try
                     {
                         Close();
+                        ValidateDirectoryPath(GenerateRolloverName(1));
 
                         // Delete oldest file.
                         if (File.Exists(GenerateRolloverName(LogRollMaximumFiles)))
@@ -670,9 +671,15 @@ namespace onexcui.Log
                         if (ValidateDirectoryPath(CurrentFileName))
                         {
                             Stop();
-                            File.Move(sOldLogName, CurrentFileName);
+                            try
+                            {
+                                File.Move(sOldLogName, CurrentFileName);
+                                bResult = true;
+                            }
+                            catch (Exception)
+                            {
+                            }
                             Start();
-                            bResult = true;
                         }
                     }
                 }
