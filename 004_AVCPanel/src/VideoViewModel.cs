@@ -286,8 +286,8 @@ namespace AVCPanel
             {
                 this.RemoteWindowVisibility = Visibility.Visible;
 
-                double width = RemoteWindowWidth;
-                double height = RemoteWindowHeight;
+                double width = this.remoteSrcWidth;
+                double height = this.remoteSrcHeight;
 
                 RemoteWindowWidth = double.NaN;
                 RemoteWindowHeight = double.NaN;
