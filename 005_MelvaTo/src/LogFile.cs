@@ -311,11 +311,10 @@ namespace MelvaTo
 
                     if (writeLog != null)
                     {
-                        try { writeLog.WriteLine(nsMsg); }
+                        try { writeLog.WriteLine(nsMsg); bOk = true; }
                         catch (Exception) { }
 
                         ValidateFileSize();
-                        bOk = true;
                     }
                 }
             }
@@ -359,7 +358,8 @@ namespace MelvaTo
                 {
                     bool bWasOpen = IsLogFileOpen();
                     if (bWasOpen) { Stop(); }
-                    if (File.Exists(CurrentFileName)) { File.Delete(CurrentFileName); bOk = true; }
+                    try { if (File.Exists(CurrentFileName)) { File.Delete(CurrentFileName); bOk = true; } }
+                    catch (Exception) { }
                     if (bWasOpen) { Start(); }
                 }
                 catch (Exception) { }
@@ -408,8 +408,8 @@ namespace MelvaTo
         {
             bool bGood = false;
 
-            this.Backup();
-            bGood = Open(CurrentFileName, false);
+            bool bBackedUp = this.Backup();
+            bGood = Open(CurrentFileName, !bBackedUp);
             return bGood;
         }
 
@@ -486,7 +486,7 @@ namespace MelvaTo
         private void ValidateFileSize()
         {
             FileInfo fileInfo = new FileInfo(this.CurrentFileName);
-            if ((this.FileSizeLimit > 0) && (fileInfo.Length >= this.FileSizeLimit * 1024))
+            if (fileInfo.Exists && (this.FileSizeLimit > 0) && (fileInfo.Length >= this.FileSizeLimit * 1024))
             {
                 if (UseLogRolling)
                 {
@@ -519,7 +519,7 @@ namespace MelvaTo
             bool bOk = false;
             try
             {
-                if (File.Exists(CurrentFileName) && !IsLogFileOpen() && Directory.Exists(FilePath))
+                if (File.Exists(CurrentFileName) && !IsLogFileOpen() && Directory.Exists(FilePath) && CurrentBackupFileName != CurrentFileName)
                 {
                     if (File.Exists(CurrentBackupFileName)) File.Delete(CurrentBackupFileName);
                     if (ValidateDirectoryPath(CurrentBackupFileName))
@@ -575,9 +575,9 @@ namespace MelvaTo
                     if (IsLogFileOpen() && ValidateDirectoryPath(CurrentFileName))
                     {
                         Stop();
-                        File.Move(sOldLogName, CurrentFileName);
+                        try { File.Move(sOldLogName, CurrentFileName); bOk = true; }
+                        catch (Exception) { }
                         Start();
-                        bOk = true;
                     }
                 }
             }
