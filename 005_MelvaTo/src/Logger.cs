@@ -71,7 +71,7 @@ namespace MelvaTo
         public void LogException(T eLogCategory, Exception e)
         {
             string sMsg = string.Format("{0} Exception:{1} Stack Trace {2}",
-                e.TargetSite.Name.Trim(), e.Message.Trim(), e.StackTrace.ToString().Trim());
+                e.TargetSite != null ? e.TargetSite.Name.Trim() : string.Empty, e.Message.Trim(), (e.StackTrace ?? string.Empty).Trim());
             LogFileInstance.Write(LEVEL.EMERGENCY, eLogCategory.ToString(), m_sClassName, sMsg);
         }
 
