@@ -8,7 +8,7 @@ namespace oneXCOutlookIntegrator.API
 
         public BaseMessage() { }
 
-        public new virtual bool Equals(object obj)
+        public override bool Equals(object obj)
         {
             if (!(obj is BaseMessage))
             {
