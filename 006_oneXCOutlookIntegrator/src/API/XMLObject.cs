@@ -291,10 +291,10 @@ namespace oneXCOutlookIntegrator.API
         protected string UnescapeString(string sInput)
         {
             string sOutput = sInput;
-            sOutput = sOutput.Replace("&amp;", "&");
             sOutput = sOutput.Replace("&lt;", "<");
             sOutput = sOutput.Replace("&gt;", ">");
             sOutput = sOutput.Replace("&quot;", "\"");
+            sOutput = sOutput.Replace("&amp;", "&");
             return sOutput;
         }
 
@@ -313,6 +313,19 @@ namespace oneXCOutlookIntegrator.API
                     fieldObject = (XMLObject)fieldValue;
                     fieldClone = fieldObject.DeepClone();
                     field.SetValue(clone, fieldClone);
+                }
+                else if (fieldValue is Array && ((Array)fieldValue).Rank == 1)
+                {
+                    Array arrayClone = (Array)((Array)fieldValue).Clone();
+                    for (int i = 0; i < arrayClone.Length; i++)
+                    {
+                        fieldObject = arrayClone.GetValue(i) as XMLObject;
+                        if (fieldObject != null)
+                        {
+                            arrayClone.SetValue(fieldObject.DeepClone(), i);
+                        }
+                    }
+                    field.SetValue(clone, arrayClone);
                 }
             }
             return clone;
