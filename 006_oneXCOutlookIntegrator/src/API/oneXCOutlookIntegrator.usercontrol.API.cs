@@ -1166,12 +1166,15 @@ namespace oneXCOutlookIntegrator.API
 		{
 			xmlWriter.WriteElementString("connectionId", System.Convert.ToString(connectionId));
 			xmlWriter.WriteElementString("denialCode", System.Convert.ToString(denialCode));
+			if (reason != null)
+				xmlWriter.WriteElementString("reason", reason);
 		}
 
 		public override void DeserializeProperties (string sXML)
 		{
 			this.connectionId = GetElementAsInt (sXML, "connectionId");
 			this.denialCode = GetElementAsInt (sXML, "denialCode");
+			this.reason = GetElement (sXML, "reason");
 		}
 	}
 
