@@ -95,6 +95,10 @@ namespace oneXCOutlookIntegrator
                 System.GC.Collect();
                 System.GC.WaitForPendingFinalizers();
             }
+            else
+            {
+                ContrloGaldeviaButton(false);
+            }
         }
 
         private bool IsValidJournalEntry(object Item)
@@ -148,7 +152,7 @@ namespace oneXCOutlookIntegrator
         private void btnGaldeviaOptions_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
             //check if seelcted explorer is current active one.
-            if (!mIsActiveExplorer  && 
+            if (!mIsActiveExplorer  || 
                 (string)Ctrl.Tag != "GaldeviaOptions")
                 return;
 
@@ -171,7 +175,7 @@ namespace oneXCOutlookIntegrator
         private void btnGaldeviaHelp_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
             //check if seelcted explorer is current active one.
-            if (!mIsActiveExplorer &&
+            if (!mIsActiveExplorer ||
                (string)Ctrl.Tag != "GaldeviaHelp")
                 return;
 
@@ -194,7 +198,7 @@ namespace oneXCOutlookIntegrator
         private void btnGaldeviaAbout_Click(CommandBarButton Ctrl, ref bool CancelDefault)
         {
             //check if seelcted explorer is current active one.
-            if (!mIsActiveExplorer &&
+            if (!mIsActiveExplorer ||
                (string)Ctrl.Tag != "GaldeviaAbout")
                 return;
 
