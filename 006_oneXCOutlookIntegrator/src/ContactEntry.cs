@@ -35,7 +35,7 @@ namespace oneXCOutlookIntegrator
         }
         public override int GetHashCode()
         {
-        return base.GetHashCode();
+        return (msPhoneNumber == null ? 0 : msPhoneNumber.GetHashCode()) ^ (msEntryID == null ? 0 : msEntryID.GetHashCode());
         }
 		public string DebugString(bool bRank)
 		{ 
