@@ -89,6 +89,10 @@ namespace oneXCOutlookIntegrator
                 mActiveAVInspecotrs.Remove(e.HashCode);
                 System.Runtime.InteropServices.Marshal.FinalReleaseComObject(inspItem);
                 inspItem = null;
+                if (mActiveAVInspecotrs.Count == 0 && Release_Com_Referance != null)
+                {
+                    Release_Com_Referance(this, new System.EventArgs());
+                }
             }
         }
 
