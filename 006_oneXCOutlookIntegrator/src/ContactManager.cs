@@ -509,7 +509,7 @@ namespace oneXCOutlookIntegrator
 						// do we need to add or reassign?
 						if (index < 0)
 						{
-							retlist.Add(entryDetails);
+							retlist.Insert(~index, entryDetails);
 						}
 						else
 						{

@@ -231,13 +231,13 @@ namespace oneXCOutlookIntegrator
         /// </summary>
         /// <param name="a">first matched contact</param>
         /// <param name="b">second matched contact</param>
-        /// <returns>0 if both contacts have the same name, otherwise -1</returns>
+        /// <returns>0 if both contacts have the same name, otherwise the ordinal comparison of the names</returns>
         public int Compare(MatchedContact a, MatchedContact b)
         {
             if (a.Contact.LastNameAndFirstName.Equals(b.Contact.LastNameAndFirstName))
                 return (0);
             else
-                return (-1);
+                return (string.CompareOrdinal(a.Contact.LastNameAndFirstName, b.Contact.LastNameAndFirstName));
         }
     }
 
