@@ -47,6 +47,7 @@ namespace oneXCOutlookIntegrator.UI
 
         public void Update(User remoteParty, List<MatchedContact> selectedContacts)
         {            
+            m_remoteParty = remoteParty;
             LoadContacts(selectedContacts);
             TextBlockCallerId.Text = this.FindResource("String_LabelCallFrom").ToString() + " " + m_remoteParty.m_sUri;  
         }
@@ -76,13 +77,16 @@ namespace oneXCOutlookIntegrator.UI
                 }
                 else
                 {
+                    List<MatchedContact> shownContacts = new List<MatchedContact>();
                     foreach (MatchedContact mc in m_matchContacts)
                     {
                         if (mc != null && mc.FullName != null)
                         {
                             ListBoxContacts.Items.Add(mc.Contact.FullName);
+                            shownContacts.Add(mc);
                         }
                     }
+                    m_matchContacts = shownContacts;
                 }
 
                 // Preselecting row 0 lets a double-click open the first contact straight away.
