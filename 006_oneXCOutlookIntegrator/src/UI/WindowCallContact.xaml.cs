@@ -215,6 +215,7 @@ namespace oneXCOutlookIntegrator.UI
                 {
                     DebugLog.OI.WriteLineTimeStamp(LogFile.LEVEL.NOTICE, "Dialled number length is more than " + MAX_DIAL_NUM_LENGTH);
                     ButtonStartCall.IsEnabled = false;
+                    TextBlockNumber.Text = "";
                     return;
                 }
 
