@@ -103,8 +103,14 @@ namespace oneXCOutlookIntegrator.UI
 
         private void Terminate()
         {
-            m_instance.Close();
-            m_instance = null;
+            OutlookInterface.Instance.ThreadCompleted -= new OutlookInterface.ThreadCompletedEvent(Instance_ThreadCompleteEvent);
+            OutlookInterface.Instance.ContactCountUpdated -= new OutlookInterface.ContactCountUpdatedEvent(Instance_ContactCountUpdated);
+            ContactManager.Instance.ContactsAddedEvent -= new ContactManager.ContactsAddedEventHandler(Instance_ContactsAddedEvent);
+            this.Close();
+            if (m_instance == this)
+            {
+                m_instance = null;
+            }
             System.GC.Collect();
             System.GC.WaitForPendingFinalizers();
            
