@@ -65,10 +65,10 @@ namespace oneXCOutlookIntegrator
         {
             if (m_userInterface != null)
             {
-                m_userInterface.Initialize();
+                return m_userInterface.Initialize();
             }
 
-            return true;
+            return false;
         }
 
         public override void Terminate()
