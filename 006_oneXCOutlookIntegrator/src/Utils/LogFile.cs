@@ -242,12 +242,13 @@ namespace oneXCOutlookIntegrator.Utils
         /// <returns></returns>
         private string GetTimeStamp()
         {
+            DateTime now = DateTime.Now;
             string time = string.Format("{0:00}:{1:00}:{2:00}:{3:000}",
-                                                        DateTime.Now.Hour,
-                                                        DateTime.Now.Minute,
-                                                        DateTime.Now.Second,
-                                                        DateTime.Now.Millisecond);
-            return DateTime.Now.ToShortDateString() + ' ' + time;
+                                                        now.Hour,
+                                                        now.Minute,
+                                                        now.Second,
+                                                        now.Millisecond);
+            return now.ToShortDateString() + ' ' + time;
         }
 
         /// <summary>
@@ -411,7 +412,7 @@ namespace oneXCOutlookIntegrator.Utils
                 return;
             if (level <= this.level)
             {
-                writeLog.WriteLine( string.Format(format, values));
+                writeLog.WriteLine(GetSequenceString() + string.Format(format, values));
                 ValidateFileSize();
             }
 
