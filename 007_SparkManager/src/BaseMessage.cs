@@ -10,7 +10,7 @@ namespace SparkManager
 		{
 		}
 
-		public virtual bool Equals( object obj )
+		public override bool Equals( object obj )
 		{
 			if (!(obj is BaseMessage))
 				return false;
