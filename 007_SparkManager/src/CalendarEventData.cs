@@ -211,8 +211,8 @@ namespace SparkManager
         public override void SerializeProperties(XmlTextWriter xmlWriter)
         {
             xmlWriter.WriteElementString("id", System.Convert.ToString(this.id));
-            xmlWriter.WriteElementString("startTime", this.startTime.ToString("yyyy-MM-ddTHH:mm:ssZ"));
-            xmlWriter.WriteElementString("endTime", this.endTime.ToString("yyyy-MM-ddTHH:mm:ssZ"));
+            xmlWriter.WriteElementString("startTime", this.startTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ"));
+            xmlWriter.WriteElementString("endTime", this.endTime.ToUniversalTime().ToString("yyyy-MM-ddTHH:mm:ssZ"));
             xmlWriter.WriteElementString("subject", this.subject);
 
             if (this.location != null)
