@@ -21,7 +21,7 @@ namespace SparkManager
     /// is protected, so code outside the class and its subclasses reaches it only through Instance.
     /// Request building, response parsing and cache access are all virtual, so a subclass can
     /// replace one step and keep the transaction flow. All state lives in the instance fields
-    /// below, and no method takes a lock around them.
+    /// below, and the two dictionaries are accessed under syncRoot.
     /// </summary>
     public class Configuration : APILogger, INotifyPropertyChanged
     {
@@ -232,6 +232,11 @@ namespace SparkManager
         /// GetPendingParams takes its keys from here, and RollBackTransaction takes its values.
         /// </summary>
         protected Dictionary<SparkConfig.etConfigParameter, object> pendingUpdates;
+        /// <summary>
+        /// Guards configData and pendingUpdates, which the engine message thread and caller
+        /// threads both use.
+        /// </summary>
+        private readonly object syncRoot = new object();
         /// <summary>
         /// Set only by ProcessGetSettingsResponse, after the first response comes back successful
         /// with no per-parameter failures; once true it is never reset.
@@ -2147,6 +2152,8 @@ namespace SparkManager
                 return;
             }
 
+            lock (syncRoot)
+            {
             // Each key is already in pendingUpdates, so the SetConfigSetting calls never add to
             // the dictionary being enumerated and the loop does not throw for a changed
             // collection.
@@ -2158,6 +2165,7 @@ namespace SparkManager
             // Cleared after the loop, because the restore writes above leave the existing keys in
             // place.
             pendingUpdates.Clear();
+            }
             isTransactionInProgress = false;
             LogDebug("Transaction rollback completed...");
         }
@@ -2356,6 +2364,8 @@ namespace SparkManager
         /// </summary>
         protected virtual bool SaveSettings()
         {
+            lock (syncRoot)
+            {
             Parameter[] parameters = GetPendingParams();
             if(null != parameters && parameters.Length > 0)
             { 
@@ -2364,6 +2374,7 @@ namespace SparkManager
                  // SetSettingsResponse arrives.
                  pendingUpdates.Clear();
                  return true;
+            }
             }
 
             // no data to be saved 
@@ -2535,9 +2546,12 @@ namespace SparkManager
         protected virtual object GetConfigSetting(SparkConfig.etConfigParameter param)
         {
             object setting = null;
-            if (configData.ContainsKey(param))
+            lock (syncRoot)
             {
-                setting = configData[param];
+                if (configData.ContainsKey(param))
+                {
+                    setting = configData[param];
+                }
             }
 
             return setting;
@@ -2554,6 +2568,7 @@ namespace SparkManager
         {
             // Undefined parameters and null values are dropped silently, so setting a string
             // property to null changes nothing in the cache.
+            lock (syncRoot)
             if (param != SparkConfig.etConfigParameter.eCONFIG_UNDEFINED &&
                 null != value)
             {
