@@ -114,6 +114,7 @@ namespace SparkManager.Helpers
         private string serverFile;
         private int? group = null;
         private System.Timers.Timer timer;
+        private readonly object timerLock = new object();
         private int timeout = 130;  // Default value is 2 min and 10 sec in seconds.
         private bool allowUpdating;
 
@@ -185,14 +186,17 @@ namespace SparkManager.Helpers
         private void Stop(ReturnCode rc)
         {
             // Kill the timer.
-            if (timer != null)
+            lock (timerLock)
             {
-                if (timer.Enabled)
+                if (timer != null)
                 {
-                    timer.Stop();
+                    if (timer.Enabled)
+                    {
+                        timer.Stop();
+                    }
+                    timer.Dispose();
+                    timer = null;
                 }
-                timer.Dispose();
-                timer = null;
             }
 
             if (rc != ReturnCode.RC_SUCCESS && config.IsTransactionInProgress && transactionStartedInternally)
@@ -312,12 +316,12 @@ namespace SparkManager.Helpers
                         transactionStartedInternally = true;
                     }
 
-                    APIInterface.RequestDhcpDiscovery(server, serverDirectory, serverFile, group);
-
                     timer = new System.Timers.Timer();
                     timer.Interval = timeout * 1000;
                     timer.Elapsed += new ElapsedEventHandler(timer_Elapsed);
                     timer.Start();
+
+                    APIInterface.RequestDhcpDiscovery(server, serverDirectory, serverFile, group);
                     break;
                 }
                 case DiscoverState.UpdatingConfig:
@@ -755,7 +759,14 @@ namespace SparkManager.Helpers
         #region Event Handlers
         private void timer_Elapsed(object sender, ElapsedEventArgs e)
         {
-            timer.Stop();
+            lock (timerLock)
+            {
+                if (timer == null || sender != timer)
+                    return;
+                timer.Stop();
+                timer.Dispose();
+                timer = null;
+            }
 
             if (IsInProgress)
             {
@@ -780,7 +791,17 @@ namespace SparkManager.Helpers
 
                 if (state == DiscoverState.Discovering)
                 {
-                    timer.Stop();
+                    lock (timerLock)
+                    {
+                        if (timer == null)
+                        {
+                            LogDebug("Ignoring DhcpDiscoveryResponse as discovery has timed out.");
+                            return;
+                        }
+                        timer.Stop();
+                        timer.Dispose();
+                        timer = null;
+                    }
 
                     ReturnCode statusCode = (ReturnCode)response.statusCode;
                     if (statusCode == ReturnCode.RC_SUCCESS)
