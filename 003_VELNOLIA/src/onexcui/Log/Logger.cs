@@ -124,8 +124,8 @@ namespace onexcui.Log
         public void LogException(T eLogCategory, Exception e)
         {
             string format  = "{0} Exception:{1} Stack Trace {2}";
-            // Mono gives an exception raised in a wait (ThreadInterruptedException) no TargetSite
-            string bigbody = string.Format(format, e.TargetSite == null ? "" : e.TargetSite.Name.Trim(), e.Message.Trim(), e.StackTrace.ToString().Trim());
+            // An exception never thrown, or one Mono raises in a wait (ThreadInterruptedException), has no TargetSite or stack trace
+            string bigbody = string.Format(format, e.TargetSite == null ? "" : e.TargetSite.Name.Trim(), e.Message.Trim(), (e.StackTrace ?? "").Trim());
 
             LogFileInstance.Write(LEVEL.EMERGENCY, eLogCategory.ToString(), m_sClassName, bigbody);
         }
