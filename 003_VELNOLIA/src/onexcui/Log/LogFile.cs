@@ -284,8 +284,8 @@ namespace onexcui.Log
         {
             bool bSuccess = false;
 
-            Backup();
-            bSuccess = Open(CurrentFileName, false);
+            bool bBackedUp = Backup();
+            bSuccess = Open(CurrentFileName, !bBackedUp);
             return bSuccess;
         }
         private bool StartAppendToFile()
@@ -404,12 +404,12 @@ namespace onexcui.Log
                         try
                         {
                             writeLog.WriteLine(sLogMessage);
+                            bResult = true;
                         }
                         catch (Exception)
                         {
                         }
                         ValidateFileSize();
-                        bResult = true;
                     }
                 }
             }
@@ -484,10 +484,16 @@ namespace onexcui.Log
                     var bOpen = IsLogFileOpen();
                     if (bOpen)
                         Stop();
-                    if (File.Exists(CurrentFileName))
+                    try
                     {
-                        File.Delete(CurrentFileName);
-                        bCleared = true;
+                        if (File.Exists(CurrentFileName))
+                        {
+                            File.Delete(CurrentFileName);
+                            bCleared = true;
+                        }
+                    }
+                    catch (Exception)
+                    {
                     }
                     if (bOpen)
                         Start();
@@ -543,7 +549,7 @@ namespace onexcui.Log
         private void ValidateFileSize()
         {
             var fileInfo = new FileInfo(CurrentFileName);
-            if (FileSizeLimit > 0 && fileInfo.Length >= (FileSizeLimit * 1024))
+            if (fileInfo.Exists && FileSizeLimit > 0 && fileInfo.Length >= (FileSizeLimit * 1024))
             {
                 if (UseLogRolling)
                     Roll();
@@ -562,7 +568,7 @@ namespace onexcui.Log
             {
                 if (!IsLogFileOpen())
                 {
-                    if (Directory.Exists(FilePath))
+                    if (Directory.Exists(FilePath) && CurrentBackupFileName != CurrentFileName)
                     {
                         if (File.Exists(CurrentBackupFileName))
                             File.Delete(CurrentBackupFileName);
