@@ -45,7 +45,7 @@ namespace MelvaTo
         private int m_nLogRollMax = 9;
         private etLogWriteStyle m_eWriteStyle;
         private string m_sComponentName = "Unknown";
-        private string m_sUserName = "Unknown";
+        private string m_sUserName = System.Environment.UserName;
         private bool m_bIsHeaderLogged;
         private bool m_bIsSequenceNumberLogged;
         private bool m_bIsThreadIdLogged;
@@ -465,7 +465,7 @@ namespace MelvaTo
             {
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
                 writeLog.WriteLine("\t" + ComponentTitle + "\r\n");
-                writeLog.WriteLine("\tUser name: \t" + System.Environment.UserName);
+                writeLog.WriteLine("\tUser name: \t" + UserName);
                 writeLog.WriteLine("\tDate & Time: \t" + GetTimeStamp());
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
             }
@@ -542,6 +542,7 @@ namespace MelvaTo
                     try
                     {
                         Close();
+                        ValidateDirectoryPath(GenerateRolloverName(1));
                         if (File.Exists(GenerateRolloverName(LogRollMaximumFiles))) {
                             File.Delete(GenerateRolloverName(LogRollMaximumFiles));
                         }
