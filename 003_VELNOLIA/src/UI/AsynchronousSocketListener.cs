@@ -505,8 +505,8 @@ namespace VELNOLIA.UI
                 }
 
                 // Decode the data
-                Char[] baChars = new Char[iBytesRead];
-                Decoder d = Encoding.UTF8.GetDecoder();
+                Decoder d = socketPacket.decoder;
+                Char[] baChars = new Char[d.GetCharCount(socketPacket.dataBuffer, 0, iBytesRead)];
                 int iCharLen = d.GetChars(socketPacket.dataBuffer, 0, iBytesRead, baChars, 0);
                 System.String sData = new System.String(baChars, 0, iCharLen);
 
@@ -514,7 +514,7 @@ namespace VELNOLIA.UI
 
                 // We've read the entire buffer, but we have more to receive
                 // Process what we have now then go and get some more
-                if (socketPacket.xmlData[socketPacket.xmlData.Length - 1] == '\0')
+                if (socketPacket.xmlData.Length > 0 && socketPacket.xmlData[socketPacket.xmlData.Length - 1] == '\0')
                 {
                     // Does it contain more than 1 NULL terminated string? Split ot up to send it to the application
                     string[] messages = socketPacket.xmlData.Split('\0');

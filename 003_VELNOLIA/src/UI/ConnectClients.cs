@@ -11,6 +11,7 @@ namespace VELNOLIA.UI {
         public const Int32 BufferSize = 1024;
         public byte[] dataBuffer = new byte[BufferSize];
         public string xmlData = "";
+        public System.Text.Decoder decoder = System.Text.Encoding.UTF8.GetDecoder();
     }
 
     public class ClientConnection : ICloneable {
