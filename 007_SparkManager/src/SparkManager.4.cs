@@ -439,6 +439,7 @@ namespace SparkManager
 			}
 			catch(SocketException se)
 			{
+				client.Close();
 				WriteLineTimeStamp("COMM_MAN: Close: ERROR: {0}[{1}]: {2}", se.SocketErrorCode, se.ErrorCode, se.Message);
 			}
 			catch(ObjectDisposedException ode)
