@@ -329,6 +329,19 @@ namespace SparkManager
 					XMLObject clone = oTmp.DeepClone();
 					f.SetValue (tmp, clone);
 				}
+				else if (o is System.Array && ((System.Array)o).Rank == 1)
+				{
+					System.Array arrayClone = (System.Array)((System.Array)o).Clone();
+					for (int i = 0; i < arrayClone.Length; i++)
+					{
+						XMLObject element = arrayClone.GetValue(i) as XMLObject;
+						if (element != null)
+						{
+							arrayClone.SetValue(element.DeepClone(), i);
+						}
+					}
+					f.SetValue (tmp, arrayClone);
+				}
 			}
 			return tmp;
 		}
