@@ -57,12 +57,15 @@ namespace SparkManager
 		{
 			xmlWriter.WriteElementString("connectionId", System.Convert.ToString(connectionId));
 			xmlWriter.WriteElementString("denialCode", System.Convert.ToString(denialCode));
+			if (reason != null)
+				xmlWriter.WriteElementString("reason", reason);
 		}
 
 		public override void DeserializeProperties (string sXML)
 		{
 			this.connectionId = GetElementAsInt (sXML, "connectionId");
 			this.denialCode = GetElementAsInt (sXML, "denialCode");
+			this.reason = GetElement (sXML, "reason");
 		}
 	}
 }
