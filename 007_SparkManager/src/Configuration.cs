@@ -2398,6 +2398,10 @@ namespace SparkManager
                     Parameter[] configs = response.data;
                     foreach (Parameter parameter in configs)
                     {
+                        if (null == parameter.value)
+                        {
+                            continue;
+                        }
                         // The value type is chosen by the Specified flags: bool wins, then int,
                         // and otherwise the string field is used. This matches how CreateParameter
                         // builds outgoing values, so the types in the cache survive a round trip.
