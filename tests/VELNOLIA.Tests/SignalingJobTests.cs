@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Net.Sockets;
 using VELNOLIA.Core;
 using VELNOLIA.XML;
 using Xunit;
@@ -170,6 +172,26 @@ namespace VELNOLIA.Tests
                 Assert.Equal("AVC::UI", Assert.Single(forwarded.loggerSettings).componentName);
                 Assert.Equal(onexcui.Log.LEVEL.NOTICE, avc.control.Options.LogLevel);
                 Assert.Equal(new[] { etAVCLogCat.SIGNALING }, avc.control.Options.SelectedLogCategories.ToArray());
+            }
+        }
+
+        [Fact]
+        public void WithNoFreeVideoPortAUIsSessionRequestIsAnsweredWithAFailure()
+        {
+            Connect();
+            using (Socket busy = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, ProtocolType.Udp))
+            using (MessageEnd panel = Panel())
+            {
+                busy.ExclusiveAddressUse = true;  // else Mono lets the engine bind the same port
+                busy.Bind(new IPEndPoint(IPAddress.Any, 0));
+                int port = ((IPEndPoint)busy.LocalEndPoint).Port;
+                panel.Send(new SparkManager.SetSettingsRequest { data = new SparkManager.Parameter[]
+                {
+                    new SparkManager.Parameter { name = "VideoRtpPortLow", value = new SparkManager.Value { intValue = port, intValueSpecified = true } },
+                    new SparkManager.Parameter { name = "VideoRtpPortRange", value = new SparkManager.Value { intValue = 0, intValueSpecified = true } }
+                } });
+                avc.ui.WaitFor<ConfigurationUpdatedEvent>(e => avc.control.Options.VideoRTPPortLow == port);
+                Assert.NotEqual(0, avc.ui.Request<CreateMediaSessionResponse>(new CreateMediaSessionRequest()).statusCode);
             }
         }
 
