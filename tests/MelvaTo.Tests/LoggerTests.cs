@@ -53,7 +53,7 @@ namespace MelvaTo.Tests
             string dir = NewFolder();
             log.FilePath = dir;
             log.FilePrefix = "roll";
-            log.BackupPath = Directory.CreateDirectory(Path.Combine(dir, "Backup")).FullName;
+            log.BackupPath = Path.Combine(dir, "Backup");  // made by the first roll
             log.UseLogRolling = true;
             log.LogRollMaximumFiles = 3;
             log.FileSizeLimit = 1;
