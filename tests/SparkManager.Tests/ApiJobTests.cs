@@ -28,6 +28,12 @@ namespace SparkManager.Tests
                 GetCallHistoryEntriesResponse answer = inbox.Next<GetCallHistoryEntriesResponse>();
                 Assert.Equal(registered.clientId, answer.clientId);
                 Assert.Equal(0, answer.statusCode);
+
+                // a contact sent URL-encoded goes as a copy: the caller's contact keeps its numbers as they were
+                Contact contact = new Contact { lastName = "Lee", numberList = new[] { new ContactNumber { data = "+1 555 0100" } } };
+                APIInterface.RequestAddContact(contact, true);
+                Assert.Equal(0, inbox.Next<AddContactResponse>().statusCode);
+                Assert.Equal("+1 555 0100", contact.numberList[0].data);
             }
         }
 
