@@ -1668,7 +1668,7 @@ namespace VELNOLIA.Core
             {
                 LogError("Invalid Video RTP Port " + rtpPort, null);
                 CreateMediaSessionResponse failedResponse  = new CreateMediaSessionResponse();
-                failedResponse.statusCode                  = 1;
+                failedResponse.statusCode                  = (int)eReturnCode.RC_FAILED;
                 sendResponse(failedResponse, sessionRequest);
                 return;
             }
@@ -1700,7 +1700,7 @@ namespace VELNOLIA.Core
             response.mediaInfoIn[0].localIPAddress      = m_VideoConfiguration.VideoInterface.ToString();
             response.mediaInfoIn[0].protocol            = "RTP";
 
-            response.statusCode                         = 0; // success - send error information if failure
+            response.statusCode                         = (int)eReturnCode.RC_SUCCESS; // success - send error information if failure
             LogDebug("sigController_OnCreateSession: Sending CreateMediaSessionResponse", null);
             sendResponse(response,sessionRequest);
         }
@@ -1918,7 +1918,7 @@ namespace VELNOLIA.Core
                     // no session info available - this case probably shouldn't happen.
                     response.audioMediaMetrics  = null;
                     response.videoMediaMetrics  = null;
-                    response.statusCode         = 1;
+                    response.statusCode         = (int)eReturnCode.RC_FAILED;
                     response.reason             = "No active session";
                 }
             }
@@ -1927,7 +1927,7 @@ namespace VELNOLIA.Core
                 LogException(err);
                 response.audioMediaMetrics      = null;
                 response.videoMediaMetrics      = null;
-                response.statusCode             = 1;
+                response.statusCode             = (int)eReturnCode.RC_FAILED;
                 response.reason                 = "Error retreiving statistics:" + err.Message;
             }
             m_SigController.SendResponse(response, request);
@@ -2101,7 +2101,7 @@ namespace VELNOLIA.Core
 
             response.signalingState = m_SigController.GetSignalingState();
 
-            response.statusCode = 0;
+            response.statusCode = (int)eReturnCode.RC_SUCCESS;
             m_UIController.SendResponse(response,request);
         } 
         #endregion
@@ -2136,7 +2136,7 @@ namespace VELNOLIA.Core
                 }
             }
             // answered before it is forwarded: forwarding clears its client and request ids
-            m_UIController.SendResponse(new SessionMediaActionResponse() { statusCode = 0 }, requestMsg);
+            m_UIController.SendResponse(new SessionMediaActionResponse() { statusCode = (int)eReturnCode.RC_SUCCESS }, requestMsg);
             m_SigController.UIMediaActionRequest(requestMsg); // forward the original request to the signaling server
             
 
