@@ -62,7 +62,7 @@ namespace VELNOLIA.Core
                 m_nMaxMPI = 1;
                 if (value > 0)
                 {
-                    m_nMaxMPI = Math.Max(1, (int)Math.Floor(30.0 / (double)value));
+                    m_nMaxMPI = Math.Max(1, (int)Math.Floor(30.0 / value));
                 }
                 this.RefreshFormat();
             }

@@ -374,7 +374,6 @@ namespace VELNOLIA.Spark
                 {
                     return;
                 }
-                m_ServerSocket = theSockId.thisSocket;
                 int iRx = 0;
 
                 iRx = theSockId.thisSocket.EndReceive(asyn);
