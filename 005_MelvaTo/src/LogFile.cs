@@ -45,7 +45,7 @@ namespace MelvaTo
         private int m_nLogRollMax = 9;
         private etLogWriteStyle m_eWriteStyle;
         private string m_sComponentName = "Unknown";
-        private string m_sUserName = "Unknown";
+        private string m_sUserName = System.Environment.UserName;
         private bool m_bIsHeaderLogged;
         private bool m_bIsSequenceNumberLogged;
         private bool m_bIsThreadIdLogged;
@@ -311,11 +311,10 @@ namespace MelvaTo
 
                     if (writeLog != null)
                     {
-                        try { writeLog.WriteLine(nsMsg); }
+                        try { writeLog.WriteLine(nsMsg); bOk = true; }
                         catch (Exception) { }
 
                         ValidateFileSize();
-                        bOk = true;
                     }
                 }
             }
@@ -359,7 +358,8 @@ namespace MelvaTo
                 {
                     bool bWasOpen = IsLogFileOpen();
                     if (bWasOpen) { Stop(); }
-                    if (File.Exists(CurrentFileName)) { File.Delete(CurrentFileName); bOk = true; }
+                    try { if (File.Exists(CurrentFileName)) { File.Delete(CurrentFileName); bOk = true; } }
+                    catch (Exception) { }
                     if (bWasOpen) { Start(); }
                 }
                 catch (Exception) { }
@@ -408,8 +408,8 @@ namespace MelvaTo
         {
             bool bGood = false;
 
-            this.Backup();
-            bGood = Open(CurrentFileName, false);
+            bool bBackedUp = this.Backup();
+            bGood = Open(CurrentFileName, !bBackedUp);
             return bGood;
         }
 
@@ -465,7 +465,7 @@ namespace MelvaTo
             {
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
                 writeLog.WriteLine("\t" + ComponentTitle + "\r\n");
-                writeLog.WriteLine("\tUser name: \t" + System.Environment.UserName);
+                writeLog.WriteLine("\tUser name: \t" + UserName);
                 writeLog.WriteLine("\tDate & Time: \t" + GetTimeStamp());
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
             }
@@ -486,7 +486,7 @@ namespace MelvaTo
         private void ValidateFileSize()
         {
             FileInfo fileInfo = new FileInfo(this.CurrentFileName);
-            if ((this.FileSizeLimit > 0) && (fileInfo.Length >= this.FileSizeLimit * 1024))
+            if (fileInfo.Exists && (this.FileSizeLimit > 0) && (fileInfo.Length >= this.FileSizeLimit * 1024))
             {
                 if (UseLogRolling)
                 {
@@ -519,7 +519,7 @@ namespace MelvaTo
             bool bOk = false;
             try
             {
-                if (File.Exists(CurrentFileName) && !IsLogFileOpen() && Directory.Exists(FilePath))
+                if (File.Exists(CurrentFileName) && !IsLogFileOpen() && Directory.Exists(FilePath) && CurrentBackupFileName != CurrentFileName)
                 {
                     if (File.Exists(CurrentBackupFileName)) File.Delete(CurrentBackupFileName);
                     if (ValidateDirectoryPath(CurrentBackupFileName))
@@ -542,6 +542,7 @@ namespace MelvaTo
                     try
                     {
                         Close();
+                        ValidateDirectoryPath(GenerateRolloverName(1));
                         if (File.Exists(GenerateRolloverName(LogRollMaximumFiles))) {
                             File.Delete(GenerateRolloverName(LogRollMaximumFiles));
                         }
@@ -575,9 +576,9 @@ namespace MelvaTo
                     if (IsLogFileOpen() && ValidateDirectoryPath(CurrentFileName))
                     {
                         Stop();
-                        File.Move(sOldLogName, CurrentFileName);
+                        try { File.Move(sOldLogName, CurrentFileName); bOk = true; }
+                        catch (Exception) { }
                         Start();
-                        bOk = true;
                     }
                 }
             }

@@ -315,7 +315,7 @@ namespace VELNOLIA.Core
                         }
                         else
                         {
-                            throw new Exception("Setting is NULL - invalid");
+                            LogError("Setting is NULL - invalid", null);
                         }
                     }
 
@@ -580,6 +580,8 @@ namespace VELNOLIA.Core
                     m_VideoConfiguration.SaveClientData();
                 }
 
+                DestroySession();
+
                 NetworkChange.NetworkAddressChanged                 -= new NetworkAddressChangedEventHandler(NetworkChange_NetworkAddressChanged);
                 NetworkChange.NetworkAvailabilityChanged            -= new NetworkAvailabilityChangedEventHandler(NetworkChange_NetworkAvailabilityChanged);
                 // Remove DrataviaVideo Control Event Handlers
@@ -685,6 +687,11 @@ namespace VELNOLIA.Core
             {
                 Monitor.Enter(this);
                 Monitor.Wait(this, 3 * 1000);
+                if (m_bDestroySessionOnIdle && m_VideoSession != null)
+                {
+                    DestroySession();
+                    m_bDestroySessionOnIdle = false;
+                }
                 Monitor.PulseAll(this);
                 Monitor.Exit(this);
             }
@@ -1660,6 +1667,9 @@ namespace VELNOLIA.Core
             if (rtpPort <= 0)
             {
                 LogError("Invalid Video RTP Port " + rtpPort, null);
+                CreateMediaSessionResponse failedResponse  = new CreateMediaSessionResponse();
+                failedResponse.statusCode                  = (int)eReturnCode.RC_FAILED;
+                sendResponse(failedResponse, sessionRequest);
                 return;
             }
             else if (rtpPort < m_VideoConfiguration.VideoRTPPortLow || rtpPort > maxPort)
@@ -1690,7 +1700,7 @@ namespace VELNOLIA.Core
             response.mediaInfoIn[0].localIPAddress      = m_VideoConfiguration.VideoInterface.ToString();
             response.mediaInfoIn[0].protocol            = "RTP";
 
-            response.statusCode                         = 0; // success - send error information if failure
+            response.statusCode                         = (int)eReturnCode.RC_SUCCESS; // success - send error information if failure
             LogDebug("sigController_OnCreateSession: Sending CreateMediaSessionResponse", null);
             sendResponse(response,sessionRequest);
         }
@@ -1736,7 +1746,7 @@ namespace VELNOLIA.Core
                     response.videoMediaMetrics.sessionMetrics.VLAN                          = -1;
 
                     response.videoMediaMetrics.rxMetrics                                    = new VideoRxMediaMetrics();
-                    response.videoMediaMetrics.rxMetrics.octetLoss                          = rxStatistics.OctectsRT;
+                    response.videoMediaMetrics.rxMetrics.octetLoss                          = rxStatistics.LostOctects;
                     response.videoMediaMetrics.rxMetrics.commonRx                           = new CommonRxMediaMetrics();
                     response.videoMediaMetrics.rxMetrics.commonRx.jitter                    = rxStatistics.Jitter;
                     response.videoMediaMetrics.rxMetrics.commonRx.jitterBufferSize          = -1;
@@ -1908,7 +1918,7 @@ namespace VELNOLIA.Core
                     // no session info available - this case probably shouldn't happen.
                     response.audioMediaMetrics  = null;
                     response.videoMediaMetrics  = null;
-                    response.statusCode         = 1;
+                    response.statusCode         = (int)eReturnCode.RC_FAILED;
                     response.reason             = "No active session";
                 }
             }
@@ -1917,7 +1927,7 @@ namespace VELNOLIA.Core
                 LogException(err);
                 response.audioMediaMetrics      = null;
                 response.videoMediaMetrics      = null;
-                response.statusCode             = 1;
+                response.statusCode             = (int)eReturnCode.RC_FAILED;
                 response.reason                 = "Error retreiving statistics:" + err.Message;
             }
             m_SigController.SendResponse(response, request);
@@ -2091,7 +2101,7 @@ namespace VELNOLIA.Core
 
             response.signalingState = m_SigController.GetSignalingState();
 
-            response.statusCode = 0;
+            response.statusCode = (int)eReturnCode.RC_SUCCESS;
             m_UIController.SendResponse(response,request);
         } 
         #endregion
@@ -2126,7 +2136,7 @@ namespace VELNOLIA.Core
                 }
             }
             // answered before it is forwarded: forwarding clears its client and request ids
-            m_UIController.SendResponse(new SessionMediaActionResponse() { statusCode = 0 }, requestMsg);
+            m_UIController.SendResponse(new SessionMediaActionResponse() { statusCode = (int)eReturnCode.RC_SUCCESS }, requestMsg);
             m_SigController.UIMediaActionRequest(requestMsg); // forward the original request to the signaling server
             
 

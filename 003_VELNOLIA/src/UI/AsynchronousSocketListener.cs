@@ -227,14 +227,13 @@ namespace VELNOLIA.UI
             {
                 if (client != null)
                 {
-                    if (!client.SocketHandler.Connected)
+                    // Our GUI is expecting a "Close message" for the client - usually generated when the
+                    // socket connection is closed. The finally block below raises it on every exit path
+                    if (client.SocketHandler.Connected)
                     {
-                        // Our GUI is expecting a "Close message" for the client - usually generated when the
-                        // socket connection is closed. Since it was closed in the meantime create the event ourselves
-                        OnClientConnectionClosedEvent(client);
+                        client.SocketHandler.Shutdown(SocketShutdown.Both);
                     }
 
-                    client.SocketHandler.Shutdown(SocketShutdown.Both);
                     client.SocketHandler.Close();
                 }
             }
@@ -275,7 +274,7 @@ namespace VELNOLIA.UI
 		{
             try
             {
-                if((m_bListening == true) || (WT.IsAlive == true))
+                if((m_bListening == true) || ((WT != null) && (WT.IsAlive == true)))
                 {
                     m_bListening = false;
                     m_ConnectionResource.Set();
@@ -380,6 +379,7 @@ namespace VELNOLIA.UI
                     // Release the Mutex otherwise the thread will dead-lock itself in StartListening
                     m_ListenerMutex.ReleaseMutex();
 
+                    m_Listener.Close();
                     listenSocket.Port++;
                     return StartListening(listenSocket);
                 }
@@ -396,6 +396,7 @@ namespace VELNOLIA.UI
             catch (Exception ex)
             {
                 LogException(ex);
+                StopListening();
             }
             finally
             {
@@ -504,8 +505,8 @@ namespace VELNOLIA.UI
                 }
 
                 // Decode the data
-                Char[] baChars = new Char[iBytesRead];
-                Decoder d = Encoding.UTF8.GetDecoder();
+                Decoder d = socketPacket.decoder;
+                Char[] baChars = new Char[d.GetCharCount(socketPacket.dataBuffer, 0, iBytesRead)];
                 int iCharLen = d.GetChars(socketPacket.dataBuffer, 0, iBytesRead, baChars, 0);
                 System.String sData = new System.String(baChars, 0, iCharLen);
 
@@ -513,7 +514,7 @@ namespace VELNOLIA.UI
 
                 // We've read the entire buffer, but we have more to receive
                 // Process what we have now then go and get some more
-                if (socketPacket.xmlData[socketPacket.xmlData.Length - 1] == '\0')
+                if (socketPacket.xmlData.Length > 0 && socketPacket.xmlData[socketPacket.xmlData.Length - 1] == '\0')
                 {
                     // Does it contain more than 1 NULL terminated string? Split ot up to send it to the application
                     string[] messages = socketPacket.xmlData.Split('\0');

@@ -142,7 +142,7 @@ namespace onexcui.Log
             get => m_sUserName;
             set => m_sUserName = value;
         }
-        private string m_sUserName = "Unknown";
+        private string m_sUserName = Environment.UserName;
 
         /// <summary>
         /// This is only useful when UseLogFile is True.  If this
@@ -284,8 +284,8 @@ namespace onexcui.Log
         {
             bool bSuccess = false;
 
-            Backup();
-            bSuccess = Open(CurrentFileName, false);
+            bool bBackedUp = Backup();
+            bSuccess = Open(CurrentFileName, !bBackedUp);
             return bSuccess;
         }
         private bool StartAppendToFile()
@@ -361,7 +361,7 @@ namespace onexcui.Log
             {
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
                 writeLog.WriteLine("\t" + ComponentTitle + "\r\n");
-                writeLog.WriteLine("\tUser name: \t" + Environment.UserName);
+                writeLog.WriteLine("\tUser name: \t" + UserName);
                 writeLog.WriteLine("\tDate & Time: \t" + GetTimeStamp());
                 writeLog.WriteLine("\r\n***********************************************************\r\n");
             }
@@ -404,12 +404,12 @@ namespace onexcui.Log
                         try
                         {
                             writeLog.WriteLine(sLogMessage);
+                            bResult = true;
                         }
                         catch (Exception)
                         {
                         }
                         ValidateFileSize();
-                        bResult = true;
                     }
                 }
             }
@@ -484,10 +484,16 @@ namespace onexcui.Log
                     var bOpen = IsLogFileOpen();
                     if (bOpen)
                         Stop();
-                    if (File.Exists(CurrentFileName))
+                    try
                     {
-                        File.Delete(CurrentFileName);
-                        bCleared = true;
+                        if (File.Exists(CurrentFileName))
+                        {
+                            File.Delete(CurrentFileName);
+                            bCleared = true;
+                        }
+                    }
+                    catch (Exception)
+                    {
                     }
                     if (bOpen)
                         Start();
@@ -543,7 +549,7 @@ namespace onexcui.Log
         private void ValidateFileSize()
         {
             var fileInfo = new FileInfo(CurrentFileName);
-            if (FileSizeLimit > 0 && fileInfo.Length >= (FileSizeLimit * 1024))
+            if (fileInfo.Exists && FileSizeLimit > 0 && fileInfo.Length >= (FileSizeLimit * 1024))
             {
                 if (UseLogRolling)
                     Roll();
@@ -562,7 +568,7 @@ namespace onexcui.Log
             {
                 if (!IsLogFileOpen())
                 {
-                    if (Directory.Exists(FilePath))
+                    if (Directory.Exists(FilePath) && CurrentBackupFileName != CurrentFileName)
                     {
                         if (File.Exists(CurrentBackupFileName))
                             File.Delete(CurrentBackupFileName);
@@ -587,6 +593,7 @@ namespace onexcui.Log
                     try
                     {
                         Close();
+                        ValidateDirectoryPath(GenerateRolloverName(1));
 
                         // Delete oldest file.
                         if (File.Exists(GenerateRolloverName(LogRollMaximumFiles)))
@@ -670,9 +677,15 @@ namespace onexcui.Log
                         if (ValidateDirectoryPath(CurrentFileName))
                         {
                             Stop();
-                            File.Move(sOldLogName, CurrentFileName);
+                            try
+                            {
+                                File.Move(sOldLogName, CurrentFileName);
+                                bResult = true;
+                            }
+                            catch (Exception)
+                            {
+                            }
                             Start();
-                            bResult = true;
                         }
                     }
                 }
