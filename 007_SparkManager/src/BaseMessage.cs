@@ -15,7 +15,7 @@ namespace SparkManager
 			if (!(obj is BaseMessage))
 				return false;
 
-			return true;
+			return base.Equals(obj);
 		}
 
 		public override int GetHashCode()

@@ -21,7 +21,7 @@ namespace SparkManager
 		// Derived classes can provide more exact match checking
 		public override bool Equals( object obj )
 		{
-			if( !(obj is XMLObject) )
+			if( obj == null || obj.GetType() != GetType() )
 				return false;
 
 			//If we have gotten here we have determined that the objects ARE 
@@ -33,7 +33,7 @@ namespace SparkManager
 		// Gets the hash code for this object
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return GetType().GetHashCode();
 		}
 
 		#region XML Parsing and Conversion Helper Methods

@@ -19,7 +19,7 @@ namespace VELNOLIA.XML
             if( !(obj is BaseMessage) )
                 return false;
 
-            return true;
+            return base.Equals(obj);
         }
 
         public override int GetHashCode()

@@ -20,7 +20,7 @@ namespace VELNOLIA.XML
 
         public override bool Equals(object obj)
         {
-            if( !(obj is XMLObject) )
+            if( obj == null || obj.GetType() != GetType() )
                 return false;
 
             return true;
@@ -28,7 +28,7 @@ namespace VELNOLIA.XML
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
 		protected void WriteBoolElement(XmlTextWriter xmlWriter, string sName, bool bVal)

@@ -14,7 +14,7 @@ namespace oneXCOutlookIntegrator.API
             {
                 return false;
             }
-            return true;
+            return base.Equals(obj);
         }
 
         public override int GetHashCode()

@@ -18,7 +18,7 @@ namespace oneXCOutlookIntegrator.API
 
         public override bool Equals(object obj)
         {
-            if (!(obj is XMLObject))
+            if (obj == null || obj.GetType() != GetType())
             {
                 return false;
             }
@@ -27,7 +27,7 @@ namespace oneXCOutlookIntegrator.API
 
         public override int GetHashCode()
         {
-            return base.GetHashCode();
+            return GetType().GetHashCode();
         }
 
         protected void WriteBoolElement(XmlTextWriter xmlWriter, string sName, bool bVal)
