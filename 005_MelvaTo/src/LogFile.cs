@@ -494,6 +494,8 @@ namespace MelvaTo
                     return;
                 }
                 Close();
+                if (WriteStyle != etLogWriteStyle.OverwritePreviousFile && !Backup())
+                    ClearLogFile();
                 Start();
             }
         }

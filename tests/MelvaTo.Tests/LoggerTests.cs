@@ -65,6 +65,19 @@ namespace MelvaTo.Tests
 
             Assert.True(File.Exists(Path.Combine(dir, "Backup", "roll1.txt")), "first roll-over file in BackupPath");
             Assert.True(new FileInfo(log.CurrentFileName).Length < 1024);
+
+            // without rolling, a full file that is appended to moves to the backup, or starts again where there is none
+            foreach (string backupSuffix in new[] { "-old", "" })
+            {
+                log = new LogFile { FilePath = dir, FilePrefix = "full" + backupSuffix, BackupNameSuffix = backupSuffix, FileSizeLimit = 1 };
+                Assert.True(log.Start());
+                for (int i = 0; i < 40; i++)
+                    log.Write(LEVEL.ERROR, "GENERAL", "test", "line " + i + new string('x', 60));
+                log.Stop();
+
+                Assert.True(new FileInfo(log.CurrentFileName).Length < 1024);
+            }
+            Assert.True(File.Exists(Path.Combine(dir, "full-old-old.txt")));
         }
 
         [Fact]

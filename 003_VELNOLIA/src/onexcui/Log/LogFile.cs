@@ -556,6 +556,8 @@ namespace onexcui.Log
                 else
                 {
                     Close();
+                    if (WriteStyle != etLogWriteStyle.OverwritePreviousFile && !Backup())
+                        ClearLogFile();
                     Start();
                 }
             }
@@ -568,7 +570,7 @@ namespace onexcui.Log
             {
                 if (!IsLogFileOpen())
                 {
-                    if (Directory.Exists(FilePath) && CurrentBackupFileName != CurrentFileName)
+                    if (File.Exists(CurrentFileName) && Directory.Exists(FilePath) && CurrentBackupFileName != CurrentFileName)
                     {
                         if (File.Exists(CurrentBackupFileName))
                             File.Delete(CurrentBackupFileName);
