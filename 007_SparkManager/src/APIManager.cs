@@ -248,7 +248,7 @@ namespace SparkManager
                 
                     if (msg.message.IndexOf("<![CDATA[") != -1)
                     {
-                        string xmlBody = encoding.GetString(stream.GetBuffer());
+                        string xmlBody = encoding.GetString(stream.ToArray());
                         int iPos1 = xmlBody.IndexOf("<message>");
                         int iPos2 = xmlBody.IndexOf("</message>");
                         if (iPos1 == -1 || iPos2 == -1)

@@ -47,12 +47,14 @@ namespace SparkManager.Tests
             {
                 Register(inbox);
                 inbox.Next<RegisterLoggerResponse>();
+                APIInterface.SendMessage(new SendIMMessageRequest { remoteAddress = "lee", message = "<![CDATA[" + new string('x', 2000) + "]]>" });
             }
             MelvaTo.Logger<etSparkManagerLogCat>.LogFileInstance.Stop();
 
             string log = File.ReadAllText(Path.Combine(path, "SparkManager.txt"));
             Assert.Contains("SENT: \n<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<RegisterApplicationRequest", log.Replace("\r", ""));
             Assert.Contains("RECEIVED: \n<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<RegisterLoggerResponse", log.Replace("\r", ""));
+            Assert.Contains("<message><![CDATA[" + new string('x', 2000) + "]]></message>", log);
             Assert.DoesNotContain("\0", log);
             Directory.Delete(path, true);
         }

@@ -381,7 +381,7 @@ namespace VELNOLIA.Spark
 				}
 				if (Logger<etVELNOLIALogCat>.LogFileInstance.LogLevel >= LEVEL.DEBUG)
 				{
-					LogDebugH("Sending: " + encoding.GetString( tmpStream.GetBuffer() ));
+					LogDebugH("Sending: " + encoding.GetString( tmpStream.ToArray() ));
 				}
 				///
 				/// We want to keep a reference to the messages sent,
