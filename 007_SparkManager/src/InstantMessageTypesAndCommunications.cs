@@ -562,6 +562,7 @@ namespace SparkManager
 			catch(Exception e)
 			{
 				WriteLineTimeStamp("COMM_MAN: OnDataReceived: ERROR: {0}",e.Message);
+				OnConnectionClosedEvent();
 			}
 		}
 
