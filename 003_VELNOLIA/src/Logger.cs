@@ -103,7 +103,7 @@ public sealed class Logger : Logable
                     m_FileWriter.Close();
                     m_FileWriter = null;
                 }
-                if (bBackup)
+                if (bBackup && m_sBackupFilePath != null)
                 {
                     BackupLogFiles();                                                         // backup all files
                     DeleleAllLogFiles(false);
