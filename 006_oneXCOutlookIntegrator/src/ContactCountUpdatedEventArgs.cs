@@ -6,7 +6,7 @@ namespace oneXCOutlookIntegrator
 	{
 		private int m_newCount;
 
-		private ContactCountUpdatedEventArgs(int count)
+		public ContactCountUpdatedEventArgs(int count)
 		{
 			m_newCount = count;
 		}
